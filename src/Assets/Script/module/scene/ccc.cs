@@ -1,0 +1,12 @@
+using UnityEngine;
+using com.jallevia.utils;
+
+namespace Assets.Script.module.scene
+{
+    /// <summary>
+    /// Empty component with no behaviour of its own.
+    /// </summary>
+    public class ccc : MonoBehaviour
+    {
+    }
+}

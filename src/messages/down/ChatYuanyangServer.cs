@@ -1,0 +1,91 @@
+namespace messages.down
+{
+	using System;
+	using ProtoBuf;
+	using System.ComponentModel;
+
+	/// <summary>
+	/// Same layout as ChatYuanyangCamp field for field, but a distinct ProtoContract name; each
+	/// type decodes the other's bytes without error.
+	/// </summary>
+	[Serializable, ProtoContract(Name=@"ChatYuanyangServer")]
+	public class ChatYuanyangServer : IExtensible
+	{
+		public ChatYuanyangServer() {}
+		/// <summary>
+		/// Empty-string default: a missing name, server or msg reads back as "", never null.
+		/// </summary>
+		private string _name = string.Empty;
+		[ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string name
+		{
+			get { return _name; }
+			set { _name = value; }
+		}
+		private string _server = string.Empty;
+		[ProtoMember(2, IsRequired = false, Name=@"server", DataFormat = DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string server
+		{
+			get { return _server; }
+			set { _server = value; }
+		}
+		private string _msg = string.Empty;
+		[ProtoMember(3, IsRequired = false, Name=@"msg", DataFormat = DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string msg
+		{
+			get { return _msg; }
+			set { _msg = value; }
+		}
+		private int _vipLevel;
+		[ProtoMember(4, IsRequired = false, Name=@"vipLevel", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int vipLevel
+		{
+			get { return _vipLevel; }
+			set { _vipLevel = value; }
+		}
+		private bool _gamemaster;
+		[ProtoMember(5, IsRequired = false, Name=@"gamemaster", DataFormat = DataFormat.Default)]
+		[DefaultValue(default(bool))]
+		public bool gamemaster
+		{
+			get { return _gamemaster; }
+			set { _gamemaster = value; }
+		}
+		private int _isSeaking;
+		[ProtoMember(6, IsRequired = false, Name=@"isSeaking", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int isSeaking
+		{
+			get { return _isSeaking; }
+			set { _isSeaking = value; }
+		}
+		private int _titleId;
+		[ProtoMember(7, IsRequired = false, Name=@"titleId", DataFormat = DataFormat.TwosComplement)]
+		[DefaultValue(default(int))]
+		public int titleId
+		{
+			get { return _titleId; }
+			set { _titleId = value; }
+		}
+		private string _roleid = string.Empty;
+		/// <summary>
+		/// Field 8 is a string here. Decoding a ChatMessageYY payload with this type would put its
+		/// feiqian varint at field 8 where a string is expected, so the read fails.
+		/// </summary>
+		[ProtoMember(8, IsRequired = false, Name=@"roleid", DataFormat = DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string roleid
+		{
+			get { return _roleid; }
+			set { _roleid = value; }
+		}
+		private IExtension extensionObject;
+
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
