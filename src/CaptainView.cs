@@ -11,7 +11,7 @@ using managers.vo;
 using messages;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using service.events;
 using uihandler;
 using UnityEngine;

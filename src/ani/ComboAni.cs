@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using managers.data;
 using UnityEngine.UI;

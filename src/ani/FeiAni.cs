@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using uihandler;
 using DG.Tweening;

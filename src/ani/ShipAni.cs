@@ -6,7 +6,7 @@ using framework.gui;
 using framework.utils;
 using managers;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 using Event = com.jallevia.events.Event;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using framework.gui;
-using framework.kernel;
 using framework.service;
 using framework.utils;
 using framwork.cc;

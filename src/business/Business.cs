@@ -9,7 +9,7 @@ using business.model;
 using messages.up;
 using managers.constant;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using com.jallevia.events;
 using managers.data;
 using framework.utils;

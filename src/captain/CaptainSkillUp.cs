@@ -6,7 +6,7 @@ using framework.gui;
 using managers.data;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using utils;
 using managers;

@@ -10,7 +10,7 @@ using managers.data;
 using managers;
 using messages.up;
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,7 +7,7 @@ namespace caribcapacity
     using framework.gui;
     using framwork.cc;
     using managers;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using UnityEngine;
     using UnityEngine.UI;
 

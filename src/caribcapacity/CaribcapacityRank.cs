@@ -5,7 +5,7 @@ namespace caribcapacity
     using framework.gui;
     using framwork.cc;
     using managers;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.UI;

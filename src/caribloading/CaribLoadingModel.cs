@@ -5,7 +5,6 @@ using framework.service;
 using messages;
 using service.events;
 using managers;
-using framework.service.validate;
 
 namespace caribloading {
     public class CaribLoadingModel : Model {

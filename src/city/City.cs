@@ -4,7 +4,7 @@ using framework.gui;
 using framework.mvc;
 using uihandler;
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using constant;
 using managers.constant;

@@ -12,9 +12,7 @@ using framework.gui;
 using managers;
 using uihandler;
 using utils;
-using XGame;
 using protobufdata;
-using XGame.core.asynloader;
 
 namespace compose
 {

@@ -18,7 +18,7 @@ using managers.constant;
 using depot.model;
 using framework;
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using down = messages.down;
 using up = messages.up;
 using DG.Tweening;

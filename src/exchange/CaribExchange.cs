@@ -1,14 +1,6 @@
 #if (UNITY_EDITOR || UNITY_ANDROID || UNITY_WEBGL || UNITY_WII || UNITY_IOS || UNITY_PSP || UNITY_XBOX || UNITY_WIN) && !(UNITY_IPHONE)
-using comp.gaia.component.annotation;
 #endif
-using comp.tinyfsm;
 using lang.raw;
-using java.io;
-using java.lang;
-using comp.gaia;
-using comp.gaia.mains;
-using comp.gaia.ifeature.playerhandles;
-using comp.gaia.consts;
 
 using framwork.cc;
 using framework.gui;
@@ -17,7 +9,7 @@ using managers.module.view;
 using managers.data;
 using managers;
 using uihandler;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using utils;
 using framework.gui.frame;

@@ -6,7 +6,7 @@ using System;
 using factory.model;
 using framwork.cc;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using framework.utils;

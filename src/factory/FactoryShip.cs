@@ -9,7 +9,7 @@ using factory.model;
 using messages.down;
 using messages.up;
 using factory.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using cc = framwork.cc.C;
 using managers;
 using utils;

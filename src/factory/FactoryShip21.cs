@@ -7,7 +7,7 @@ using framwork;
 using factory.model;
 using messages.up;
 using factory.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using cc  = framwork.cc.C;
 using managers;
 using utils;

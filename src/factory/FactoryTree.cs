@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using factory.model;
 using factory.ui;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using cc = framwork.cc.C;
 using managers;
 using com.jallevia.events;

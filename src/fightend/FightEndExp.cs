@@ -10,7 +10,6 @@ using messages.down;
 using framework.gui;
 using framework.utils;
 using utils;
-using framework.monos;
 using fightend.ui;
 
 namespace fightend

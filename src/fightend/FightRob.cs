@@ -14,7 +14,6 @@ using framework.utils;
 using framework.service;
 using service.events;
 using messages;
-using framework.monos;
 using fightend.ui;
 using fightend.model;
 

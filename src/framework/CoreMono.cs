@@ -1,5 +1,4 @@
 using UnityEngine;
-using event1;
 using managers;
 using framework;
 using framework.coreui;

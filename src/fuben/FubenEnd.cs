@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using messages.down;
 using utils;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using uihandler;
 

@@ -7,7 +7,7 @@ using UnityEngine;
 using framework.gui.MonoWapper;
 using framework.service;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using mall.payui;
 using scene.main.signin;
 using messages.down;

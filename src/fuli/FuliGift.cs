@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using ProtoBuf;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using framework.utils;
 using framwork.cc;

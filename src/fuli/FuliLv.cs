@@ -5,7 +5,7 @@ using uihandler;
 using managers;
 using messages.down;
 
-using protobufdata.Param;
+using static protobufdata.Param;
 using framwork.cc;
 using framework.utils;
 namespace fuli

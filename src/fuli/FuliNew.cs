@@ -2,7 +2,7 @@ using uihandler;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using ProtoBuf;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using framework.utils;
 using framwork.cc;

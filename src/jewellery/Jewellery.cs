@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 
 using jewellery.ui;

@@ -1,4 +1,3 @@
-using fuliun.data;
 using framework.gui;
 using framework.service;
 using mainui.ui;
@@ -6,7 +5,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using utils;
 using Event = com.jallevia.events.Event;
-using protobufdata.Param;
+using static protobufdata.Param;
 using cmd.carib;
 using msg;
 

@@ -1,5 +1,4 @@
 using mall.model;
-using message_list.enums;
 using messages.down;
 using UnityEngine;
 

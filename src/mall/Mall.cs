@@ -3,7 +3,6 @@ using framwork.cc;
 using mall.model;
 using messages;
 using messages.down;
-using message_list.enums;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

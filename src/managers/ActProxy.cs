@@ -6,7 +6,7 @@ using service.events;
 using messages;
 using messages.down;
 using framework.service;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace managers
 {

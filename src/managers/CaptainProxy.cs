@@ -8,7 +8,6 @@ using managers.content;
 using managers.vo;
 using messages.down;
 using UnityEngine;
-using UnityMgr;
 using utils;
 using load;
 using eventITF = com.jallevia.events.IEventDispatcher;

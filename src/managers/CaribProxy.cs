@@ -6,13 +6,12 @@ using framework.mvc;
 using framework.service;
 using framework.utils;
 using framwork.cc;
-using fushen;
 using managers.plat;
 using managers.vo;
 using messages;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using service.events;
 using System.Linq;
 

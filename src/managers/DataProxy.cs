@@ -3,7 +3,7 @@ using System.IO;
 using ComponentAce.Compression.Libs.zlib;
 using framework;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using ProtoBuf;
 using UnityEngine;
 using utils;

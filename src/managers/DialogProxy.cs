@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using framework.mvc;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using managers.events;
 

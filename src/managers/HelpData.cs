@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using utils;
 
 namespace managers

@@ -14,7 +14,7 @@ using framework.service;
 using ani;
 using framework.utils;
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace managers
 {

@@ -1,4 +1,3 @@
-using eltadex.events;
 using framework.mvc;
 using framework.service;
 using framwork.cc;
@@ -9,7 +8,7 @@ using managers.utils;
 using messages;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using scene;
 using service;
 using service.events;

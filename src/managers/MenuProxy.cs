@@ -1,4 +1,3 @@
-using eltadex.events;
 using framework.gui;
 using framwork.cc;
 using managers;

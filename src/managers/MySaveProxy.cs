@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using framework.mvc;
 using UnityEngine;
 using framework;
-using eltadex.events;
 using service;
 using service.events;
 using messages;

@@ -7,7 +7,6 @@ using managers.events;
 using messages.down;
 using uihandler;
 using UnityEngine;
-using eltadex.events;
 using managers.constant;
 using managers.vo;
 using messages.up;

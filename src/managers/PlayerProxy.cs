@@ -9,7 +9,7 @@ using managers.events;
 using messages.down;
 using messages.up;
 using messages;
-using protobufdata.Param;
+using static protobufdata.Param;
 using framework;
 using managers.data;
 using managers.vo;

@@ -12,12 +12,11 @@ using service.events;
 using framework.service;
 using managers;
 using constant;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using service;
 using UnityEngine.UI;
 using framework.utils;
-using roletag.ui;
 using city.model;
 
 namespace other

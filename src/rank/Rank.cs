@@ -8,7 +8,7 @@ using framework.gui;
 using framework.mvc;
 using framwork.cc;
 using rank.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using rank.model;
 using messages.down;

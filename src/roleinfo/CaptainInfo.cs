@@ -3,7 +3,7 @@ using framwork.cc;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using roleinfo.ui;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using framework.gui;
 using framwork.cc;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,11 +1,10 @@
 using framework.gui;
 using managers;
 using UnityEngine;
-using web.static_msg;
 using context;
 using UnityEngine.UI;
 using uihandler;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace scene
 {

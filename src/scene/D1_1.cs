@@ -1,6 +1,6 @@
 using framework.service;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using framework.gui;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using signinaward.model;
 using signinaward.ui;
 using uihandler;

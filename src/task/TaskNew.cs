@@ -6,7 +6,7 @@ using framwork.cc;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -7,7 +7,6 @@ using managers;
 using managers.data;
 using messages.down;
 using messages.up;
-using protobufcsharp;
 using tianti.model;
 using tianti.ui;
 using uihandler;

@@ -7,7 +7,7 @@ using framwork.cc;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using tianti.model;
 using tianti.ui;
 using uihandler;

@@ -1,7 +1,7 @@
 using framework.gui;
 using managers;
 using managers.constant;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Text;
 using utils;
 using framework;

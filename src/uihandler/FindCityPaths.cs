@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using managers.constant;
 using map.data;

@@ -1,7 +1,6 @@
 using framework.mvc;
 using framework.service;
 using framework.utils;
-using framework.logic;
 using messages;
 using service.events;
 using System;
@@ -16,9 +15,8 @@ using service;
 using UnityEngine;
 using utils;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using act.ui;
-using framwork.logic;
 using managers.vo;
 using ui;
 namespace act.model {

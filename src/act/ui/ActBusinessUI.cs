@@ -1,4 +1,4 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 using framwork.cc;
 using managers.data;
 using messages.down;

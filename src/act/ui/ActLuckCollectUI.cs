@@ -1,4 +1,3 @@
-using framegui;
 using framework.data;
 using framework.utils;
 using framwork.cc;

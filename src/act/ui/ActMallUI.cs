@@ -1,4 +1,3 @@
-using framegui;
 using framework.gui;
 using framwork.cc;
 using System.Collections.Generic;

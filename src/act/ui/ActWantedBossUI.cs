@@ -5,7 +5,7 @@ using factory.ui;
 using framwork.cc;
 using messages.down;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using uihandler;
 

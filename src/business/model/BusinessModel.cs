@@ -3,7 +3,6 @@ using framework.mvc;
 using framework.service;
 using messages;
 using messages.down;
-using messages.enumdata;
 using messages.up;
 using service.events;
 

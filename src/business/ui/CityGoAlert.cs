@@ -4,7 +4,7 @@ using framework.utils;
 using framwork.cc;
 using messages;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using managers;
 using UnityEngine;

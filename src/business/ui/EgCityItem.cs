@@ -10,10 +10,9 @@ using com.jallevia.utils;
 using framework.config;
 using framework.gui;
 using managers;
-using messages.enumdata;
 using messages.up;
 using DG.Tweening;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 
 namespace business.ui

@@ -14,7 +14,6 @@ using messages.vo;
 using com.jallevia.events;
 using messages;
 using Event = com.jallevia.events.Event;
-using messages.enumdata;
 using messages.up;
 
 namespace business.ui

@@ -11,8 +11,6 @@ using framework.service;
 using managers;
 using messages;
 using framwork.cc;
-using event_model;
-using manger;
 using managers.vo;
 
 namespace captain.model

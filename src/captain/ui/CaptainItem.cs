@@ -5,7 +5,6 @@ using uihandler;
 using Param = protobufdata.Param;
 using UnityEngine.UI;
 using System;
-using event_model;
 using framework.utils;
 
 namespace captain.ui

@@ -5,7 +5,7 @@ using managers;
 using managers.data;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

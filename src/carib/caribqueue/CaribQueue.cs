@@ -1,6 +1,6 @@
 using framwork.cc;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using spine.unity;
 using uihandler;
 using UnityEngine;

@@ -9,7 +9,7 @@ using managers.constant;
 using managers.data;
 using managers.vo;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

@@ -8,7 +8,7 @@ using managers;
 using managers.data;
 using managers.vo;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using uihandler.vo;
 using UnityEngine;

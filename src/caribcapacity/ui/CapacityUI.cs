@@ -4,7 +4,7 @@ namespace caribcapacity.ui
     using framwork.cc;
     using managers;
     using messages.down;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using UnityEngine;
     using UnityEngine.UI;
     using uihandler;

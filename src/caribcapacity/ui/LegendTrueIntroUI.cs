@@ -3,7 +3,7 @@ namespace caribcapacity.ui
     using caribcapacity;
     using framwork.cc;
     using messages.down;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using UnityEngine;
     using UnityEngine.UI;
     using uihandler;

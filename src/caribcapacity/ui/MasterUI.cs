@@ -5,7 +5,7 @@ namespace caribcapacity.ui
     using UnityEngine;
     using UnityEngine.UI;
     using uihandler;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System.Collections.Generic;
     using jewellery.ui;
     using messages.down;

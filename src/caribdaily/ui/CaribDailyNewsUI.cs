@@ -2,7 +2,7 @@ using framwork.cc;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using managers;
 using managers.data;

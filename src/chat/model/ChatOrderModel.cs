@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.jallevia.events;
 using framework.mvc;
 using framework.service;
-using framework.serviceactions;
 using framework.utils;
 using messages;
 using protobufdata;

@@ -1,7 +1,6 @@
 using System;
 using com.jallevia.events;
 using framework.mvc;
-using framework.serviceactions;
 using managers;
 using managers.data;
 using messages;

@@ -5,18 +5,15 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using chat.model;
-using chat.ui.baojing;
 using framework;
 using framework.gui;
 using framework.utils;
 using framework.language;
-using headup.model;
 using managers;
 using shares.utils;
 using stages.ui.bullet;
 using stages.ui.vfxbug;
 using uihandler;
-using XGame;
 
 namespace chat.ui
 {

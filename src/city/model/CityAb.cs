@@ -12,7 +12,7 @@ using service.events;
 using framework.service;
 using managers;
 using constant;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using service;
 

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using jewellery.ui;
 using city.model;
 using utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace city.ui
 {

@@ -1,10 +1,6 @@
 using stages.vo;
 using UnityEngine;
 using chat.model;
-using headup.consts;
-using XGame;
-using XGame.Consts;
-using XGame.Graphic;
 using utils;
 
 namespace compose.model

@@ -4,7 +4,7 @@ using UnityEngine;
 using uihandler;
 using System;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using faction.ui;
 using DG.Tweening;
 using message;

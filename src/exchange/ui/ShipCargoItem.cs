@@ -1,6 +1,5 @@
 using messages;
 using message;
-using DynamicFont;
 using faction.ui;
 using UnityEngine.UI;
 
@@ -8,7 +7,7 @@ using uihandler;
 using UnityEngine;
 using DG.Tweening;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data.items;
 
 namespace exchange.ui

@@ -5,7 +5,7 @@ namespace factory.ui
     using framwork.cc;
     using managers;
     using messages.down;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System.Collections.Generic;
     using uihandler;
     using UnityEngine;

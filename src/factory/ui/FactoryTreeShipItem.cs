@@ -2,7 +2,7 @@ using System.Text;
 using framwork.cc;
 using UnityEngine;
 using UnityEngine.UI;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using framework.utils;
 using managers;

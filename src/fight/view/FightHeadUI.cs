@@ -2,7 +2,7 @@ using fight.model;
 using framework.mvc;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,10 +1,9 @@
 using component;
 using DG.Tweening;
 using fight.model;
-using Lib.Pool;
 using managers.data;
 using map.model;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,7 @@ using framework;
 using framwork.cc;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using System.Collections.Generic;
 using uihandler;

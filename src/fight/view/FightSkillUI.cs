@@ -2,7 +2,7 @@ using framwork.cc;
 using messages.down;
 using model.data;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,7 @@ using framework.service;
 using managers;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

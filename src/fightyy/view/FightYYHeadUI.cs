@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using uihandler;
 using UnityEngine.UI;
-using protobufdata.Param;
+using static protobufdata.Param;
 using utils;
 
 namespace fightyy.view

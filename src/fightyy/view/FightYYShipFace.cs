@@ -1,6 +1,6 @@
 using fightyy.model;
 using map.model;
-using protobufdata.Param;
+using static protobufdata.Param;
 using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using com.jallevia.events;
 
 namespace formula.model

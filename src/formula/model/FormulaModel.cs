@@ -3,7 +3,7 @@ using managers;
 using managers.data;
 using managers.vo;
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using System;
 using utils;

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using System;
 using framework.mvc;
 using framework;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using managers.data;
 using managers.events;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using framwork.cc;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using managers.data;
 

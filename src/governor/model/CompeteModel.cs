@@ -16,7 +16,6 @@ using framework.gui;
 using governor;
 using governor.model;
 using framwork.cc;
-using framwork.prefs;
 using System;
 using managers.player;
 

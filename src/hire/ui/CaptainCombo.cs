@@ -1,7 +1,7 @@
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using ship.ui;
 using System;
 using System.Collections.Generic;

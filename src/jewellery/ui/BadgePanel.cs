@@ -1,5 +1,5 @@
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using uihandler;

@@ -1,6 +1,6 @@
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using uihandler;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using framwork.cc;
 using messages.down;
-using message_list.enums;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

@@ -2,7 +2,6 @@ using framwork.cc;
 using UnityEngine;
 using UnityEngine.UI;
 using utils;
-using xc;
 
 namespace mainui.ui {
     public class CaribArmyAlert {

@@ -8,7 +8,7 @@ using managers.constant;
 using managers.data;
 using managers.events;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using uihandler;
 using UnityEngine;

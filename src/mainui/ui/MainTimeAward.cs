@@ -5,7 +5,7 @@ using managers;
 using managers.data;
 using managers.events;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

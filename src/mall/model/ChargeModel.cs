@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using framework.mvc;
 using framework.service;
-using message_list.enums;
 using messages;
 using messages.down;
 using service.events;

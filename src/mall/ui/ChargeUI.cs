@@ -4,7 +4,7 @@ using framwork.cc;
 using mall.model;
 using messages.down;
 using protobufdata;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 
 namespace mall.ui

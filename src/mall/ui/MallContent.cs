@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using framwork.cc;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 using utils;

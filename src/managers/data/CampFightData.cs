@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace managers.data
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 
 namespace managers.data

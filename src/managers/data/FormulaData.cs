@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 using utils;
 
 namespace managers.data

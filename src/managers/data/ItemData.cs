@@ -6,7 +6,7 @@ using ui.popup;
 using ui.screen.city;
 using utils;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 
 namespace managers.data

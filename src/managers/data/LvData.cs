@@ -1,4 +1,4 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using System.Linq;
 

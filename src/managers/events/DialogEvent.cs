@@ -1,5 +1,5 @@
 using com.jallevia.events;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using managers.constant;
 

@@ -11,7 +11,7 @@ using city.ui;
 using city;
 using utils;
 using UnityEngine;
-using protobufdata.Param;
+using static protobufdata.Param;
 using service;
 
 namespace rank.model

@@ -8,9 +8,8 @@ using UnityEngine.UI;
 using framework.gui;
 using framework.utils;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
-using cp;
 using constant;
 using managers.constant;
 

@@ -15,7 +15,6 @@ using service.socket;
 using spaces.models;
 using UnityEngine;
 using managers;
-using managers.data.sysdata;
 using protobufdata;
 using Event = com.jallevia.events.Event;
 

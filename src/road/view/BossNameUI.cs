@@ -4,7 +4,7 @@ using managers;
 using managers.constant;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using UnityEngine;
 using uihandler;

@@ -1,7 +1,7 @@
 using messages;
 using messages.down;
 using protobufdata.Data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using uihandler;
 using DG.Tweening;

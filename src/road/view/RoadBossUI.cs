@@ -7,7 +7,7 @@ using managers.constant;
 using managers.data;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,6 @@
 using com.jallevia.events;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using managers;
 using managers.constant;

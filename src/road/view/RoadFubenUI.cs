@@ -8,7 +8,7 @@ using managers;
 using managers.constant;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using road.model;
 using System.Collections.Generic;
 using UnityEngine;

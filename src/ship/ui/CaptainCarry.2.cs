@@ -1,7 +1,7 @@
 namespace ship.ui {
     using framework.gui;
     using messages.down;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -8,7 +8,7 @@ using framework.utils;
 using framwork.cc;
 using ItemData;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using System.Collections.Generic;
 using System.Linq;

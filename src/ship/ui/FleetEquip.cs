@@ -1,7 +1,7 @@
 namespace ship.ui {
     using messages.down;
     using framework.gui;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System;
     using System.Collections.Generic;
     using ship.model;

@@ -8,7 +8,7 @@ using framework.utils;
 using framwork.managers;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using ship.model;
 using uihandler;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using framework.dm;
 using framework.gui;
 using framwork.cc;
 using framwork.managers;

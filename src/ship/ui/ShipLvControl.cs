@@ -1,6 +1,6 @@
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace ship.ui
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using framework.gui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 

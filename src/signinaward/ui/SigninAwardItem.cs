@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using framework.utils;
 using framework.mvc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using messages.up;
 using framework.service;

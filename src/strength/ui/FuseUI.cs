@@ -1,6 +1,6 @@
 using framwork.cc;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;

@@ -6,7 +6,7 @@ using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
 using utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using framework.utils;
 using framework.service;

@@ -5,7 +5,7 @@ using framework.utils;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using uihandler.vo;
 using utils;

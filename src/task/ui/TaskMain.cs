@@ -4,7 +4,7 @@ using framwork.cc;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace tianti.model
 {

@@ -5,7 +5,7 @@ using uihandler;
 using utils;
 using tianti.ui;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using uihandler.vo;
 using messages;

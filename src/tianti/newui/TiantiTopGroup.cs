@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using uihandler;
 using uihandler.vo;
 using utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using com.jallevia.events;
 

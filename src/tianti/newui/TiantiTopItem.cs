@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using uihandler.vo;
 using uihandler;
 using utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using System;
 using framework.utils;

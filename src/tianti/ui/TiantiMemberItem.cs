@@ -1,4 +1,4 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 using res;
 using UnityEngine;
 using UnityEngine.UI;

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using uihandler;
 using managers;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using TMPro;
 
 namespace tianti.ui

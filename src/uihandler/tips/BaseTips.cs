@@ -4,7 +4,7 @@ using framework.utils;
 using framwork.cc;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;

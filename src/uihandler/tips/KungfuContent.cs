@@ -1,7 +1,7 @@
 using framework.utils;
 using framwork.cc;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 

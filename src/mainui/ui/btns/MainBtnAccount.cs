@@ -1,4 +1,4 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 /// <summary>
 /// 海外服的右下，绑定账号功能
 /// </summary>

@@ -1,5 +1,5 @@
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 
 namespace mainui.ui.btns {

@@ -1,5 +1,4 @@
-using xc;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace mainui.ui.btns {
     public class MainBtnHelp : MainBtnItem {

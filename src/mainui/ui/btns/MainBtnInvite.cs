@@ -1,4 +1,4 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace mainui.ui.btns {
     public class MainBtnInvite : MainBtnItem {

@@ -1,5 +1,4 @@
-using xc.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using framework.data;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
-using xc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using com.jallevia.events;
 
 namespace mainui.ui.btns {

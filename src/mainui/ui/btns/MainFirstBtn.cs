@@ -1,5 +1,4 @@
-using xc.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace mainui.ui.btns {
     public class MainFirstBtn : MainBtnItem {

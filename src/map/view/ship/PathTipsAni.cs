@@ -13,7 +13,6 @@ using managers;
 using managers.data;
 using spaces.models;
 
-using managers.leaderdata.citycampdata;
 using managers.constant;
 using protobufdata.City;
 using managers.ui;

@@ -11,7 +11,6 @@ using message.down;
 using UnityEngine;
 using framwork.cc;
 using UnityEngine.UI;
-using web.static_msg;
 using System.Collections.Generic;
 using context;
 using framework.utils;

@@ -14,7 +14,6 @@ using message;
 using system.chat.model;
 using framework.service.res;
 using framework.response.errors;
-using web.static_msg;
 using context;
 using exitgame;
 using framework.gui;
@@ -22,12 +21,11 @@ using framework.loader;
 using framework.log;
 using message.down;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine.UI;
 using uihandler;
 using utils;
 using utils.loader;
-using webapi;
 using framework.gui;
 
 namespace scene.main.loading

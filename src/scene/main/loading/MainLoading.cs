@@ -3,7 +3,6 @@ using framework;
 using framework.gui;
 using framework.loader;
 using framework.log;
-using framework.pkg.loader;
 using framwork.cc;
 using managers;
 using Spine.Unity;

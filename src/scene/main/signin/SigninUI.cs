@@ -4,9 +4,6 @@ using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using xc;
-using xc.ui;
-using xc.ui.tip;
 
 namespace scene.main.signin {
     public class SigninUI : uihandler.UIItem {

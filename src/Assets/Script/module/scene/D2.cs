@@ -1,7 +1,6 @@
 using framework.gui;
 using framework.utils;
 using System.Collections;
-using context;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.jallevia.utils;
 
 namespace Assets.Script.module.scene
 {
