@@ -679,34 +679,17 @@ namespace protobufdata
       /// being empty or shorter than expected.
       /// </summary>
       private readonly global::System.Collections.Generic.List<int> _px_pos = new global::System.Collections.Generic.List<int>();
-      [global::ProtoBuf.ProtoMember(5, Name=@"px_pos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, Options = global::ProtoBuf.MemberSerializationOptions.Packed)]
-      public global::System.Collections.Generic.List<int> px_pos
-      {
-        get { return _px_pos; }
-      }
   
       /// <summary>
       /// A separate tag from px_pos, so the two position lists can hold different counts. Neither
       /// one is filled from the other.
       /// </summary>
       private readonly global::System.Collections.Generic.List<int> _pos = new global::System.Collections.Generic.List<int>();
-      [global::ProtoBuf.ProtoMember(6, Name=@"pos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement, Options = global::ProtoBuf.MemberSerializationOptions.Packed)]
-      public global::System.Collections.Generic.List<int> pos
-      {
-        get { return _pos; }
-      }
   
       /// <summary>
       /// Like the other strings, intro is omitted when empty, and absent reads as "".
       /// </summary>
       private string _intro = "";
-      [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"intro", DataFormat = global::ProtoBuf.DataFormat.Default)]
-      [global::System.ComponentModel.DefaultValue("")]
-      public string intro
-      {
-        get { return _intro; }
-        set { _intro = value; }
-      }
     
       private bool _is_main;
       [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"is_main", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -722,50 +705,19 @@ namespace protobufdata
       /// field reads as 0.
       /// </summary>
       private int _is_entry;
-      /// <summary>
-      /// Tags 34 to 36 leave a gap after 7. The numbers in between are unused by this class, and
-      /// any data carrying them is kept in the extension object.
-      /// </summary>
-      [global::ProtoBuf.ProtoMember(34, IsRequired = false, Name=@"is_entry", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      [global::System.ComponentModel.DefaultValue(default(int))]
-      public int is_entry
-      {
-        get { return _is_entry; }
-        set { _is_entry = value; }
-      }
     
       /// <summary>
       /// An absent field reads as 0. Since 0 is also the default Camp id, a lookup by this value
       /// cannot tell an unset field from a record whose id is 0.
       /// </summary>
       private int _campid;
-      [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"campid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      [global::System.ComponentModel.DefaultValue(default(int))]
-      public int campid
-      {
-        get { return _campid; }
-        set { _campid = value; }
-      }
     
-      /// <summary>
-      /// Tag 36 belongs to this City record only. It is independent of tag 24 on the container,
-      /// which uses the same name for a list.
-      /// </summary>
       private int _main_task;
-      [global::ProtoBuf.ProtoMember(36, IsRequired = false, Name=@"main_task", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-      [global::System.ComponentModel.DefaultValue(default(int))]
-      public int main_task
-      {
-        get { return _main_task; }
-        set { _main_task = value; }
-      }
     
       /// <summary>
       /// Keeps unknown City fields so a load-and-save cycle does not lose them.
       /// </summary>
       private global::ProtoBuf.IExtension extensionObject;
-      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-        => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
     }
   }
 }
