@@ -3,6 +3,8 @@ using static protobufdata.Param;
 
 namespace managers.data
 {
+    using Text = protobufdata.Param.Text;
+
     /// <summary>
     /// Localized text lookup by numeric id. The constants are ids into the text table.
     /// </summary>

@@ -195,6 +195,13 @@ namespace messages.down
                 return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
             }
         }
+
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
     }
 
     /// <summary>

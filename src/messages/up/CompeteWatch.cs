@@ -1,0 +1,33 @@
+namespace messages.up
+{
+
+	[global::ProtoBuf.ProtoContract(Name = @"CompeteWatch")]
+	[global::System.Serializable]
+	public class CompeteWatch : global::ProtoBuf.IExtensible
+	{
+		public CompeteWatch() { }
+
+		private int _cityid = default(int);
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"cityid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
+		public int cityid
+		{
+			get { return _cityid; }
+			set { _cityid = value; }
+		}
+
+		private int _pos = default(int);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"pos", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
+		public int pos
+		{
+			get { return _pos; }
+			set { _pos = value; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

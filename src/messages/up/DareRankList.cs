@@ -1,0 +1,24 @@
+namespace messages.up
+{
+
+	[global::ProtoBuf.ProtoContract(Name = @"DareRankList")]
+	[global::System.Serializable]
+	public class DareRankList : global::ProtoBuf.IExtensible
+	{
+		public DareRankList() { }
+
+		private int _pagenum = default(int);
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"pagenum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
+		public int pagenum
+		{
+			get { return _pagenum; }
+			set { _pagenum = value; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,22 @@
+namespace messages.up
+{
+
+	[global::ProtoBuf.ProtoContract(Name = @"FreeCombo")]
+	[global::System.Serializable]
+	public class FreeCombo : global::ProtoBuf.IExtensible
+	{
+		public FreeCombo() { }
+
+		private readonly global::System.Collections.Generic.List<IdNum> _stocklist = new global::System.Collections.Generic.List<IdNum>();
+		[global::ProtoBuf.ProtoMember(1, Name = @"stocklist", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<IdNum> stocklist
+		{
+			get { return _stocklist; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

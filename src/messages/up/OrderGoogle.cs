@@ -1,0 +1,24 @@
+namespace messages.up
+{
+
+	[global::ProtoBuf.ProtoContract(Name = @"OrderGoogle")]
+	[global::System.Serializable]
+	public class OrderGoogle : global::ProtoBuf.IExtensible
+	{
+		public OrderGoogle() { }
+
+		private string _id = "";
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValueAttribute("")]
+		public string id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

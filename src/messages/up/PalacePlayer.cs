@@ -1,0 +1,22 @@
+namespace messages.up
+{
+	[global::ProtoBuf.ProtoContract(Name = @"PalacePlayer")]
+	[global::System.Serializable]
+	public class PalacePlayer : global::ProtoBuf.IExtensible
+	{
+		public PalacePlayer() { }
+
+		private int _pagenum = default(int);
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"pagenum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
+		public int pagenum
+		{
+			get { return _pagenum; }
+			set { _pagenum = value; }
+		}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
