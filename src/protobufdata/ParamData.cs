@@ -620,8 +620,8 @@ namespace protobufdata {
 		/// </summary>
 		[global::ProtoBuf.ProtoContract(Name = @"Text")]
 		[global::System.Serializable]
-		public class Text : global::ProtoBuf.IExtensible {
-			public Text() {
+		public class TextEntry : global::ProtoBuf.IExtensible {
+			public TextEntry() {
 			}
 
 			private int _id;

@@ -169,9 +169,9 @@ namespace protobufdata
       get { return _supgrade; }
     }
   
-    private readonly global::System.Collections.Generic.List<Param.Text> _text = new global::System.Collections.Generic.List<Param.Text>();
+    private readonly global::System.Collections.Generic.List<Param.TextEntry> _text = new global::System.Collections.Generic.List<Param.TextEntry>();
     [global::ProtoBuf.ProtoMember(22, Name=@"text", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<Param.Text> text
+    public global::System.Collections.Generic.List<Param.TextEntry> text
     {
       get { return _text; }
     }

@@ -3,8 +3,6 @@ using static protobufdata.Param;
 
 namespace managers.data
 {
-    using Text = protobufdata.Param.Text;
-
     /// <summary>
     /// Localized text lookup by numeric id. The constants are ids into the text table.
     /// </summary>
@@ -42,9 +40,9 @@ namespace managers.data
         public static int GLORY = 35;
         public static int ZHENGBA = 36;
 
-        static private List<Text> text;
+        static private List<TextEntry> text;
 
-        public static void InitData(List<Text> text)
+        public static void InitData(List<TextEntry> text)
         {
             TextData.text = text;
         }
@@ -57,7 +55,7 @@ namespace managers.data
         {
             for (int i = 0; i < text.Count; i++)
             {
-                Text txt = text[i];
+                TextEntry txt = text[i];
                 if (txt.id == id)
                 {
                     return txt.text;
