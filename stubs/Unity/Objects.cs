@@ -163,6 +163,11 @@ namespace UnityEngine
         public int layer;
         public string tag = "Untagged";
 
+        public SceneManagement.Scene scene
+        {
+            get { return new SceneManagement.Scene { name = StandIn.Engine.ActiveScene }; }
+        }
+
         public GameObject() : this("New Game Object")
         {
         }

@@ -73,11 +73,43 @@ namespace UnityEngine
         OSXPlayer = 1
     }
 
+    public enum SystemLanguage
+    {
+        Chinese = 6,
+        English = 10,
+        ChineseSimplified = 40,
+        ChineseTraditional = 41,
+        Unknown = 42
+    }
+
     public static class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
         public static event LogCallback logMessageReceived;
+        public static event LogCallback logMessageReceivedThreaded;
+
+        public static string identifier = "com.example.seatrade";
+
+        /// <summary>The machine's language; with none set, English, as the engine reports it.</summary>
+        public static SystemLanguage systemLanguage
+        {
+            get
+            {
+                string culture = System.Globalization.CultureInfo.CurrentUICulture.Name;
+                if (culture.StartsWith("zh"))
+                {
+                    return culture.Contains("TW") || culture.Contains("HK") || culture.Contains("Hant") ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
+                }
+                return culture.Length == 0 || culture.StartsWith("en") ? SystemLanguage.English : SystemLanguage.Unknown;
+            }
+        }
+
+        /// <summary>There is no browser: the address is logged.</summary>
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
+        }
 
         public static RuntimePlatform platform
         {
@@ -133,6 +165,11 @@ namespace UnityEngine
             {
                 cb(condition, stackTrace, type);
             }
+            cb = logMessageReceivedThreaded;
+            if (cb != null)
+            {
+                cb(condition, stackTrace, type);
+            }
         }
     }
 
@@ -150,6 +187,8 @@ namespace UnityEngine
     public static class Input
     {
         public static Vector3 mousePosition;
+        public static bool anyKey;
+        public static bool anyKeyDown;
 
         public static bool GetKeyDown(KeyCode key)
         {
@@ -206,6 +245,11 @@ namespace UnityEngine
         public static T[] LoadAll<T>(string path) where T : Object
         {
             return new T[0];
+        }
+
+        public static Object[] LoadAll(string path)
+        {
+            return new Object[0];
         }
 
         public static void UnloadUnusedAssets()

@@ -1,7 +1,6 @@
 using framwork.cc;
 using managers;
 using static protobufdata.Param;
-using spine.unity;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

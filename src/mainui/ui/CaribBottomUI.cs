@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.jallevia.events;
 using DG.Tweening;
-using DG.Tweening.Plugins.Options;
 using framwork.cc;
 using framework.gui;
 using mainui.ui.btns;

@@ -1,4 +1,3 @@
-using framework.data;
 using framework.utils;
 using framework.gui;
 using messages.up;

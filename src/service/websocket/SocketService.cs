@@ -157,9 +157,9 @@ namespace service.websocket
 			}
 			// wsConnected only changes here, on the main thread. On connect, buffered packets are
 			// flushed before CONNECTED is dispatched.
-			if (wsConnected != ws.IsConnected)
+			if (wsConnected != (ws.ReadyState == WebSocketState.Open))
 			{
-				wsConnected = ws.IsConnected;
+				wsConnected = ws.ReadyState == WebSocketState.Open;
 				if (wsConnected)
 				{
 					Emit();
@@ -183,7 +183,7 @@ namespace service.websocket
 			WebSocket webSocket = obj as WebSocket;
 			while (true)
 			{
-				if (!webSocket.IsConnected && need && !connecting)
+				if (webSocket.ReadyState != WebSocketState.Open && need && !connecting)
 				{
 					Log.C("开始链接" + this.url);
 					connecting = true;
