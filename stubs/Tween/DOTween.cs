@@ -48,9 +48,9 @@ namespace DG.Tweening
         internal bool autoKill = true;
         internal bool inSequence;
         internal Ease ease = Ease.OutQuad;
-        internal TweenCallback onComplete;
-        internal TweenCallback onUpdate;
-        internal TweenCallback onStart;
+        public TweenCallback onComplete;
+        public TweenCallback onUpdate;
+        public TweenCallback onStart;
         public object target;
 
         public bool IsActive()
@@ -467,6 +467,28 @@ namespace DG.Tweening
             return Vector(target, () => target.localScale, v => target.localScale = v, endValue, duration);
         }
 
+        public static Tweener DOLocalRotateQuaternion(this Transform target, Quaternion endValue, float duration)
+        {
+            return target.DOLocalRotate(endValue.eulerAngles, duration);
+        }
+
+        /// <summary>Moves to the end in numJumps arcs of jumpPower height.</summary>
+        public static Sequence DOJump(this Transform target, Vector3 endValue, float jumpPower, int numJumps, float duration, bool snapping = false)
+        {
+            Vector3 from = Vector3.zero;
+            Sequence s = DOTween.Sequence();
+            Tweener t = new Tweener(duration, () => from = target.position, k =>
+            {
+                float arc = (float)Math.Abs(Math.Sin(k * Math.PI * Math.Max(1, numJumps))) * jumpPower;
+                Vector3 p = from + (endValue - from) * k;
+                target.position = new Vector3(p.x, p.y + arc, p.z);
+            });
+            t.ease = Ease.Linear;
+            t.target = target;
+            s.Append(t);
+            return s;
+        }
+
         public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
         {
             return Vector(target, () => target.localEulerAngles, v => target.localEulerAngles = v, endValue, duration);
@@ -516,6 +538,25 @@ namespace DG.Tweening
         public static int DOKill(this Component target, bool complete = false)
         {
             return DOTween.Kill(target, complete);
+        }
+    }
+
+    public static class ShortcutExtensions43
+    {
+        public static Tweener DOColor(this SpriteRenderer target, Color endValue, float duration)
+        {
+            Color from = target.color;
+            Tweener t = new Tweener(duration, () => from = target.color, k => target.color = new Color(
+                from.r + (endValue.r - from.r) * k, from.g + (endValue.g - from.g) * k,
+                from.b + (endValue.b - from.b) * k, from.a + (endValue.a - from.a) * k));
+            t.target = target;
+            return DOTween.Add(t);
+        }
+
+        public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
+        {
+            Color c = target.color;
+            return target.DOColor(new Color(c.r, c.g, c.b, endValue), duration);
         }
     }
 

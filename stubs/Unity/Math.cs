@@ -178,11 +178,18 @@ namespace UnityEngine
             get { return new Vector2(width, height); }
             set { width = value.x; height = value.y; }
         }
+
+        public bool Contains(Vector2 point)
+        {
+            return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
+        }
     }
 
     public static class Mathf
     {
         public const float PI = (float)Math.PI;
+        public const float Rad2Deg = 57.29578f;
+        public const float Deg2Rad = PI / 180f;
 
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }

@@ -80,6 +80,11 @@ namespace UnityEngine
             Engine.QueueDestroy(obj, t);
         }
 
+        public static void DestroyObject(Object obj, float t)
+        {
+            Destroy(obj, t);
+        }
+
         public static void DestroyImmediate(Object obj)
         {
             if (!ReferenceEquals(obj, null))

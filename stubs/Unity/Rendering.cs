@@ -19,6 +19,11 @@ namespace UnityEngine
             this.z = z;
             this.w = w;
         }
+
+        public static implicit operator Vector4(Vector3 v)
+        {
+            return new Vector4(v.x, v.y, v.z, 0f);
+        }
     }
 
     public struct Bounds
@@ -59,6 +64,14 @@ namespace UnityEngine
         LowerLeft,
         LowerCenter,
         LowerRight
+    }
+
+    public enum FontStyle
+    {
+        Normal,
+        Bold,
+        Italic,
+        BoldAndItalic
     }
 
     public enum HorizontalWrapMode
@@ -198,6 +211,7 @@ namespace UnityEngine
         public Camera worldCamera;
         public int sortingOrder;
         public bool overrideSorting;
+        public int sortingLayerID;
         public float planeDistance = 100f;
         public float scaleFactor = 1f;
 

@@ -313,10 +313,22 @@ namespace UnityEngine
     public class Sprite : Object
     {
         public Texture2D texture = new Texture2D(1, 1);
+        private Rect area = new Rect(0f, 0f, 1f, 1f);
+        public Vector2 pivot;
 
         public Rect rect
         {
-            get { return new Rect(0f, 0f, texture.width, texture.height); }
+            get { return area; }
+        }
+
+        public Rect textureRect
+        {
+            get { return area; }
+        }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, area = rect, pivot = pivot, name = texture == null ? "" : texture.name };
         }
     }
 
@@ -371,8 +383,19 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
+        public struct MainModule
+        {
+            public float duration;
+        }
+
         public bool isPlaying;
         public float time;
+        public MainModule main = new MainModule { duration = 1f };
+
+        public bool isStopped
+        {
+            get { return !isPlaying; }
+        }
 
         public void Simulate(float t, bool withChildren, bool restart)
         {

@@ -180,6 +180,7 @@ namespace UnityEngine.EventSystems
         public Vector2 pressPosition;
         public int clickCount = 1;
         public bool eligibleForClick = true;
+        public RaycastResult pointerCurrentRaycast;
 
         public PointerEventData(EventSystem eventSystem) : base(eventSystem)
         {
@@ -253,6 +254,11 @@ namespace UnityEngine.UI
         public Sprite sprite;
         public float fillAmount = 1f;
 
+        public Texture mainTexture
+        {
+            get { return sprite == null ? null : sprite.texture; }
+        }
+
         public void SetNativeSize()
         {
             if (sprite != null)
@@ -268,11 +274,18 @@ namespace UnityEngine.UI
         public int fontSize = 14;
         public TextAnchor alignment;
         public HorizontalWrapMode horizontalOverflow;
+        public FontStyle fontStyle;
 
         /// <summary>Nothing is laid out: each character counts as half the font size.</summary>
         public float preferredWidth
         {
             get { return (text ?? "").Length * fontSize * 0.5f; }
+        }
+
+        /// <summary>One line of the font size for each line of the text.</summary>
+        public float preferredHeight
+        {
+            get { return (text ?? "").Split('\n').Length * fontSize; }
         }
     }
 
