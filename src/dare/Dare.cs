@@ -9,7 +9,6 @@ using framework.utils;
 using framwork.cc;
 using messages;
 using messages.down;
-using protobufdata.List;
 using service.events;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using framwork.cc;
 using managers;
 using messages;
 using messages.down;
-using protobufdata.List;
 using static protobufdata.Param;
 using uihandler;
 using uihandler.vo;

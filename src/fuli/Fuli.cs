@@ -1,4 +1,4 @@
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using framework.utils;
 using framwork.cc;
 using framework;

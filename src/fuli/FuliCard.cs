@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using framework.utils;
 using uihandler;
 using UnityEngine;
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using framework.service;
 using managers;
 using static protobufdata.Param;

@@ -1,5 +1,5 @@
 using framework.gui;
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using framework.utils;
 using framwork.cc;
 using governor.model;

@@ -9,7 +9,6 @@ using managers.vo;
 using static protobufdata.Param;
 using UnityEngine;
 using utils;
-using Logger = framework.utils.Logger;
 using uihandler;
 using UnityEngine.UI;
 

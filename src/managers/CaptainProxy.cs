@@ -4,12 +4,10 @@ using System.Linq;
 using com.jallevia.events;
 using framwork.cc;
 using framework.utils;
-using managers.content;
 using managers.vo;
 using messages.down;
 using UnityEngine;
 using utils;
-using load;
 using eventITF = com.jallevia.events.IEventDispatcher;
 
 namespace managers {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using com.xun.events;
-using File;
+using com.jallevia.events;
 using framework.mvc;
 using framework.service;
 using framework.utils;
@@ -11,6 +10,7 @@ using managers.vo;
 using messages;
 using messages.down;
 using messages.up;
+using PlayYuanyang = messages.down.PlayYuanyang;
 using static protobufdata.Param;
 using service.events;
 using System.Linq;

@@ -1,5 +1,5 @@
 using System;
-using com.xun.events;
+using com.jallevia.events;
 using framework.mvc;
 using framework.service;
 using framwork.cc;
@@ -13,6 +13,7 @@ using messages.up;
 using static protobufdata.Param;
 using service.events;
 using task;
+using Task = protobufdata.Param.Task;
 using System.Linq;
 
 namespace managers

@@ -1,6 +1,3 @@
-using com.xun.net;
-using common;
-using File;
 using framework.utils;
 using managers.constant;
 

@@ -4,6 +4,7 @@ using ComponentAce.Compression.Libs.zlib;
 using framework;
 using managers.data;
 using static protobufdata.Param;
+using Param = protobufdata.Param;
 using ProtoBuf;
 using UnityEngine;
 using utils;
@@ -46,7 +47,7 @@ namespace managers
                 try
                 {
                     stream = new FileStream(path, FileMode.Open, FileAccess.Read);
-                    bytes = Ext.ToByteArray(stream);
+                    bytes = new BinaryReader(stream).ReadBytes((int)stream.Length);
                 }
                 finally
                 {

@@ -13,7 +13,6 @@ using framework.utils;
 using fightend;
 using managers.constant;
 using framework.gui;
-using framework.sound;
 
 namespace managers
 {

@@ -15,6 +15,10 @@ using ani;
 using framework.utils;
 using framwork.cc;
 using static protobufdata.Param;
+using IdNum = messages.up.IdNum;
+using Recycle = messages.up.Recycle;
+using Resolve = messages.up.Resolve;
+using BuyDirect = messages.up.BuyDirect;
 
 namespace managers
 {

@@ -51,7 +51,7 @@ public class MapProxy: Model
 		Proxies.player.AddEventListener("ZONE_CHANGE", ZoneChanged);
 	}
 	
-	void ZoneChanged(eltadex.events.Event e)
+	void ZoneChanged(com.jallevia.events.Event e)
 	{
 		// Entering a dungeon zone drops any city route in progress, so travel does not resume
 		// after it.

@@ -4,8 +4,9 @@ using managers;
 using messages.down;
 using service.events;
 using UnityEngine;
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using managers.constant;
+using com.jallevia.events;
 
 namespace managers
 {

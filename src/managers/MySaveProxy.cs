@@ -173,7 +173,7 @@ namespace managers
 #if UNITY_EDITOR
 				Debug.LogWarning("point ishelp");
 #endif
-				DispatchEvent(eltadex.events.Event.CHANGED);
+				DispatchEvent(com.jallevia.events.Event.CHANGED);
 			}
 		}
 		

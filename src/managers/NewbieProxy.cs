@@ -10,8 +10,7 @@ using UnityEngine;
 using managers.constant;
 using managers.vo;
 using messages.up;
-using managers.utils;
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 
 namespace managers
 {
@@ -24,7 +23,7 @@ namespace managers
 		public void Init()
 		{
 		}
-		void ItemChanged(eltadex.events.Event e)
+		void ItemChanged(com.jallevia.events.Event e)
 		{
 			ItemEvent ie = e as ItemEvent;
 		}

@@ -18,6 +18,9 @@ using managers.constant;
 using System.Reflection;
 using managers.plat;
 using Event = com.jallevia.events.Event;
+using IdNum = messages.down.IdNum;
+using ExAddSnum = messages.down.ExAddSnum;
+using PlayGame = messages.down.PlayGame;
 namespace managers
 {
 	/// <summary>
@@ -496,7 +499,7 @@ namespace managers
 		/// an AwardVo holding the deltas. The casts assume int for honor, level and counts and long
 		/// for currencies; any other property type throws InvalidCastException.
 		/// </summary>
-		public AwardVo UpdateAssets(IExtensible obj)
+		public AwardVo UpdateAssets(ProtoBuf.IExtensible obj)
 		{
 			Type objType = obj.GetType();
 			AwardVo award = new AwardVo();

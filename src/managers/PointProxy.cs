@@ -1,7 +1,6 @@
 using UnityEngine;
 using framework.mvc;
 using sea;
-using Purchasing;
 using com.jallevia.events;
 using com.jallevia;
 using utils.loader;

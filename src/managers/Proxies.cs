@@ -4,10 +4,8 @@ using managers;
 using framework.service;
 using UnityEngine;
 using framework.gui;
-using scene.city;
 using com.jallevia.events;
 using messages;
-using scene.map;
 using managers.events;
 using managers.constant;
 namespace managers
@@ -61,7 +59,7 @@ namespace managers
 		/// Feeds the login payload to every service in order. player is initialised first because
 		/// later services may read player state.
 		/// </summary>
-		public static void Init(down.PlayGame vo)
+		public static void Init(messages.down.PlayGame vo)
 		{
 			player.Init(vo);
 			save.Init(vo.data1,vo.data2);

@@ -1,5 +1,7 @@
 using System;
 using messages;
+using down = messages.down;
+using up = messages.up;
 using framework.mvc;
 using framework.service;
 using service.events;

@@ -16,10 +16,10 @@ using UnityEngine;
 
 namespace uihandler
 {
-    public class DisStyle
+    public static class DisStyle
     {
 
-        public static string GetQualityName(string name, int quality)
+        public static string GetQualityName(this string name, int quality)
         {
             return Style.SetColor(name, Style.GetQualityColor(quality));
         }

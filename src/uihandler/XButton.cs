@@ -1,5 +1,5 @@
 using System;
-using com.xun.events;
+using com.jallevia.events;
 using framework;
 using framework.gui;
 using framework.mvc;

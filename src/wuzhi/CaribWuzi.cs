@@ -11,7 +11,7 @@ using messages.up;
 using service.events;
 using managers;
 using ui.load;
-using com.xun.events;
+using com.jallevia.events;
 using uihandler.vo;
 using xunbao;
 using wuzhi.model;
@@ -113,7 +113,7 @@ namespace wuzhi
 			Proxies.carib.RemoveEventListener(CaribProxy.WUZI_UPDATE, WuziUpdate);
 		}
 
-		private void ItemChanged(com.xun.events.Event e)
+		private void ItemChanged(com.jallevia.events.Event e)
 		{
 			// Deferred so the refresh runs after the item change has finished applying.
 			Core.CallLater(UpdateItems);
@@ -127,7 +127,7 @@ namespace wuzhi
 			}
 		}
 
-		private void WuziUpdate(com.xun.events.Event e)
+		private void WuziUpdate(com.jallevia.events.Event e)
 		{
 			this.UpdateWuzi();
 			// Only the free row, whose item is null, depends on dayWuziStatus, so just that row is

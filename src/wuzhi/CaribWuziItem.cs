@@ -11,7 +11,7 @@ using messages.up;
 using service.events;
 using managers;
 using ui.load;
-using com.xun.events;
+using com.jallevia.events;
 using uihandler.vo;
 using xunbao;
 using uihandler;

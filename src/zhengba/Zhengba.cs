@@ -7,7 +7,7 @@ using framework.utils;
 using framwork.cc;
 using managers;
 using managers.data;
-using messages.down.ZhengbaEnter;
+using static messages.down.ZhengbaEnter;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

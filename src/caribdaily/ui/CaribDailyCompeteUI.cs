@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using uihandler;
 using static protobufdata.Param;
 using messages.down;
+using Fsa = messages.down.Fsa;
 using managers;
 using managers.data;
 using System;

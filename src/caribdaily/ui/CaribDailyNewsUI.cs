@@ -58,7 +58,7 @@ namespace caribdaily.ui
         /// Sets the image and its position as a side effect; unhandled doc codes leave both titles
         /// null and the image as it was.
         /// </summary>
-        string[] GetNotice(Fsa data)
+        string[] GetNotice(messages.down.Fsa data)
         {
             string[] text = new string[2];
             string username = DisStyle.GetRoleName(data.rolename, data.server, false);

@@ -10,7 +10,7 @@ namespace framework.service
     /// of the game table; the account server's codes have tables of their own, keyed by the code
     /// as a string.
     /// </summary>
-    public class Errors
+    public static class Errors
     {
         /// <summary>
         /// Codes of the account server's get_account and create calls.
@@ -51,7 +51,7 @@ namespace framework.service
         /// True when the reply's status is ok. Otherwise its text is shown as a notice, unless
         /// isShow is false (background updates pass false to fail quietly).
         /// </summary>
-        public static bool CheckOk(RecvEvent recv, bool isShow = true)
+        public static bool CheckOk(this RecvEvent recv, bool isShow = true)
         {
             if (recv.status == 0)
             {

@@ -6,7 +6,7 @@ namespace framework.utils
 	/// <summary>
 	/// Hex colours and rich-text tag helpers for Unity UI text.
 	/// </summary>
-	public class Style {
+	public static class Style {
 
 		public const string rolename = "#04d1ff";
 		public const string server = "#ffdb66";
@@ -21,18 +21,14 @@ namespace framework.utils
 		public const string Private = "#FF00FFFF"; //紫色
 		public const string strength = "#FFFF00";
 
-		public Style ()
-		{
-		}
-
 		//<color=red>字符</color>
-		public static string SetColor(string str,string color){
+		public static string SetColor(this string str,string color){
 			// E.g. SetColor("x", "#ffffff") gives "<color=#ffffff>x</color>".
 			string s = "<color="+color+">"+str+"</color>";
 			return s;
 		}
 		//<size=22>字符</size>
-		public static string SetSize(string str,string size){
+		public static string SetSize(this string str,string size){
 			string s = "<size="+size+">"+str+"</size>";
 			return s;
 		}

@@ -8,11 +8,7 @@ using WebSocketSharp;
 
 namespace framework.utils
 {
-	public class XFile {
-
-		public XFile () {
-			
-		}
+	public static class XFile {
 
 		/// <summary>
 		/// Returns null only when the file cannot be opened. Errors while reading are not caught.
@@ -51,7 +47,7 @@ namespace framework.utils
 			sw.Dispose();
 		}
 
-		public static T GetProtubfFile<T>(string path){
+		public static T GetProtubfFile<T>(this string path){
 			return (T)GetProtubfFile(typeof(T),path);
 		}
 

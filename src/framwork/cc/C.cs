@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace framwork.cc
 {
-    class C
+    static class C
     {
 
         static string sep = new string(System.Convert.ToChar(3), 1);
@@ -16,7 +16,7 @@ namespace framwork.cc
         /// <summary>
         /// Returns the key unchanged while no dictionary is loaded, as for chs or before Init.
         /// </summary>
-        public static string c(string v)
+        public static string c(this string v)
         {
             if (langDict == null)
             {

@@ -73,7 +73,7 @@ namespace governor.model
         {
             if (Errors.CheckOk(recv))
             {
-                CompeteJoin getData = recv.param as CompeteJoin;
+                messages.down.CompeteJoin getData = recv.param as messages.down.CompeteJoin;
                 managers.vo.AwardVo award=managers.Proxies.player.UpdateAssets(getData);
                 managers.Proxies.ani.ShowAward(award);
 

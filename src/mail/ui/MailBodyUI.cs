@@ -4,7 +4,6 @@ using messages.down;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
-using Message = framwork.cc.Message;
 using timef = framework.utils.TimeFormatter;
 using managers;
 using framework.utils;

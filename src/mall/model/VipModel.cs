@@ -1,5 +1,4 @@
 using UnityEngine;
-using protobufdata.Model;
 using System.Collections.Generic;
 using protobufdata;
 using framework.service;

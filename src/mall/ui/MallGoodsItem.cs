@@ -5,7 +5,7 @@ using framework.gui;
 using framework.utils;
 using managers.data;
 using managers.player;
-using managers.Proxies;
+using static managers.Proxies;
 using messages.down;
 using uihandler;
 using UnityEngine;

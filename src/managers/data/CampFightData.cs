@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using messages.down;
 using static protobufdata.Param;
+using DareAward = protobufdata.Param.DareAward;
 
 namespace managers.data
 {

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ui.basic.item;
-using ui.popup;
-using ui.screen.city;
 using utils;
 using messages.down;
 using static protobufdata.Param;
+using Resolve = protobufdata.Param.Resolve;
+using Fuse = protobufdata.Param.Fuse;
+using Strengthen = protobufdata.Param.Strengthen;
 using UnityEngine;
 
 namespace managers.data

@@ -43,6 +43,16 @@ namespace service.codec
             return packet;
         }
 
+        /// <summary>
+        /// Signs an account-server address with its key (the user name or server id): the address
+        /// gets a sign parameter, the MD5 of the address and the key.
+        /// </summary>
+        public static string ProcessUrl(string url, string key)
+        {
+            byte[] hash = System.Security.Cryptography.MD5.HashData(Encoding.UTF8.GetBytes(url + key));
+            return url + (url.Contains("?") ? "&" : "?") + "sign=" + Convert.ToHexString(hash).ToLowerInvariant();
+        }
+
         private static byte[] Pack(string cmd, ushort cid, ushort pid, string roleid, byte mode, int status, IExtensible body)
         {
             using (MemoryStream ms = new MemoryStream())

@@ -1,6 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
-using com.xun.events;
+using com.jallevia.events;
 using framework.mvc;
 using framework.gui;
 using framework.service;

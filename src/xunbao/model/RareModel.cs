@@ -1,7 +1,7 @@
 using UnityEngine.UI;
 using UnityEngine;
 using System;
-using com.xun.events;
+using com.jallevia.events;
 using framework.mvc;
 using framework.gui;
 using framework.service;

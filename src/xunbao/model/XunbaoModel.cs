@@ -2,7 +2,7 @@ using UnityEngine.UI;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using com.xun.events;
+using com.jallevia.events;
 using framework.mvc;
 using framework.gui;
 using framework.service;

@@ -1,7 +1,7 @@
 using framework.mvc;
 using System;
 using System.Linq;
-using com.xun.events;
+using com.jallevia.events;
 using service.events;
 using framework.service;
 using managers;

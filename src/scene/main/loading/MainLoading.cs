@@ -1,7 +1,6 @@
 using exitgame;
 using framework;
 using framework.gui;
-using framework.loader;
 using framework.log;
 using framwork.cc;
 using managers;
@@ -10,7 +9,6 @@ using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using context;
 using uihandler;
 using utils.loader;
 using com.jallevia.events;

@@ -11,7 +11,6 @@ using utils;
 using utils.loader;
 using framework.gui.events;
 using System.Linq;
-using framework.loader;
 using framework.gui;
 using framework.log;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using component;
 using framework.gui;
 using framwork.cc;
-using item;
 using managers;
 using managers.plat;
 using uihandler;

@@ -1,4 +1,3 @@
-using fs;
 using framwork.cc;
 using System;
 using System.Linq;
