@@ -349,6 +349,12 @@ namespace DG.Tweening
             return Add(new Tweener(duration, () => from = getter(), t => setter(from + (endValue - from) * t)));
         }
 
+        /// <summary>A tween of a value that only the setter sees.</summary>
+        public static Tweener To(Core.DOSetter<float> setter, float startValue, float endValue, float duration)
+        {
+            return Add(new Tweener(duration, null, t => setter(startValue + (endValue - startValue) * t)));
+        }
+
         public static int KillAll(bool complete = false)
         {
             Tween[] all = running.ToArray();

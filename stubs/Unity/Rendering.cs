@@ -247,6 +247,15 @@ namespace UnityEngine
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size = Vector2.one;
+
+        public Bounds bounds
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                return new Bounds(transform.position + (Vector3)offset, new Vector3(size.x * s.x, size.y * s.y, 0f));
+            }
+        }
     }
 
     public class Animator : Behaviour
@@ -295,6 +304,14 @@ namespace UnityEngine
         }
 
         public void PlayOneShot(AudioClip oneShot, float volumeScale)
+        {
+        }
+    }
+
+    /// <summary>Nothing is drawn: clearing the screen does nothing.</summary>
+    public static class GL
+    {
+        public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor)
         {
         }
     }

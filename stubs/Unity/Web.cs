@@ -10,6 +10,20 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
+    public struct NetworkPlayer
+    {
+        public string ipAddress;
+    }
+
+    /// <summary>The legacy network API: this player's address is the loopback address.</summary>
+    public static class Network
+    {
+        public static NetworkPlayer player
+        {
+            get { return new NetworkPlayer { ipAddress = System.Net.IPAddress.Loopback.ToString() }; }
+        }
+    }
+
     public class WWWForm
     {
         internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();

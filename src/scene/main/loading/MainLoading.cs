@@ -4,7 +4,6 @@ using framework.gui;
 using framework.log;
 using framwork.cc;
 using managers;
-using Spine.Unity;
 using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
