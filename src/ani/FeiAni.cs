@@ -6,7 +6,6 @@ using uihandler;
 using DG.Tweening;
 using UnityEngine.UI;
 using framework.gui;
-using framework.events;
 using framework.utils;
 using utils;
 using mainui.ui;

@@ -38,7 +38,7 @@ public class Bao : Panel
         Proxies.log.Report(input.text, true);
         // Clearing after sending stops the same text from going out twice on a second tap.
         input.text = string.Empty;
-        Alert.Show(framwork.cc.C.c("发送成功！\n我们会第一时间进行处理，\n并尽力做到最好！"), ClickClose,title: framwork.cc.C.c("反馈问题"));
+        Alert.Show(framwork.cc.C.c("发送成功！\n我们会第一时间进行处理，\n并尽力做到最好！"), ClickClose,titleLabel: framwork.cc.C.c("反馈问题"));
     }
 
     public Bao()

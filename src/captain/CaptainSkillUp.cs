@@ -6,6 +6,7 @@ using framework.gui;
 using managers.data;
 using messages.down;
 using messages.up;
+using IdNum = messages.up.IdNum;
 using static protobufdata.Param;
 using uihandler;
 using utils;

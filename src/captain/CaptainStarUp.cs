@@ -9,6 +9,8 @@ using utils;
 using managers.data;
 using managers;
 using messages.up;
+using IdNum = messages.up.IdNum;
+using UpStar = messages.up.UpStar;
 using framwork.cc;
 using static protobufdata.Param;
 using UnityEngine;

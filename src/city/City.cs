@@ -18,6 +18,7 @@ using city.model;
 using map.model;
 using managers;
 using Event = com.jallevia.events.Event;
+using Scene = framework.gui.Scene;
 
 
 namespace city

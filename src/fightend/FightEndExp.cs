@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
 using framwork.cc;
-using model.data;
+using managers.data;
 using managers;
 using messages.down;
 using framework.gui;

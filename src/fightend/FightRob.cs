@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
 using framwork.cc;
-using model.data;
 using managers;
 using messages.up;
 using framework.gui;
@@ -236,7 +235,7 @@ namespace fightend.model
 
         public void GoodsChoose(int id)
         {
-            GoodsChoose param = new GoodsChoose();
+            messages.up.GoodsChoose param = new messages.up.GoodsChoose();
             param.id = id;
             conn.Fetch(CMD.GoodsChoose, ResultGoodsChoose, param);
         }
@@ -246,7 +245,7 @@ namespace fightend.model
         /// </summary>
         public void GoodsUndo(int id)
         {
-            GoodsUndo param = new GoodsUndo();
+            messages.up.GoodsUndo param = new messages.up.GoodsUndo();
             param.id = id;
             conn.Fetch(CMD.GoodsUndo, ResultGoodsChoose, param);
 

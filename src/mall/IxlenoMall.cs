@@ -38,7 +38,7 @@ namespace mall
 			Transform pointers = Find("pointers");
 			pointers.gameObject.SetActive(false);
 
-			mallUI = new mall.ui.IxlenoMallUI(Find("mall"));
+			mallUI = new mall.ui.CaribMallUI(Find("mall"));
 			// Without a power button the VIP bar only reacts through the ShowPower callback.
 			vipBar = new mall.ui.VipBar(Find("barTxt"), null, Find("barBg"), ShowPower);
 			vipUI = new mall.ui.VipUI(Find("vip"), vipBar);

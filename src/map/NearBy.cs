@@ -332,12 +332,12 @@ namespace map
         {
             if (!Proxies.player.InCarib())
             {
-                if (info.campid == (int)CampType.CAMP_NORDIC)
+                if (info.campid == (int)CampType.CAMP_N)
                 {
                     flag.sprite = Proxies.res.LoadSprite("UI/lang/主界面UI", "主界面UI_12");
                     flagTxt.text = C.c("北欧");
                 }
-                else if (info.campid == (int)CampType.CAMP_WEST)
+                else if (info.campid == (int)CampType.CAMP_W)
                 {
                     flag.sprite = Proxies.res.LoadSprite("UI/lang/主界面UI", "主界面UI_11");
                     flagTxt.text = C.c("西欧");

@@ -103,7 +103,7 @@ namespace roleinfo
 
                 // Children of "icons" and "iconsTxt" are paired by index, so iconsTxt needs at
                 // least as many children as icons.
-                uihandler.Icon icon = new uihandler.Icon(trans, 128, 128, introTransi: iconTxtGroup.GetChild(i), faceRoot: faceGroup);
+                uihandler.Icon icon = new uihandler.Icon(trans, 128, 128, txtV: iconTxtGroup.GetChild(i), faceGroup: faceGroup);
                 list.Add(icon);
             }
 

@@ -80,7 +80,7 @@ namespace roleinfo
             // paired by index with goodsTxtGroup.
             for (int i = 0; i < goodsIconList.Capacity; i++)
             {
-                uihandler.Icon icon = new uihandler.Icon(goodsItems.GetChild(i), 100, 100, introTransi: goodsTxtGroup.GetChild(i), faceRoot: face);
+                uihandler.Icon icon = new uihandler.Icon(goodsItems.GetChild(i), 100, 100, txtV: goodsTxtGroup.GetChild(i), faceGroup: face);
                 goodsIconList.Add(icon);
             }
 
@@ -89,8 +89,8 @@ namespace roleinfo
             treasureIconList = new List<uihandler.Icon>(treasureItems.childCount);
             for (int i = 0; i < treasureIconList.Capacity; i++)
             {
-                uihandler.Icon icon = new uihandler.Icon(treasureItems.GetChild(i), 100, 100, introTransi: treasureTxtGroup.GetChild(i), 
-                    faceRoot: face,frontRoot:frontGroup);
+                uihandler.Icon icon = new uihandler.Icon(treasureItems.GetChild(i), 100, 100, txtV: treasureTxtGroup.GetChild(i), 
+                    faceGroup: face,frontGroup:frontGroup);
                 treasureIconList.Add(icon);
             }
 

@@ -5,6 +5,7 @@ using managers;
 using managers.data;
 using messages.down;
 using static protobufdata.Param;
+using CaptainCombo = protobufdata.Param.CaptainCombo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -160,7 +161,7 @@ namespace roleinfo
             Transform faceGroup = Find("faceGroup");
             for (int i = 0; i < iconG.childCount; i++)
             {
-                ship.ui.FleetInfoIcon icon = new ship.ui.FleetInfoIcon(iconG.GetChild(i), 100, 100, introTransi: iconTxtG.GetChild(i), nameR: txtG.GetChild(i),faceRoot: faceGroup);
+                ship.ui.FleetInfoIcon icon = new ship.ui.FleetInfoIcon(iconG.GetChild(i), 100, 100, txtV: iconTxtG.GetChild(i), txtV2: txtG.GetChild(i),faceGroup: faceGroup);
                 equipIcons.Add(icon);
             }
 

@@ -339,7 +339,7 @@ namespace xunbao
 
         void ClickMi()
         {
-            Rare.Show(pm.data.cityid);
+            Rare.Show(pm.data.cityid, true);
         }
 
         void ClickRule()

@@ -5,10 +5,8 @@ using messages;
 using service.events;
 using System;
 using System.Collections.Generic;
-using act.utils;
 using managers;
 using uihandler;
-using act.vo;
 using framwork.cc;
 using messages.down;
 using service;
@@ -18,7 +16,6 @@ using managers.data;
 using static protobufdata.Param;
 using act.ui;
 using managers.vo;
-using ui;
 namespace act.model {
     /// <summary>
     /// Client model for timed events. Each request pairs with a Result handler that returns early

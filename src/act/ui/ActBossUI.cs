@@ -128,7 +128,7 @@ namespace act.ui{
 
         public void Show(ActBossWatch.RankInfo info, int damageSum){
             rankTxt.text = info.rank.ToString();
-            roleTxt.text = DisStyle.GetRoleName(info.rolename);
+            roleTxt.text = DisStyle.GetRoleName(info.rolename, null);
             // Share of total damage with two decimals. A damageSum of 0 makes this divide by zero
             // in float, not as an integer exception.
             pTxt.text = ((Mathf.RoundToInt((info.damage*10000f)/(damageSum)))/100f).ToString("0.00") +"%";

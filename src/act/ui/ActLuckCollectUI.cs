@@ -1,4 +1,3 @@
-using framework.data;
 using framework.utils;
 using framwork.cc;
 using System;

@@ -1,4 +1,3 @@
-using framework.data;
 using framework.gui;
 using framework.utils;
 using framwork.cc;

@@ -6,8 +6,6 @@ using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
 using business.model;
-using com.jallevia.utils;
-using framework.config;
 using framework.gui;
 using managers;
 using messages.up;

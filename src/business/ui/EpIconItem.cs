@@ -4,9 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using managers;
 using messages.down;
-using com.jallevia.utils;
 using managers.data;
-using messages.vo;
 
 namespace business.ui
 {

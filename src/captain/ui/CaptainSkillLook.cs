@@ -96,7 +96,7 @@ namespace captain.ui
 
 			skillTypeTab = new TabGroup(Find("tab"), SelectedTable, Find("tabtxt"));
 			
-			skillTypeTab.SetData(tabNames, tipX: 0, tipY:0);
+			skillTypeTab.SetData(tabNames, spNumX: 0, spNumY:0);
 
 			// -1 means "keep whatever the tab group already has selected", falling back to the
 			// first tab when nothing is selected yet.

@@ -6,7 +6,6 @@ using framework.utils;
 using framwork.cc;
 using managers;
 using managers.data;
-using managers.helper;
 using managers.vo;
 using messages.down;
 using static protobufdata.Param;

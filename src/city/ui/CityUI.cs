@@ -20,7 +20,7 @@ namespace city.ui
 		protobufdata.Param.City city;
 		readonly CityModel pm;
 		GameObject ui;
-		City currCity;
+		protobufdata.Param.City currCity;
 		TitleFace titleFace;
 
 		public CityUI(Transform parent, CityModel citymodel)

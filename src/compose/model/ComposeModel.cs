@@ -1,4 +1,3 @@
-using stages.vo;
 using UnityEngine;
 using chat.model;
 using utils;

@@ -1,6 +1,6 @@
 using framwork.cc;
 using messages.down;
-using model.data;
+using managers.data;
 using managers;
 using static protobufdata.Param;
 using System;

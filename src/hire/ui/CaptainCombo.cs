@@ -1,4 +1,5 @@
 using managers;
+using framwork.cc;
 using managers.data;
 using messages.down;
 using static protobufdata.Param;

@@ -8,7 +8,6 @@ using static protobufdata.Param;
 using System;
 using UnityEngine;
 using uihandler;
-using View;
 
 namespace road.view
 {

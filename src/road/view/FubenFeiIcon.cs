@@ -1,6 +1,5 @@
 using messages;
 using messages.down;
-using protobufdata.Data;
 using static protobufdata.Param;
 using UnityEngine;
 using uihandler;

@@ -3,7 +3,6 @@ using map.model;
 using System.Collections.Generic;
 using UnityEngine;
 using uihandler;
-using View;
 
 namespace road.view
 {

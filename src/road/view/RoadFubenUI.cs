@@ -13,7 +13,6 @@ using road.model;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using View;
 using uihandler;
 using component.back;
 

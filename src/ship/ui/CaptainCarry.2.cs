@@ -2,6 +2,7 @@ namespace ship.ui {
     using framework.gui;
     using messages.down;
     using static protobufdata.Param;
+    using CaptainCombo = protobufdata.Param.CaptainCombo;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -9,6 +9,7 @@ using framwork.managers;
 using managers;
 using messages.down;
 using static protobufdata.Param;
+using CaptainCombo = protobufdata.Param.CaptainCombo;
 using ship.model;
 using uihandler;
 using UnityEngine;

@@ -14,7 +14,6 @@ using managers.data;
 using spaces.models;
 
 using managers.constant;
-using protobufdata.City;
 using managers.ui;
 
 namespace map.view.ship

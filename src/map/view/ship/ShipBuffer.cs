@@ -79,7 +79,7 @@ namespace map.view.ship
         }
 
         private GameObject GetAni(string str){
-	        GameObject prefab = Proxies.res.Load("View/Fight/Prefabs/"+ str) as GameObject;
+	        GameObject prefab = managers.Proxies.res.Load("View/Fight/Prefabs/"+ str) as GameObject;
 	        // Passing false keeps the prefab's local transform under the buffer node.
 	        GameObject ani = GameObject.Instantiate(prefab, transform, false);
 	        return ani;

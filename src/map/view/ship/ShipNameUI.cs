@@ -15,7 +15,6 @@ using managers.data;
 using spaces.models;
 
 using managers.constant;
-using protobufdata.City;
 using managers.ui;
 using TMPro;
 using Event = com.jallevia.events.Event;
