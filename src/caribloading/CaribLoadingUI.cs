@@ -1,7 +1,6 @@
 using UnityEngine.UI;
 using framework;
 using framework.gui;
-using framework.cc;
 using framwork.cc;
 using UnityEngine;
 using framework.utils;

@@ -25,8 +25,8 @@ namespace dare
             this.GetChild<Button>("btn1").onClick.AddListener(ClickBtn1);
             this.GetChild<Button>("btn2").onClick.AddListener(ClickBtn2);
             SetVisible();
-            Style.SetGray(this.GetChild<Image>("btn1"));
-            Style.SetGray(this.GetChild<Image>("btn2"));
+            Style.SetGray(this.GetChild<Image>("btn1"), true);
+            Style.SetGray(this.GetChild<Image>("btn2"), true);
         }
 
         protected override void OnLive()

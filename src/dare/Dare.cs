@@ -3,7 +3,6 @@ using dare.model;
 using dare.ui;
 using factory.ui;
 using framework.gui;
-using framework.net.json;
 using framework.service;
 using framework.utils;
 using framwork.cc;

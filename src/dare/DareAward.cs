@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using dare.ui;
 using factory.ui;
-using framework.display;
 using framework.gui;
-using framework.net.json;
 using framework.utils;
 using framwork.cc;
 using managers;

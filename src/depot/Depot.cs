@@ -15,6 +15,7 @@ using managers;
 using messages.down;
 using managers.data;
 using managers.constant;
+using ItemType = managers.constant.ItemType;
 using depot.model;
 using framework;
 using framework.utils;

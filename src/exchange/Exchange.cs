@@ -1,18 +1,15 @@
 #if (UNITY_EDITOR || UNITY_ANDROID || UNITY_WEBGL || UNITY_WII || UNITY_IOS || UNITY_PSP || UNITY_XBOX || UNITY_WIN) && !(UNITY_IPHONE)
 #endif
-using lang.raw;
 
 using framwork.cc;
 using framework.gui;
 
-using managers.module.view;
 using managers.data;
 using managers;
 using uihandler;
 using static protobufdata.Param;
 using System.Collections.Generic;
 using utils;
-using framework.gui.frame;
 
 using UnityEngine;
 using UnityEngine.UI;

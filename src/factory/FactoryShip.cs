@@ -10,6 +10,8 @@ using messages.down;
 using messages.up;
 using factory.ui;
 using static protobufdata.Param;
+using Param = protobufdata.Param;
+using IdNum = messages.up.IdNum;
 using cc = framwork.cc.C;
 using managers;
 using utils;
@@ -57,7 +59,7 @@ namespace factory
         private  Text shipMaxTxt;
         private  Text requireTxt;
         private  MoneyLabel money;
-        private Compose composer;
+        private protobufdata.Param.Compose composer;
         private long totalMoney;
         private  ShareBtn sharebtn;
        
@@ -222,11 +224,11 @@ namespace factory
             UpdateMakeNum();
         }
 
-        private void BoatyardDone(Boatyard data)
+        private void BoatyardDone(messages.down.Boatyard data)
         {
             SetVisible();
             string str = string.Empty;
-            foreach (Fsa s in data.text)
+            foreach (messages.down.Fsa s in data.text)
             {
                  str += Proxies.notice.GetFsa(s) + "\n";
             }

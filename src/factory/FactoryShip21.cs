@@ -8,6 +8,7 @@ using factory.model;
 using messages.up;
 using factory.ui;
 using static protobufdata.Param;
+using IdNum = messages.up.IdNum;
 using cc  = framwork.cc.C;
 using managers;
 using utils;
@@ -31,7 +32,7 @@ namespace factory
         private  List<FactoryMaterial21Icon> materialList;
         private List<FactoryMaterial21Icon> shipList;
         private Ship ship;
-        private Compose composer;
+        private protobufdata.Param.Compose composer;
         private FactoryRank21UI rankUI;
         private  Text vipTxt;
         private  Image shipImage;

@@ -8,6 +8,7 @@ using factory.model;
 using factory.ui;
 using messages.down;
 using static protobufdata.Param;
+using Param = protobufdata.Param;
 using cc = framwork.cc.C;
 using managers;
 using com.jallevia.events;

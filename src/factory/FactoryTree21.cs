@@ -11,7 +11,6 @@ namespace factory
     using UnityEngine;
     using UnityEngine.Events;
     using UnityEngine.UI;
-    using common;
     /// <summary>
     /// Single-instance screen for the two legendary ship build trees. The field change picks which
     /// ship is shown: true means ship 21, false means ship 29.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using framework.gui;
-using framework.pm;
 using framework.utils;
 using fuben.model;
 using fuben.ui;
@@ -112,7 +111,7 @@ namespace fuben
 
          for(int i =0;i < pm.fubenUI.text.Count;i++)
          {
-            Fsa f = pm.fubenUI.text[i];
+            messages.down.Fsa f = pm.fubenUI.text[i];
             strs[i] = Proxies.notice.GetFsa(f);
          }
 
@@ -290,7 +289,7 @@ namespace fuben
             icon.SetActive(hasData);
             if(hasData)
             {
-               IdNum num = fuben.lost[i];
+               protobufdata.Param.IdNum num = fuben.lost[i];
                UpdateItem item = new UpdateItem(); 
                item.itemsn = num.id;
                icon.ShowData(item);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using data;
-using data.text;
 using DG.Tweening;
 using framwork.cc;
 using framework.gui;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.jallevia.utils;
 using uihandler;
-using ui;
 using framework.gui;
 using framework.mvc;
 using framwork.cc;
@@ -12,7 +10,6 @@ using static protobufdata.Param;
 using managers.data;
 using rank.model;
 using messages.down;
-using framwork.utils;
 using managers;
 using UnityEngine.UI;
 using TabGroup = uihandler.TabGroup;

@@ -1,8 +1,5 @@
-using com.bounty.fastHero.uihandler;
-using com.bounty.fastHero.uihandler.component;
-using com.bounty.fastHero.uihandler.grid;
+using uihandler;
 using framwork.cc;
-using framework.config;
 using framework.gui;
 using framework.utils;
 using System.Collections.Generic;
@@ -15,9 +12,6 @@ using messages.up;
 using managers;
 using ship.model;
 using ship.ui;
-using ship.view;
-using framework.data;
-using framework.boundary;
 using DG.Tweening;
 
 namespace ship
@@ -113,7 +107,7 @@ namespace ship
             // The tip text and the card type both follow isShipExp, which is set per Show call.
             tipsTxt.text = isShipExp ? C.c("使用后,所有舰船都能获得经验") : C.c("使用后,所有船长都能获得经验");
             NormalExp();
-            List<UpdateItem> items = managers.Proxies.item.GetItemByType(isShipExp ? PkgType.SHIPEXPCARD : PkgType.CAPTAINEXPCARD, false);
+            List<UpdateItem> items = managers.Proxies.item.GetItemByType(isShipExp ? managers.constant.ItemType.typeExpCard : managers.constant.ItemType.typeExpCaptainCard, false);
             int len = items.Count;
             // The scroll content height is one row per owned card. For example, 4 cards give 4 *
             // 135.5 = 542.
@@ -203,7 +197,7 @@ namespace ship
                 // and the notice is shown instead of a request.
                 if (item.Num > 0)
                 {
-                    IdNum idnum = new IdNum();
+                    messages.up.IdNum idnum = new messages.up.IdNum();
                     idnum.id = item.card.stockId;
                     idnum.num = item.Num;
                     stocklist.Add(idnum);

@@ -77,7 +77,7 @@ namespace signinaward
             bool showair = false;
             for (var i = 0; i < Proxies.player.vo.signlist.Count; i++)
             {
-                IdNum idNum = Proxies.player.vo.signlist[i];
+                messages.down.IdNum idNum = Proxies.player.vo.signlist[i];
                 SigninAwardItem sai = awardList[i];
                 sai.Show(idNum);
                 // Example: nums 2,2,1,0,0,0,0 take the third day's image and show the dot; all 2

@@ -1,9 +1,7 @@
 using System;
 using com.jallevia.events;
-using framework.core;
 using framework.gui;
 using framework.utils;
-using framework.vo;
 using managers;
 using managers.events;
 using UnityEngine;

@@ -2,7 +2,6 @@ using framework;
 using framework.gui;
 using framework.service;
 using framework.utils;
-using resources;
 using strength.model;
 using strength.ui;
 using messages.down;

@@ -6,6 +6,7 @@ using task;
 using uihandler;
 using task.ui;
 using framework.utils;
+using framwork.cc;
 using managers.events;
 using component;
 

@@ -8,11 +8,7 @@ using chat.model;
 using framework;
 using framework.gui;
 using framework.utils;
-using framework.language;
 using managers;
-using shares.utils;
-using stages.ui.bullet;
-using stages.ui.vfxbug;
 using uihandler;
 
 namespace chat.ui

@@ -1,16 +1,13 @@
 #if (UNITY_EDITOR || UNITY_ANDROID || UNITY_WEBGL || UNITY_WII || UNITY_IOS || UNITY_PSP || UNITY_XBOX || UNITY_WIN) && !(UNITY_IPHONE)
 #endif
-using lang.raw;
 
 using framwork.cc;
 using framework.gui;
 
-using managers.module.view;
 using managers.data;
 using managers;
 using uihandler;
 using utils;
-using framework.gui.frame;
 using static protobufdata.Param;
 
 using Object = System.Object;

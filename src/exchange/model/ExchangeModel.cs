@@ -8,7 +8,6 @@ using messages;
 using System.Collections.Generic;
 using managers;
 using framework.service;
-using faction.ui;
 
 namespace exchange.model
 {

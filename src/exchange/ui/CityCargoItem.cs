@@ -5,9 +5,7 @@ using uihandler;
 using System;
 using managers;
 using static protobufdata.Param;
-using faction.ui;
 using DG.Tweening;
-using message;
 using cc = framwork.cc;
 
 namespace exchange.ui

@@ -1,6 +1,4 @@
 using messages;
-using message;
-using faction.ui;
 using UnityEngine.UI;
 
 using uihandler;
@@ -8,7 +6,6 @@ using UnityEngine;
 using DG.Tweening;
 using managers;
 using static protobufdata.Param;
-using managers.data.items;
 
 namespace exchange.ui
 {

@@ -1,6 +1,5 @@
 namespace factory.ui
 {
-    using com.dg.data.vo;    
     using factory.model;
     using framework.utils;
     using messages.down;

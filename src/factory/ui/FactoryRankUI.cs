@@ -1,6 +1,5 @@
 namespace factory.ui
 {
-    using com.dg.data.vo;
     using framework.utils;
     using framwork.cc;
     using messages.down;

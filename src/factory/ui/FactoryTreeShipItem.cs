@@ -7,7 +7,6 @@ using System;
 using framework.utils;
 using managers;
 using messages.down;
-using Debug = framework.utils.Debug;
 
 namespace factory.ui
 {

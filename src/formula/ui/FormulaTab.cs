@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Text;
 using static protobufdata.Param;
+using IdNum = messages.up.IdNum;
 using managers.data;
 using managers;
 using managers.vo;
@@ -15,7 +16,6 @@ using framework.utils;
 using messages.down;
 using framework;
 using System;
-using framework.sound;
 namespace formula.ui
 {
    public class FormulaTab : UIItem
@@ -29,7 +29,7 @@ namespace formula.ui
       Text nameTxt;
       Text alertTxt;
       Text introTxt;
-      Formula currFormula;
+      protobufdata.Param.Formula currFormula;
       Text t0;
       Transform comboBg;
       Icon pIcon;
@@ -107,7 +107,7 @@ namespace formula.ui
             int count = FormulaData.formula.Count;
             for(int i=0;i < count;i++)
             {
-               Formula f = FormulaData.formula[i];
+               protobufdata.Param.Formula f = FormulaData.formula[i];
                if(ItemData.GetItem(f.product).value == id)
                {
                   currFormula = f;

@@ -1,10 +1,6 @@
-using com.ralvimex.proxy;
-using data;
 using framework.mvc;
 using framework.service;
-using framework.load;
 using Hashtable = System.Collections.Hashtable;
-using com.ralvimex.pay;
 using framework;
 using messages;
 using messages.down;
@@ -17,7 +13,6 @@ using governor;
 using governor.model;
 using framwork.cc;
 using System;
-using managers.player;
 
 namespace governor.model
 {

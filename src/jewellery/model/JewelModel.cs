@@ -7,6 +7,7 @@ using service.events;
 using System.Collections.Generic;
 using uihandler;
 using messages.down;
+using IdNum = messages.up.IdNum;
 
 namespace jewellery.model
 {

@@ -76,7 +76,7 @@ namespace mall.model
 			if (Errors.CheckOk(recv, true))
 			{
 				//成功后弹池子特效,放对应物品
-				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param as object);
+				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param);
 				Proxies.ani.ShowAward(awardVo);
 
 				ShopBuy data = (recv.param as ShopBuy);
@@ -97,7 +97,7 @@ namespace mall.model
 			if (Errors.CheckOk(recv, true))
 			{
 				//成功后弹池子特效,放对应物品
-				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param as object);
+				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param);
 				Proxies.ani.ShowAward(awardVo);
 
 				ShopBuyYY data = (recv.param as ShopBuyYY);
@@ -125,7 +125,7 @@ namespace mall.model
 			if (Errors.CheckOk(recv, true))
 			{
 				// Refresh cost or gains are applied before the callback reloads the shop.
-				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param as object);
+				managers.vo.AwardVo awardVo = Proxies.player.UpdateAssets(recv.param);
 				Proxies.ani.ShowAward(awardVo);
 
 				shopRefreshCall();

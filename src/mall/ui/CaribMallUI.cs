@@ -1,5 +1,4 @@
 using managers;
-using message.model;
 using UnityEngine;
 using UnityEngine.UI;
 

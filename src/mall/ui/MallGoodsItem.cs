@@ -4,7 +4,6 @@ using framwork.cc;
 using framework.gui;
 using framework.utils;
 using managers.data;
-using managers.player;
 using static managers.Proxies;
 using messages.down;
 using uihandler;
@@ -103,7 +102,7 @@ namespace mall.ui
             // Reloading the tag sprite is skipped when the right one is already set.
             if (officon.sprite.name != officonImg)
             {
-                officon.sprite = res.LoadSprite("UI/标签", officonImg);
+                officon.sprite = managers.Proxies.res.LoadSprite("UI/标签", officonImg);
             }
 
             m.ShowVaule(price, shopGoods.currency);

@@ -5,7 +5,6 @@ using System;
 using service.events;
 using framework.service;
 using messages.down;
-using constant;
 using managers;
 using city.ui;
 using city;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using framwork.cc;
 using uihandler;
-using com.jallevia.utils;
 using UnityEngine;
 using UnityEngine.UI;
 using framework.gui;
@@ -10,7 +9,6 @@ using framework.utils;
 using managers;
 using static protobufdata.Param;
 using managers.data;
-using constant;
 using managers.constant;
 
 namespace rank.ui

@@ -5,7 +5,6 @@ using factory.ui;
 using framwork.cc;
 using framework.gui;
 using framework.utils;
-using framwork.managers;
 using managers;
 using messages.down;
 using static protobufdata.Param;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using framework.gui;
 using framwork.cc;
-using framwork.managers;
 using managers;
 using messages.down;
 using ship.model;

@@ -1,7 +1,6 @@
 using System;
 using factory.ui;
 using framework.gui;
-using framwork.managers;
 using managers;
 using messages.down;
 using uihandler;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using framework.dialog;
 using framework.mvc;
 using framework.service;
 using managers;
@@ -8,7 +7,6 @@ using managers.vo;
 using messages;
 using messages.down;
 using messages.up;
-using resources;
 using service.events;
 
 namespace strength.model

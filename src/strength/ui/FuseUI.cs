@@ -1,6 +1,7 @@
 using framwork.cc;
 using messages.down;
 using static protobufdata.Param;
+using Fuse = protobufdata.Param.Fuse;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
@@ -131,7 +132,7 @@ namespace strength.ui{
 		/// </summary>
 		private void ResultFuse(RecvEvent recv){
 			if(Errors.CheckOk(recv,true)){
-				AwardVo vo = Proxies.player.UpdateAssets(recv.param);
+				managers.vo.AwardVo vo = Proxies.player.UpdateAssets(recv.param);
 				Proxies.ani.ShowAward(vo);				
 				select(selectedfItem);
 			}

@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using utils;
 using static protobufdata.Param;
+using Strengthen = protobufdata.Param.Strengthen;
 using System;
 using framework.utils;
 using framework.service;

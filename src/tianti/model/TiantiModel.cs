@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using framework.events;
 using framework.mvc;
 using framework.service;
 using service.events;

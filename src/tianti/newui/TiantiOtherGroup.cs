@@ -93,7 +93,7 @@ namespace tianti.newui
 			
 			// info.point holds the lower and upper point bounds of the dan.
 			pointTxt.text = string.Format("{0}~{1}",info.point[0],info.point[1]);
-			IdNum temp = new IdNum();
+			messages.down.IdNum temp = new messages.down.IdNum();
 			// If no entry matches, temp stays a fresh IdNum and its default num is shown. With
 			// duplicate ids, the last one wins.
 			foreach(var item in data.people)

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
 using managers;
-using Loader = res.AssetBundleLoader;
 
 namespace tianti.ui
 {

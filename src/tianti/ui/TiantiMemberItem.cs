@@ -1,5 +1,4 @@
 using static protobufdata.Param;
-using res;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

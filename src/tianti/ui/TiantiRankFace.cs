@@ -11,7 +11,7 @@ namespace tianti.ui
         private Image face;
         private Text txt;
 
-        public TiantiRankFace(Image face, Text txt)
+        public TiantiRankFace(Image face, Text txt = null)
         {
             this.face = face;
             this.txt = txt;
