@@ -28,7 +28,7 @@ namespace ani
                 Transform stepItemT = ani.transform.Find("icon" + i).transform;
                 Image step1Img = stepItemT.GetComponent(typeof(Image)) as Image;
                 step1Img.sprite = Proxies.res.GetRes(itemTemp.resid);
-                if (itemTemp.type == (int)ItemType.CARD)
+                if (itemTemp.type == (int)managers.constant.ItemType.typeGoodsCard)
                 {
                     hasCard = true;
                     SetCardFace(itemTemp, stepItemT);

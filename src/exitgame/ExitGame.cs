@@ -177,7 +177,7 @@ namespace exitgame
         {
             var vo = new AwardIconVo();
             vo.iconList = iconList;
-            IdNum signItem = null;
+            messages.down.IdNum signItem = null;
             // Picks the first sign entry with num 0, or the first entry if none has 0; an empty
             // signlist leaves signItem null and the lookup below fails.
             for (var i = 0; i < Proxies.player.vo.signlist.Count; i++)

@@ -214,7 +214,7 @@ namespace managers {
         /// Qualities below 3 get no effect. Capacity 3 shows the legendary title instead of the
         /// star count.
         /// </summary>
-        public void ShowCaptainQualityAni(int q, int capacity) {
+        public void ShowCaptainQualityAni(int q, int capacity = 0) {
             if (q < 3) {
                 return;
             }

@@ -363,7 +363,7 @@ namespace managers
             this.resolveDone = null;
         }
 
-        public void BuyDirect(int sn, int count)
+        public void BuyDirect(int sn, int count = 1)
         {
             BuyDirect buyDirect = new BuyDirect();
 

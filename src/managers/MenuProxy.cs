@@ -215,7 +215,7 @@ public class MenuProxy : EventDispatcher
 	}
 	
 	void ShowGuild() {
-		Alert.ShowNotice(C.c("该功能暂未开放"));
+		uihandler.Alert.ShowNotice(C.c("该功能暂未开放"));
 	}
 	
 	void ShowFristRecharge() {
@@ -249,7 +249,7 @@ public class MenuProxy : EventDispatcher
 	}
 	
 	void ShowCaribMall() {
-		mall.CaribMall.Show(0, 0);
+		mall.IxlenoMall.Show(0, 0);
 	}
 	
 	public void ShowVip()

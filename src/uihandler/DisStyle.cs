@@ -1,6 +1,7 @@
 using framework.gui;
 using managers;
 using managers.constant;
+using managers.data;
 using static protobufdata.Param;
 using System.Text;
 using utils;

@@ -303,6 +303,13 @@ namespace UnityEngine.UI
             Disabled
         }
 
+        private SelectionState state;
+
+        protected SelectionState currentSelectionState
+        {
+            get { return interactable ? state : SelectionState.Disabled; }
+        }
+
         protected virtual void DoStateTransition(SelectionState state, bool instant)
         {
         }
@@ -311,13 +318,15 @@ namespace UnityEngine.UI
         {
             if (interactable)
             {
-                DoStateTransition(SelectionState.Pressed, false);
+                state = SelectionState.Pressed;
+                DoStateTransition(state, false);
             }
         }
 
         public virtual void OnPointerUp(PointerEventData eventData)
         {
-            DoStateTransition(interactable ? SelectionState.Normal : SelectionState.Disabled, false);
+            state = SelectionState.Normal;
+            DoStateTransition(currentSelectionState, false);
         }
     }
 

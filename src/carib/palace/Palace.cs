@@ -61,7 +61,7 @@ namespace carib.palace
 
             // One captain per page: the captain tab's page count always equals the number of
             // legendary capacities.
-            legendTrueList = CaptainData.GetCapacityList(QualityType.Legend);
+            legendTrueList = CaptainData.GetCapacityList(CapacityType.LEGEND_TRUE);
         }
 
         protected override void OnLive()

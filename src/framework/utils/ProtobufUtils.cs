@@ -4,6 +4,7 @@ using messages.down;
 using static protobufdata.Param;
 using uihandler;
 using managers.data;
+using IdNum = messages.down.IdNum;
 
 namespace framework.utils
 {

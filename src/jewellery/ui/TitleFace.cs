@@ -21,7 +21,7 @@ namespace jewellery.ui
 
         }
 
-        public void Show(int badgeId, bool enabled)
+        public void Show(int badgeId, bool enabled = true)
         {
             bg.gameObject.SetActive(badgeId != 0);
             name.gameObject.SetActive(badgeId != 0);

@@ -1,6 +1,7 @@
 using com.jallevia.events;
 using framework.gui;
 using framework.utils;
+using framwork.cc;
 using managers;
 using managers.data;
 using managers.events;
