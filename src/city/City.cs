@@ -1,12 +1,10 @@
 using UnityEngine;
-using com.jallevia.utils;
 using framework.gui;
 using framework.mvc;
 using uihandler;
 using framwork.cc;
 using static protobufdata.Param;
 using managers.data;
-using constant;
 using managers.constant;
 using messages.down;
 using framework.service;

@@ -6,8 +6,6 @@ using framework.gui;
 using framework.utils;
 using managers;
 using messages.down;
-using stages.enum_def;
-using stages.vo;
 using uihandler;
 using utils;
 

@@ -10,7 +10,6 @@ using Event = com.jallevia.events.Event;
 using managers;
 using managers.vo;
 using UnityEngine;
-using sound;
 using framework.coreui;
 using framework.mvc;
 using framework.gui.canvas;

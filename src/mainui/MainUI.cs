@@ -6,8 +6,6 @@ using UnityEngine;
 using utils;
 using Event = com.jallevia.events.Event;
 using static protobufdata.Param;
-using cmd.carib;
-using msg;
 
 namespace mainui {
     public class MainUI : MonoWapper {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.jallevia.utils;
 using framework.gui;
 using framework.mvc;
 using uihandler;
@@ -11,7 +10,6 @@ using messages.down;
 using service.events;
 using framework.service;
 using managers;
-using constant;
 using static protobufdata.Param;
 using managers.data;
 using service;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.jallevia.utils;
 using framework.gui;
 using framework.mvc;
 using uihandler;

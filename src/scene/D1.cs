@@ -1,7 +1,6 @@
 using framework.gui;
 using managers;
 using UnityEngine;
-using context;
 using UnityEngine.UI;
 using uihandler;
 using static protobufdata.Param;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using protocol;
 using utils;
 using framework.gui;
 using uihandler;

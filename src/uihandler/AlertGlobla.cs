@@ -1,11 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System;
-using protocol;
 using managers;
 using utils;
 using framework;
-using framework.display;
 using framework.utils;
 using messages.down;
 using framework.gui;

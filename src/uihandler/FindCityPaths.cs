@@ -7,7 +7,6 @@ using managers.data;
 using managers.constant;
 using map.data;
 using com.jallevia.events;
-using pathfinding;
 using map.model;
 using framework.gui;
 using Event = com.jallevia.events.Event;

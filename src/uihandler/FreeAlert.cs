@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using protocol;
 using utils;
 using messages.down;
 using framework.gui;

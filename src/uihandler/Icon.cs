@@ -1,8 +1,6 @@
 namespace uihandler
 {
-    using data;
 
-    using framework.data;
 
     using framework.gui;
 

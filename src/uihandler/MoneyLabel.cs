@@ -1,6 +1,5 @@
 namespace uihandler
 {
-    using data;
     using framework.utils;
     using managers;
     using managers.constant;

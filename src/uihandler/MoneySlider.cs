@@ -1,6 +1,5 @@
 namespace uihandler
 {
-    using data;
 
     using framework.gui;
 

@@ -10,7 +10,6 @@ using messages;
 using messages.up;
 using service.events;
 using managers;
-using ui.load;
 using com.jallevia.events;
 using uihandler.vo;
 using xunbao;

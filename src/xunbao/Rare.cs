@@ -7,7 +7,6 @@ using framework.utils;
 using managers;
 using messages.down;
 using service.events;
-using ui.load;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

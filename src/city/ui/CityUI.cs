@@ -2,7 +2,6 @@ using framework.gui;
 using managers;
 using UnityEngine;
 using uihandler;
-using message;
 using messages.down;
 using UnityEngine.UI;
 using jewellery.ui;

@@ -12,7 +12,6 @@ using static protobufdata.Param;
 using managers;
 using managers.data;
 using managers.events;
-using framework.collect;
 using utils;
 
 namespace framework.coreui

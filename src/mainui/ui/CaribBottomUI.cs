@@ -6,7 +6,6 @@ using framework.gui;
 using mainui.ui.btns;
 using managers;
 using managers.data;
-using managers.Guide;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

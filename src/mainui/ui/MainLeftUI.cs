@@ -1,4 +1,3 @@
-using com.pile.data;
 using com.jallevia.events;
 using framework.gui;
 using managers;

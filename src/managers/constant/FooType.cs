@@ -9,6 +9,11 @@ namespace managers.constant
 		/// Static, not const, so it can be reassigned.
 		/// </summary>
 		public static int TYPE_NPC = 1;
+		/// <summary>
+		/// A player's ship: the value an EnterInfo carries when foo is not set (0), as for the
+		/// player's own ship that the scenes build without a foo.
+		/// </summary>
+		public static int TYPE_ROLE = 0;
 
 		public FooType ()
 		{

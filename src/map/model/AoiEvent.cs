@@ -14,6 +14,7 @@ namespace map.model
         public const string MOVE_START = "move_start";
         public const string EVENT_END = "event_end";
         public const string BOSS_ACT_UPDATE = "boss_act_update";
+        public const string SCENE_LINE_UP = "scene_line_up";
 
         /// <summary>
         /// SCENE_AOI: ships that came into view and ids of those that left.
@@ -31,6 +32,10 @@ namespace map.model
         /// BOSS_ACT_UPDATE: the world boss state.
         /// </summary>
         public ActBossUpdate actBoss;
+        /// <summary>
+        /// SCENE_LINE_UP: the new routes of ships in view, each with the id of its group.
+        /// </summary>
+        public SceneLineUp lineData;
 
         public AoiEvent(string type) : base(type)
         {

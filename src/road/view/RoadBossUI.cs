@@ -1,7 +1,6 @@
 using framwork.cc;
 using framework.gui;
 using framework.utils;
-using framework.utils.loader;
 using managers;
 using managers.constant;
 using managers.data;

@@ -3,7 +3,6 @@ using framwork;
 using framwork.cc;
 using framework.gui;
 using framework.utils;
-using framework.utils.loader;
 using managers;
 using managers.constant;
 using messages;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
-using component.back;
 
 namespace road.view
 {

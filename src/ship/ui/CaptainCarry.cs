@@ -18,8 +18,6 @@ using DG.Tweening;
 using uihandler;
 using managers;
 using managers.data;
-using config;
-using services;
 using utils;
 using com.jallevia.events;
 

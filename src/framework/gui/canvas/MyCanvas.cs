@@ -4,7 +4,6 @@ using framework.gui.events;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using utils;
-using utils.data;
 using framework.coreui;
 
 namespace framework.gui.canvas

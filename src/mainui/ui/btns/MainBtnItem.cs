@@ -1,5 +1,4 @@
 using static protobufdata.Param;
-using framework.data;
 using System.Collections.Generic;
 
 namespace mainui.ui.btns {

@@ -11,7 +11,6 @@ using map.model;
 using messages.down;
 using managers;
 using com.jallevia.events;
-using service.socket;
 using Event = com.jallevia.events.Event;
 
 namespace map.view.ship {

@@ -11,10 +11,8 @@ using uihandler;
 using UnityEngine.UI;
 using managers;
 using managers.data;
-using spaces.models;
 
 using managers.constant;
-using managers.ui;
 
 namespace map.view.ship
 {

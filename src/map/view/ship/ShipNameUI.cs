@@ -12,10 +12,8 @@ using uihandler;
 using UnityEngine.UI;
 using managers;
 using managers.data;
-using spaces.models;
 
 using managers.constant;
-using managers.ui;
 using TMPro;
 using Event = com.jallevia.events.Event;
 
