@@ -3,14 +3,18 @@ using System;
 namespace start
 {
     /// <summary>
-    /// The host's part. For now it only says so: building the Main scene's objects and running
-    /// the frames comes with the start's own issue.
+    /// The start: does the host's part (the scenes' objects, the frame loop) and stands in for
+    /// screen and touch with commands on standard input.
     /// </summary>
     public static class Program
     {
         public static int Main(string[] args)
         {
-            Console.WriteLine("Game client: the start does not run the game yet (the Main scene's objects are not built).");
+            Host.Boot();
+            ConsoleDriver driver = new ConsoleDriver(Console.Out);
+            // The first frames run the startup chain to its first server call.
+            driver.Frames(30);
+            driver.Run(Console.In);
             return 0;
         }
     }

@@ -31,6 +31,9 @@ namespace UnityEngine.StandIn
 
         public static string ActiveScene = "";
 
+        /// <summary>The server that every web address is pointed at (set by the host), or null.</summary>
+        public static string WebHost;
+
         internal static void Register(GameObject go)
         {
             objects.Add(go);
@@ -662,7 +665,6 @@ namespace UnityEngine.StandIn
             {
                 Component cc = (Component)Activator.CreateInstance(c.GetType(), true);
                 cc.gameObjectRef = copy;
-                cc.name = c.name;
                 copy.components.Add(cc);
                 map[c] = cc;
             }

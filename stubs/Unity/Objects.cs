@@ -15,10 +15,26 @@ namespace UnityEngine
         internal bool destroyed;
         internal bool destroyQueued;
 
+        /// <summary>A component's name is its game object's name, as in Unity.</summary>
         public string name
         {
-            get { return objectName; }
-            set { objectName = value; }
+            get
+            {
+                Component c = this as Component;
+                return c != null && c.gameObjectRef != null ? c.gameObjectRef.name : objectName;
+            }
+            set
+            {
+                Component c = this as Component;
+                if (c != null && c.gameObjectRef != null)
+                {
+                    c.gameObjectRef.name = value;
+                }
+                else
+                {
+                    objectName = value;
+                }
+            }
         }
 
         public HideFlags hideFlags;

@@ -21,6 +21,21 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        /// <summary>
+        /// A scene object standing for art that the scene file would hold: like a placeholder
+        /// prefab, but in the scene.
+        /// </summary>
+        public static GameObject SceneObject(string name, Transform parent = null)
+        {
+            GameObject go = new GameObject(name);
+            go.placeholder = true;
+            if (parent != null)
+            {
+                go.transform.SetParent(parent, false);
+            }
+            return go;
+        }
+
         internal static Object Make(Type type, string name)
         {
             if (type == typeof(GameObject) || type == typeof(Object))
@@ -31,7 +46,7 @@ namespace UnityEngine.StandIn
             {
                 return Prefab(name).GetComponent(type);
             }
-            Object o = (Object)Activator.CreateInstance(type, true);
+            Object o = type == typeof(Texture2D) ? new Texture2D(1, 1) : (Object)Activator.CreateInstance(type, true);
             o.name = name;
             return o;
         }

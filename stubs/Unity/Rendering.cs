@@ -325,7 +325,7 @@ namespace UnityEngine
     {
         public static AssetBundle LoadFromFile(string path)
         {
-            return File.Exists(path) ? new AssetBundle { name = Path.GetFileName(path) } : null;
+            return new AssetBundle { name = Path.GetFileName(path) };
         }
 
         public T LoadAsset<T>(string assetName) where T : Object

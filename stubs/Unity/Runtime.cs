@@ -227,9 +227,14 @@ namespace UnityEngine
     /// </summary>
     public static class Resources
     {
+        /// <summary>
+        /// Without a type, what the path holds decides: the project keeps prefabs under Prefabs/,
+        /// and images elsewhere.
+        /// </summary>
         public static Object Load(string path)
         {
-            return Load(path, typeof(GameObject));
+            bool prefab = (path ?? "").StartsWith("Prefabs/", StringComparison.OrdinalIgnoreCase);
+            return Load(path, prefab ? typeof(GameObject) : typeof(Texture2D));
         }
 
         public static T Load<T>(string path) where T : Object

@@ -53,6 +53,25 @@ namespace UnityEngine
             return url.StartsWith("file://") || !url.Contains("://");
         }
 
+        /// <summary>
+        /// Where the host points every web address: the same path and query on this server
+        /// (e.g. http://127.0.0.1:8787), so no request leaves the machine.
+        /// </summary>
+        internal static string Redirect(string url)
+        {
+            string host = StandIn.Engine.WebHost;
+            if (string.IsNullOrEmpty(host))
+            {
+                return url;
+            }
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+            {
+                return url;
+            }
+            return host.TrimEnd('/') + uri.PathAndQuery;
+        }
+
         /// <summary>Runs the request; gives the body, the status code and an error text.</summary>
         internal static async Task<Tuple<byte[], long, string>> Load(string url, WWWForm form)
         {
@@ -63,6 +82,7 @@ namespace UnityEngine
                     string path = url.StartsWith("file://") ? url.Substring(7) : url;
                     return Tuple.Create(await File.ReadAllBytesAsync(path), 200L, (string)null);
                 }
+                url = Redirect(url);
                 HttpResponseMessage response = form == null
                     ? await http.GetAsync(url)
                     : await http.PostAsync(url, new FormUrlEncodedContent(form.fields));

@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace start
+{
+    /// <summary>
+    /// Stands in for screen and touch: reads commands, one a line.
+    /// click PATH | type PATH TEXT | show [PATH] | wait N | quit
+    /// </summary>
+    public class ConsoleDriver
+    {
+        private readonly TextWriter output;
+
+        /// <summary>Frames are paced in real time, so that web replies can arrive between them.</summary>
+        public bool realTime = true;
+
+        public ConsoleDriver(TextWriter output)
+        {
+            this.output = output;
+        }
+
+        public void Frames(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                Engine.Frame();
+                if (realTime)
+                {
+                    Thread.Sleep((int)(Engine.FrameStep * 1000));
+                }
+            }
+        }
+
+        /// <summary>Runs the commands until quit or the end of the input.</summary>
+        public void Run(TextReader input)
+        {
+            string line;
+            while ((line = input.ReadLine()) != null)
+            {
+                if (!Execute(line.Trim()))
+                {
+                    break;
+                }
+            }
+            Engine.Quit();
+        }
+
+        /// <summary>Runs one command; false after quit.</summary>
+        public bool Execute(string line)
+        {
+            if (line.Length == 0 || line.StartsWith("#"))
+            {
+                return true;
+            }
+            string[] parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            switch (parts[0])
+            {
+                case "quit":
+                    return false;
+                case "wait":
+                    Frames(parts.Length > 1 ? int.Parse(parts[1]) : 1);
+                    return true;
+                case "show":
+                    Show(parts.Length > 1 ? parts[1] : null);
+                    return true;
+                case "click":
+                    Click(Require(parts, 2));
+                    Frames(1);
+                    return true;
+                case "type":
+                    Type(Require(parts, 2), parts.Length > 2 ? parts[2] : "");
+                    Frames(1);
+                    return true;
+                default:
+                    output.WriteLine("unknown command: " + parts[0]);
+                    return true;
+            }
+        }
+
+        private string Require(string[] parts, int count)
+        {
+            if (parts.Length < count)
+            {
+                throw new ArgumentException("missing path");
+            }
+            return parts[1];
+        }
+
+        /// <summary>Finds an active object by its path from a root, as the hierarchy shows it.</summary>
+        public static GameObject Find(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            if (go == null)
+            {
+                throw new ArgumentException("no active object at " + path);
+            }
+            return go;
+        }
+
+        /// <summary>A touch on the object: its click handlers run (a Button's onClick among them).</summary>
+        public void Click(string path)
+        {
+            GameObject go = Find(path);
+            PointerEventData data = new PointerEventData(EventSystem.current) { pointerPress = go };
+            if (!ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler))
+            {
+                output.WriteLine("nothing to click at " + path);
+            }
+        }
+
+        public void Type(string path, string text)
+        {
+            InputField field = Find(path).GetComponent<InputField>();
+            if (field == null)
+            {
+                output.WriteLine("no input field at " + path);
+                return;
+            }
+            field.Type(text);
+        }
+
+        /// <summary>Prints the active hierarchy under path (all roots without one).</summary>
+        public void Show(string path)
+        {
+            StringBuilder sb = new StringBuilder();
+            if (path == null)
+            {
+                foreach (GameObject root in Engine.Roots())
+                {
+                    Print(root.transform, 0, sb);
+                }
+            }
+            else
+            {
+                Print(Find(path).transform, 0, sb);
+            }
+            output.Write(sb.ToString());
+        }
+
+        private static void Print(Transform t, int depth, StringBuilder sb)
+        {
+            if (!t.gameObject.activeSelf)
+            {
+                return;
+            }
+            sb.Append(' ', depth * 2).Append(t.name);
+            foreach (Component c in t.gameObject.GetComponents<Component>())
+            {
+                string state = State(c);
+                if (state != null)
+                {
+                    sb.Append("  [").Append(state).Append(']');
+                }
+            }
+            sb.AppendLine();
+            foreach (Transform child in t)
+            {
+                Print(child, depth + 1, sb);
+            }
+        }
+
+        private static string State(Component c)
+        {
+            if (c is Text)
+            {
+                return "Text \"" + ((Text)c).text + "\"";
+            }
+            if (c is TMPro.TMP_Text)
+            {
+                return "Text \"" + ((TMPro.TMP_Text)c).text + "\"";
+            }
+            if (c is InputField)
+            {
+                return "InputField \"" + ((InputField)c).text + "\"";
+            }
+            if (c is Toggle)
+            {
+                return "Toggle " + (((Toggle)c).isOn ? "on" : "off");
+            }
+            if (c is Slider)
+            {
+                return "Slider " + ((Slider)c).value;
+            }
+            if (c is Image)
+            {
+                Image image = (Image)c;
+                return "Image " + (image.sprite == null ? "-" : image.sprite.name) + (image.fillAmount < 1f ? " fill " + image.fillAmount : "");
+            }
+            if (c is Button)
+            {
+                return ((Button)c).interactable ? "Button" : "Button disabled";
+            }
+            return null;
+        }
+    }
+}

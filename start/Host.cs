@@ -1,0 +1,104 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace start
+{
+    /// <summary>
+    /// The host's part of the program: what Unity's scenes hold. The Main scene's roots, and a
+    /// registry that builds each other scene's roots with the project's script for it. Scene
+    /// art is not shipped: its objects are placeholders that make their children on demand.
+    /// </summary>
+    public static class Host
+    {
+        /// <summary>The setting that points every server address at this machine.</summary>
+        public const string ServerSetting = "SEATRADE_SERVER";
+        public const string DefaultServer = "127.0.0.1:8787";
+
+        public static string Server
+        {
+            get
+            {
+                string v = Environment.GetEnvironmentVariable(ServerSetting);
+                return string.IsNullOrEmpty(v) ? DefaultServer : v;
+            }
+        }
+
+        /// <summary>Points the web at the setting's server, registers the scenes, opens Main.</summary>
+        public static void Boot()
+        {
+            Engine.WebHost = "http://" + Server;
+            RegisterScenes();
+            BuildMain();
+        }
+
+        /// <summary>The Main scene: the roots that Core.Init and the startup chain look up.</summary>
+        public static void BuildMain()
+        {
+            Engine.ActiveScene = "Main";
+            GameObject core = Placeholder.SceneObject("core");
+            Placeholder.SceneObject("frame", core.transform);
+            Placeholder.SceneObject("uiCamera", core.transform).AddComponent<Camera>();
+
+            GameObject uiCanvas = Canvas("uiCanvas");
+            foreach (string child in new[] { "dialog", "chat", "mainui" })
+            {
+                Placeholder.SceneObject(child, uiCanvas.transform);
+            }
+            Placeholder.SceneObject("panelBlocker", uiCanvas.transform).AddComponent<framework.gui.PanelBlock>().gameObject.SetActive(false);
+
+            GameObject aniCanvas = Canvas("aniCanvas");
+            Placeholder.SceneObject("waiting", aniCanvas.transform);
+
+            new GameObject("EventSystem").AddComponent<EventSystem>();
+            new GameObject("main").AddComponent<scene.main.Main>();
+        }
+
+        private static GameObject Canvas(string name)
+        {
+            GameObject go = Placeholder.SceneObject(name);
+            Canvas canvas = go.AddComponent<Canvas>();
+            canvas.worldCamera = GameObject.Find("core/uiCamera").GetComponent<Camera>();
+            go.AddComponent<GraphicRaycaster>();
+            return go;
+        }
+
+        public static void RegisterScenes()
+        {
+            Engine.RegisterScene("Signin", () =>
+            {
+                Placeholder.SceneObject("Signin", Placeholder.SceneObject("Canvas").transform);
+                new GameObject("signin").AddComponent<scene.main.Signin>();
+            });
+            Engine.RegisterScene("City", () =>
+            {
+                Placeholder.SceneObject("sceneCanvas");
+                Placeholder.SceneObject("city").AddComponent<city.City>();
+            });
+            Engine.RegisterScene("Map", () =>
+            {
+                Placeholder.SceneObject("MainCamera").AddComponent<Camera>().gameObject.AddComponent<component.MainCamera>();
+                Placeholder.SceneObject("map").AddComponent<map.Map>();
+            });
+            // The fuben zone sails the Road scene (SceneProxy.GoScene); the Fuben scene holds the same.
+            foreach (string name in new[] { "Road", "Fuben" })
+            {
+                Engine.RegisterScene(name, () =>
+                {
+                    Placeholder.SceneObject("MainCamera").AddComponent<Camera>().gameObject.AddComponent<road.component.RoadCamera>();
+                    Placeholder.SceneObject("road").AddComponent<road.Road>();
+                });
+            }
+            Engine.RegisterScene("CaribLoading", () =>
+            {
+                Placeholder.SceneObject("caribLoading").AddComponent<caribloading.CaribLoading>();
+            });
+            Engine.RegisterScene("SceneClear", () =>
+            {
+                new GameObject("sceneClear").AddComponent<component.events.ClearScene>();
+            });
+        }
+    }
+}
