@@ -15,6 +15,8 @@ namespace start
             // The first frames run the startup chain to its first server call.
             driver.Frames(30);
             driver.Run(Console.In);
+            // The sockets' threads loop until the process ends, as on the engine's player.
+            Environment.Exit(0);
             return 0;
         }
     }

@@ -19,22 +19,36 @@ namespace tests
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:18787/");
             server.Start();
-            System.Threading.Tasks.Task<HttpListenerContext> firstCall = server.GetContextAsync();
+            System.Collections.Concurrent.ConcurrentQueue<string> calls = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                // Nothing answers the calls: each gets an error status.
+                while (server.IsListening)
+                {
+                    try
+                    {
+                        HttpListenerContext call = server.GetContext();
+                        calls.Enqueue(call.Request.RawUrl);
+                        call.Response.StatusCode = 503;
+                        call.Response.Close();
+                    }
+                    catch (HttpListenerException)
+                    {
+                        return;
+                    }
+                }
+            });
             Environment.SetEnvironmentVariable(Host.ServerSetting, "127.0.0.1:18787");
             Host.Boot();
             StringWriter output = new StringWriter();
             ConsoleDriver driver = new ConsoleDriver(output);
-            for (int i = 0; i < 300 && !firstCall.IsCompleted; i++)
+            for (int i = 0; i < 300 && !System.Linq.Enumerable.Any(calls, c => c.Contains("/lists/")); i++)
             {
                 driver.Frames(1);
             }
-
-            Assert.True(firstCall.IsCompleted, "the startup chain made no call to the configured server");
-            Assert.Contains("/lists/", firstCall.Result.Request.RawUrl);
-            firstCall.Result.Response.StatusCode = 503;
-            firstCall.Result.Response.Close();
             server.Stop();
 
+            Assert.Contains(calls, c => c.Contains("/lists/"));
             GameObject loading = GameObject.Find("uiCanvas/MainLoading(Clone)");
             Assert.NotNull(loading);
             Assert.Equal("正在连接服务器...", loading.transform.Find("txt").GetComponent<Text>().text);

@@ -38,6 +38,7 @@ namespace service.websocket
 		/// and no connect is in progress. It is volatile because that thread reads it.
 		/// </summary>
 		private volatile bool need;
+		private volatile bool closed;
 		private volatile bool wsConnected;
 		/// <summary>
 		/// Cleared by OnOpen, OnError and OnClose, so the socket thread may try again after
@@ -131,7 +132,7 @@ namespace service.websocket
 		}
 		private void Destory()
 		{
-			if(socketThread != null)socketThread.Abort();
+			closed = true;
 			pingpong.Clear ();
 			UnityEngine.Object.Destroy (gameObject);
 			Log.C ("Socket Destory");
@@ -181,7 +182,7 @@ namespace service.websocket
 		private void RunSocketThread(object obj)
 		{
 			WebSocket webSocket = obj as WebSocket;
-			while (true)
+			while (!closed)
 			{
 				if (webSocket.ReadyState != WebSocketState.Open && need && !connecting)
 				{
