@@ -48,7 +48,8 @@ namespace managers
 		public void ShowSound(string name)
 		{
 			Init();
-			int volume = Proxies.save.soundVolume;
+			// The saved settings come with the login; before it, effects play at full volume.
+			int volume = Proxies.isLogin ? Proxies.save.soundVolume : 100;
 			if (volume <= 0)
 				return;
 			AudioClip clip = GetClip(name);

@@ -267,6 +267,10 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type, true);
             c.gameObjectRef = this;
             components.Add(c);
+            if (placeholder)
+            {
+                Placeholder.Fill(c);
+            }
             Engine.Added(c);
             return c;
         }
@@ -609,8 +613,13 @@ namespace UnityEngine
             Engine.ActivationChanged(gameObject, wasActive);
         }
 
+        /// <summary>Under a placeholder, missing children up to index are made on demand.</summary>
         public Transform GetChild(int index)
         {
+            while (gameObject.placeholder && index >= children.Count && index >= 0)
+            {
+                Placeholder.SceneObject("child" + children.Count, this);
+            }
             if (index < 0 || index >= children.Count)
             {
                 throw new UnityException("Transform child out of bounds");

@@ -36,6 +36,28 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        /// <summary>
+        /// What a prefab's component holds that the art would give it: a blank sprite, the text
+        /// parts of an input field.
+        /// </summary>
+        internal static void Fill(Component c)
+        {
+            if (c is UnityEngine.UI.Image)
+            {
+                ((UnityEngine.UI.Image)c).sprite = new Sprite { name = c.gameObject.name };
+            }
+            else if (c is SpriteRenderer)
+            {
+                ((SpriteRenderer)c).sprite = new Sprite { name = c.gameObject.name };
+            }
+            else if (c is UnityEngine.UI.InputField)
+            {
+                UnityEngine.UI.InputField field = (UnityEngine.UI.InputField)c;
+                field.textComponent = c.transform.Find("Text").gameObject.GetComponent<UnityEngine.UI.Text>();
+                field.placeholder = c.transform.Find("Placeholder").gameObject.GetComponent<UnityEngine.UI.Text>();
+            }
+        }
+
         internal static Object Make(Type type, string name)
         {
             if (type == typeof(GameObject) || type == typeof(Object))

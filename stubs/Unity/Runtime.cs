@@ -132,9 +132,14 @@ namespace UnityEngine
             get { return Folder("data"); }
         }
 
+        /// <summary>The files that ship with the program (StreamingAssets beside it).</summary>
         public static string streamingAssetsPath
         {
-            get { return Folder("streaming"); }
+            get
+            {
+                string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+                return Directory.Exists(shipped) ? shipped : Folder("streaming");
+            }
         }
 
         public static string temporaryCachePath

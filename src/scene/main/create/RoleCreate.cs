@@ -189,7 +189,7 @@ namespace scene.main.create
             }
             // Only rolename is URL-encoded. The other values go in as they are.
             var url = string.Format("{0}/create?plat={1}&username={2}&serverid={3}&rolename={4}&campid={5}&sex={6}",
-                Proxies.conf.httpHost, Proxies.conf.plat, Proxies.conf.username, Proxies.conf.serverid, rolename.UrlEncode(), campid, sex);
+                Proxies.conf.httpHost, Proxies.conf.serverPlat, Proxies.conf.username, Proxies.conf.serverid, rolename.UrlEncode(), campid, sex);
 
             Log.C("www create:" + url);
             // The URL is processed with the username before the request. The log line shows the

@@ -1,0 +1,124 @@
+// A stand-in for the game server's websocket: one connection of the client's
+// service.websocket.SocketService, read and answered with the project's own BinaryCodec.
+using System;
+using System.IO;
+using System.Net;
+using System.Net.WebSockets;
+using System.Threading;
+using System.Threading.Tasks;
+using ProtoBuf;
+using service.codec;
+using service.events;
+using service.websocket;
+
+namespace gameserver
+{
+    public class GameSocket
+    {
+        private readonly GameServer server;
+        private readonly Replies replies;
+        private readonly Accounts accounts;
+        private readonly BinaryCodec codec = new BinaryCodec();
+
+        public GameSocket(GameServer server, Replies replies, Accounts accounts)
+        {
+            this.server = server;
+            this.replies = replies;
+            this.accounts = accounts;
+        }
+
+        public async Task Run(HttpListenerContext context, CancellationToken stop)
+        {
+            WebSocket ws = (await context.AcceptWebSocketAsync(null)).WebSocket;
+            byte[] buffer = new byte[64 * 1024];
+            try
+            {
+                while (ws.State == WebSocketState.Open && !stop.IsCancellationRequested)
+                {
+                    MemoryStream message = new MemoryStream();
+                    WebSocketReceiveResult result;
+                    do
+                    {
+                        result = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), stop);
+                        message.Write(buffer, 0, result.Count);
+                    } while (!result.EndOfMessage && result.MessageType != WebSocketMessageType.Close);
+                    if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        await ws.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+                        break;
+                    }
+                    byte[] reply = Answer(message.ToArray());
+                    if (reply != null)
+                    {
+                        await ws.SendAsync(new ArraySegment<byte>(reply), WebSocketMessageType.Binary, true, stop);
+                    }
+                }
+            }
+            catch (Exception e) when (e is WebSocketException || e is OperationCanceledException)
+            {
+            }
+            server.Log("websocket closed");
+        }
+
+        /// <summary>
+        /// A FETCH gets the reply of its command with the same cid and status 0 (an empty message
+        /// of the command's class where the reply folder has none). An INFO packet, which waits
+        /// for nothing, gets the folder's reply of its command as a notice (cid 0) where there is
+        /// one: PlayGame, which the client sends so and waits for as a notice, and HeartBeat.
+        /// </summary>
+        public byte[] Answer(byte[] data)
+        {
+            Packet packet;
+            try
+            {
+                packet = codec.UnpackPacket(data);
+            }
+            catch (Exception e)
+            {
+                server.Log("bad packet: " + e.Message);
+                return null;
+            }
+            server.Log(packet.mode + " " + packet.cmd + " cid:" + packet.cid + " role:" + packet.roleid);
+            try
+            {
+                if (packet.mode == Packet.Mode.FETCH)
+                {
+                    return codec.PackMsg(new RecvEvent(packet.cmd, Reply(packet), 0, packet.cid));
+                }
+                if (replies.Has(packet.cmd))
+                {
+                    return codec.PackMsg(new RecvEvent(packet.cmd, Reply(packet), 0, 0));
+                }
+            }
+            catch (Exception e)
+            {
+                // A reply file that does not read as its class: logged, and left unanswered.
+                server.Log("reply " + packet.cmd + ": " + e.Message);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The folder's reply. PlayGame carries the role's own id, name, sex and camp, and the
+        /// server's clock (managers.DateProxy reads serverTimestamp as nanoseconds since 1970).
+        /// </summary>
+        private IExtensible Reply(Packet packet)
+        {
+            IExtensible reply = replies.Get(packet.cmd);
+            messages.down.PlayGame play = reply as messages.down.PlayGame;
+            if (play != null)
+            {
+                play.serverTimestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() * 1000000L;
+                Accounts.Role role = accounts.RoleById(packet.roleid);
+                if (role != null)
+                {
+                    play.roleid = role.roleid;
+                    play.name = role.name;
+                    play.sex = role.sex;
+                    play.campid = role.campid;
+                }
+            }
+            return reply;
+        }
+    }
+}
