@@ -529,9 +529,23 @@ namespace UnityEngine
             }
         }
 
+        private bool templateMade;
+
+        /// <summary>
+        /// A placeholder's art holds at least one child (the template that lists clone): a
+        /// childless placeholder makes one, once.
+        /// </summary>
         public int childCount
         {
-            get { return children.Count; }
+            get
+            {
+                if (children.Count == 0 && gameObject.placeholder && !templateMade)
+                {
+                    templateMade = true;
+                    Placeholder.SceneObject("child0", this);
+                }
+                return children.Count;
+            }
         }
 
         public Vector3 position
