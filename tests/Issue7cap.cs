@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using managers;
+using service.events;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 7, job captain: the captain screen opened from the main UI's captain button, its
+    /// list (two captains from stubs/GameServer/replies/PlayGame.json) and the level-up panel
+    /// (replies/CaptainUpgrade.json).
+    /// </summary>
+    [Collection("engine")]
+    public class Issue7cap
+    {
+        private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
+        private const string Cap = "uiCanvas/captain(Clone)/";
+        private const string LvUp = "uiCanvas/captainlvup(Clone)/";
+
+        /// <summary>
+        /// Runs send with the game socket's reply queue held, and answers each request that send
+        /// makes with reply and status ahead of the server's own answer (the stand-in only
+        /// answers status 0).
+        /// </summary>
+        private static void Answer(Action send, int status, ProtoBuf.IExtensible reply = null)
+        {
+            object socket = typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
+            Type t = socket.GetType();
+            object gate = t.GetField("eventQueueLock", F).GetValue(socket);
+            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", F).GetValue(socket);
+            List<service.websocket.CallBackItem> calls = (List<service.websocket.CallBackItem>)t.GetField("callBackList", F).GetValue(socket);
+            lock (gate)
+            {
+                int before = calls.Count;
+                send();
+                for (int i = before; i < calls.Count; i++)
+                {
+                    queue.Enqueue(new RecvEvent(calls[i].cmd, reply, status, calls[i].cid));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A fresh install into the game (the static resource name and the log callbacks that the
+        /// last install leaves are set back first; framework.Core.InitLogicUI builds the main UI
+        /// once a process, so its flag is set back too), with the start's pop-ups waited out.
+        /// </summary>
+        private static InGame Fresh()
+        {
+            foreach (string e in new[] { "logMessageReceived", "logMessageReceivedThreaded" })
+            {
+                typeof(Application).GetField(e, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+            typeof(managers.DataProxy).GetField("resname", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "data");
+            typeof(framework.Core).GetField("isInitLogic", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, false);
+            InGame game = new InGame();
+            game.Until(() => Count(game, "FETCH FirstRechargeUI") > 0);
+            game.driver.Frames(10);
+            return game;
+        }
+
+        private static int Count(InGame game, string line)
+        {
+            lock (game.server.log)
+            {
+                return game.server.log.Count(l => l.StartsWith(line));
+            }
+        }
+
+        private static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
+        private static List<string> Notices()
+        {
+            List<string> list = new List<string>();
+            Transform ani = framework.Core.aniCanvas.transform;
+            for (int i = 0; i < ani.childCount; i++)
+            {
+                Text t = ani.GetChild(i).GetComponent<Text>();
+                if (t != null && t.text != null)
+                {
+                    list.Add(t.text);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>Opens the captain screen from the main UI and picks the second captain, 安妮.</summary>
+        private static void OpenAnne(InGame game)
+        {
+            game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
+            Assert.True(game.Until(() => GameObject.Find(Cap + "numTxt") != null && Txt(Cap + "numTxt").Contains("2/5")), "no captain list");
+            game.driver.Execute("click " + Cap + "captain/view/content/bgGroup/bg(Clone)");
+            Assert.Contains("安妮", Txt(Cap + "nameTxt"));
+        }
+
+        /// <summary>The captain screen's own model (its level-up panel's model too).</summary>
+        private static captain.model.CaptainModel Model()
+        {
+            return (captain.model.CaptainModel)typeof(captain.Captain).GetField("pm", F).GetValue(GameObject.Find("uiCanvas/captain(Clone)").GetComponent<captain.Captain>());
+        }
+
+        /// <summary>
+        /// The list and the level-up request. The level-up panel (captain.CaptainLvUp) can't open
+        /// against the engine stand-in (uihandler.PageUI reads Button.targetGraphic, which the
+        /// stand-in's placeholder buttons leave null), so the request is made through the model
+        /// the panel is given, with the callback the panel sets.
+        /// </summary>
+        [Fact]
+        public void CaptainListLevelsUpTheSelectedCaptain()
+        {
+            using (InGame game = Fresh())
+            {
+                OpenAnne(game);
+                // The list: the player's own captain (capacity 1) first, then 安妮.
+                Assert.Contains("德雷克", Txt(Cap + "captain/view/content/txtGroup/txt"));
+                Assert.Contains("安妮", Txt(Cap + "captain/view/content/txtGroup/txt(Clone)"));
+                Assert.Equal("无", Txt(Cap + "shipTxt"));
+                Assert.Equal("1", Txt(Cap + "prop/lvTxt"));
+
+                captain.model.CaptainModel pm = Model();
+                Assert.Equal(2, pm.currCaptain.captainid);
+                int done = 0;
+                pm.upgradeLvDone = () => done++;
+
+                // An error reply leaves the captain as it was and shows the code's text.
+                Answer(() => pm.CaptainUpgrade(pm.currCaptain.captainid), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(1, Proxies.captain.GetCaptain(2).level);
+                Assert.Equal(0, done);
+
+                pm.CaptainUpgrade(pm.currCaptain.captainid);
+                Assert.True(game.Until(() => done == 1), "no level up");
+                Assert.Equal(2, Count(game, "FETCH CaptainUpgrade"));
+                Assert.Equal(2, Proxies.captain.GetCaptain(2).level);
+                Assert.Same(Proxies.captain.GetCaptain(2), pm.currCaptain);
+                Assert.Single(pm.currCaptain.upgradeDetail);
+                // The captain screen follows the proxy's update.
+                Assert.True(game.Until(() => Txt(Cap + "prop/lvTxt") == "2"), "captain screen not refreshed");
+                Assert.Contains("安妮", Txt(Cap + "nameTxt"));
+            }
+        }
+
+        /// <summary>
+        /// The reply rules of CaptainProxy.UpdateCaptain as the level-up and reset replies reach
+        /// it: a level up keeps the earlier level details (newest first), a reset to a lower
+        /// level keeps one detail per level above 1.
+        /// </summary>
+        [Fact]
+        public void UpgradeDetailsGrowWithLevelsAndShrinkOnReset()
+        {
+            using (InGame game = Fresh())
+            {
+                OpenAnne(game);
+                captain.model.CaptainModel pm = Model();
+                int done = 0;
+                pm.upgradeLvDone = () => done++;
+                for (int lv = 2; lv <= 4; lv++)
+                {
+                    messages.down.CaptainUpgrade up = new messages.down.CaptainUpgrade();
+                    up.updateCaptain = Anne(lv, true);
+                    up.tongbao = 100;
+                    Answer(() => pm.CaptainUpgrade(2), 0, up);
+                    Assert.True(game.Until(() => done == lv - 1), "no level up to " + lv);
+                }
+                Assert.Equal(new[] { 4, 3, 2 }, Proxies.captain.GetCaptain(2).upgradeDetail.Select(d => d.level).ToArray());
+
+                // Reset: the reply carries no details; those of the levels kept stay.
+                messages.down.CaptainDemote down = new messages.down.CaptainDemote();
+                down.updateCaptain = Anne(2, false);
+                down.tongbao = 99;
+                Answer(() => pm.CaptainDemote(2), 0, down);
+                Assert.True(game.Until(() => done == 4), "no reset");
+                Assert.Equal(2, pm.currCaptain.level);
+                Assert.Single(pm.currCaptain.upgradeDetail);
+                Assert.Equal(99, Proxies.player.vo.tongbao);
+                Assert.True(game.Until(() => Txt(Cap + "prop/lvTxt") == "2"), "captain screen not refreshed");
+            }
+        }
+
+        /// <summary>安妮 (captain 2 of PlayGame.json) at a level, with that level's detail or none.</summary>
+        private static messages.down.CaptainInfo Anne(int level, bool detail)
+        {
+            messages.down.CaptainInfo c = new messages.down.CaptainInfo();
+            c.id = 2;
+            c.captainid = 2;
+            c.name = "安妮";
+            c.quality = 2;
+            c.capacity = 2;
+            c.level = level;
+            c.resid = "captain_2";
+            c.kungfulist.Add(2);
+            if (detail)
+            {
+                messages.down.CaptainInfo.UpgradeDetail d = new messages.down.CaptainInfo.UpgradeDetail();
+                d.level = level;
+                messages.down.CaptainInfo.UpgradeData a = new messages.down.CaptainInfo.UpgradeData();
+                a.type = 1;
+                a.add = 10;
+                d.detail.Add(a);
+                c.upgradeDetail.Add(d);
+            }
+            return c;
+        }
+    }
+}
