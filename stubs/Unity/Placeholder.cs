@@ -50,7 +50,11 @@ namespace UnityEngine.StandIn
             {
                 ((SpriteRenderer)c).sprite = new Sprite { name = c.gameObject.name };
             }
-            else if (c is UnityEngine.UI.InputField)
+            if (c is UnityEngine.UI.Selectable)
+            {
+                ((UnityEngine.UI.Selectable)c).targetGraphic = c.gameObject.GetComponent<UnityEngine.UI.Image>();
+            }
+            if (c is UnityEngine.UI.InputField)
             {
                 UnityEngine.UI.InputField field = (UnityEngine.UI.InputField)c;
                 field.textComponent = c.transform.Find("Text").gameObject.GetComponent<UnityEngine.UI.Text>();
