@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using gameserver;
 using managers;
-using scene.main.signin;
+using service.events;
+using service.websocket;
 using start;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -15,9 +18,8 @@ namespace tests
 {
     /// <summary>
     /// Gets a fresh install into the game against the server stand-in on loopback, the way
-    /// tests/ServerTests.cs walks it: data download confirmed, an own account registered through
-    /// the sign-in model (this platform's only buttons are Google and Facebook), role created,
-    /// PlayGame handled, City open.
+    /// tests/ServerTests.cs walks it: data download confirmed, signed in through Google (the
+    /// Android stand-in's device account), role created, PlayGame handled, City open.
     /// </summary>
     internal sealed class InGame : IDisposable
     {
@@ -32,6 +34,7 @@ namespace tests
             {
                 Directory.Delete(Application.persistentDataPath, true);
             }
+            ResetStatics();
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -43,15 +46,73 @@ namespace tests
             Assert.True(Until(() => GameObject.Find("uiCanvas/Alert(Clone)/okBtn") != null), "no download offered");
             driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
             Assert.True(Until(() => GameObject.Find("signin") != null && GameObject.Find("Canvas/Signin/btnStart") != null), "no sign-in view");
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            object ui = typeof(scene.main.Signin).GetField("ui", flags).GetValue(GameObject.Find("signin").GetComponent<scene.main.Signin>());
-            SigninModel pm = (SigninModel)typeof(SigninUI).GetField("pm", flags).GetValue(ui);
-            pm.RegAccount("sailor1", "secret1");
-            Assert.True(Until(() => pm.reg != null && !string.IsNullOrEmpty(pm.reg.username)), "no account");
+            driver.Execute("click Canvas/Signin/btnStart");
+            Assert.True(Until(() => GameObject.Find("Canvas/Signin/loginLite/platBtns/child0") != null), "no sign-in choice");
+            // Google, which the Android stand-in answers signed in.
+            driver.Execute("click Canvas/Signin/loginLite/platBtns/child0");
             driver.Execute("click Canvas/Signin/btnStart");
             Assert.True(Until(() => GameObject.Find("uiCanvas/RoleCreate(Clone)/btn") != null), "no role creation");
             driver.Execute("click uiCanvas/RoleCreate(Clone)/btn");
             Assert.True(Until(() => Proxies.isLogin && Engine.ActiveScene == "City"), "not in the game");
+            // The start's pop-ups waited out (a newbie gets none, MainUI.FirstLogin), so that a
+            // panel opened afterwards stays on top.
+            Until(() => Count("FETCH FirstRechargeUI") > 0);
+            driver.Frames(10);
+        }
+
+        /// <summary>
+        /// The static state that a new process starts without and that the project's code keeps
+        /// from one install to the next: the proxies (made lazily, or at type initialisation),
+        /// DataProxy's resource name that each ProcessData lengthens, Core's once-a-process main
+        /// UI, Panel's list.
+        /// </summary>
+        private static void ResetStatics()
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static;
+            foreach (FieldInfo f in typeof(Proxies).GetFields(flags))
+            {
+                if (!f.IsInitOnly && !f.IsLiteral)
+                {
+                    bool eager = !f.Name.StartsWith("_") && f.FieldType.IsClass;
+                    f.SetValue(null, eager || f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                }
+            }
+            typeof(DataProxy).GetField("resname", flags).SetValue(null, "data");
+            typeof(framework.Core).GetField("isInitLogic", flags).SetValue(null, false);
+            framework.gui.Panel.Clear();
+        }
+
+        /// <summary>
+        /// Runs send with the game socket's reply queue held, and answers each request that send
+        /// makes with reply and status ahead of the server's own answer (the stand-in only
+        /// answers status 0).
+        /// </summary>
+        public void Answer(Action send, int status, ProtoBuf.IExtensible reply = null)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            Type t = socket.GetType();
+            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
+            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
+            List<CallBackItem> calls = (List<CallBackItem>)t.GetField("callBackList", flags).GetValue(socket);
+            lock (gate)
+            {
+                int before = calls.Count;
+                send();
+                for (int i = before; i < calls.Count; i++)
+                {
+                    queue.Enqueue(new RecvEvent(calls[i].cmd, reply, status, calls[i].cid));
+                }
+            }
+        }
+
+        /// <summary>How many lines of the server's log start with line.</summary>
+        public int Count(string line)
+        {
+            lock (server.log)
+            {
+                return server.log.Count(l => l.StartsWith(line));
+            }
         }
 
         /// <summary>Runs frames until done, at most 20 seconds of them.</summary>

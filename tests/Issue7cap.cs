@@ -23,56 +23,6 @@ namespace tests
         private const string Cap = "uiCanvas/captain(Clone)/";
         private const string LvUp = "uiCanvas/captainlvup(Clone)/";
 
-        /// <summary>
-        /// Runs send with the game socket's reply queue held, and answers each request that send
-        /// makes with reply and status ahead of the server's own answer (the stand-in only
-        /// answers status 0).
-        /// </summary>
-        private static void Answer(Action send, int status, ProtoBuf.IExtensible reply = null)
-        {
-            object socket = typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            object gate = t.GetField("eventQueueLock", F).GetValue(socket);
-            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", F).GetValue(socket);
-            List<service.websocket.CallBackItem> calls = (List<service.websocket.CallBackItem>)t.GetField("callBackList", F).GetValue(socket);
-            lock (gate)
-            {
-                int before = calls.Count;
-                send();
-                for (int i = before; i < calls.Count; i++)
-                {
-                    queue.Enqueue(new RecvEvent(calls[i].cmd, reply, status, calls[i].cid));
-                }
-            }
-        }
-
-        /// <summary>
-        /// A fresh install into the game (the static resource name and the log callbacks that the
-        /// last install leaves are set back first; framework.Core.InitLogicUI builds the main UI
-        /// once a process, so its flag is set back too), with the start's pop-ups waited out.
-        /// </summary>
-        private static InGame Fresh()
-        {
-            foreach (string e in new[] { "logMessageReceived", "logMessageReceivedThreaded" })
-            {
-                typeof(Application).GetField(e, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            }
-            typeof(managers.DataProxy).GetField("resname", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "data");
-            typeof(framework.Core).GetField("isInitLogic", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, false);
-            InGame game = new InGame();
-            game.Until(() => Count(game, "FETCH FirstRechargeUI") > 0);
-            game.driver.Frames(10);
-            return game;
-        }
-
-        private static int Count(InGame game, string line)
-        {
-            lock (game.server.log)
-            {
-                return game.server.log.Count(l => l.StartsWith(line));
-            }
-        }
-
         private static string Txt(string path)
         {
             GameObject go = GameObject.Find(path);
@@ -120,7 +70,7 @@ namespace tests
         [Fact]
         public void CaptainListLevelsUpTheSelectedCaptain()
         {
-            using (InGame game = Fresh())
+            using (InGame game = new InGame())
             {
                 OpenAnne(game);
                 // The list: the player's own captain (capacity 1) first, then 安妮.
@@ -135,14 +85,14 @@ namespace tests
                 pm.upgradeLvDone = () => done++;
 
                 // An error reply leaves the captain as it was and shows the code's text.
-                Answer(() => pm.CaptainUpgrade(pm.currCaptain.captainid), 17);
+                game.Answer(() => pm.CaptainUpgrade(pm.currCaptain.captainid), 17);
                 Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(1, Proxies.captain.GetCaptain(2).level);
                 Assert.Equal(0, done);
 
                 pm.CaptainUpgrade(pm.currCaptain.captainid);
                 Assert.True(game.Until(() => done == 1), "no level up");
-                Assert.Equal(2, Count(game, "FETCH CaptainUpgrade"));
+                Assert.Equal(2, game.Count("FETCH CaptainUpgrade"));
                 Assert.Equal(2, Proxies.captain.GetCaptain(2).level);
                 Assert.Same(Proxies.captain.GetCaptain(2), pm.currCaptain);
                 Assert.Single(pm.currCaptain.upgradeDetail);
@@ -160,7 +110,7 @@ namespace tests
         [Fact]
         public void UpgradeDetailsGrowWithLevelsAndShrinkOnReset()
         {
-            using (InGame game = Fresh())
+            using (InGame game = new InGame())
             {
                 OpenAnne(game);
                 captain.model.CaptainModel pm = Model();
@@ -171,7 +121,7 @@ namespace tests
                     messages.down.CaptainUpgrade up = new messages.down.CaptainUpgrade();
                     up.updateCaptain = Anne(lv, true);
                     up.tongbao = 100;
-                    Answer(() => pm.CaptainUpgrade(2), 0, up);
+                    game.Answer(() => pm.CaptainUpgrade(2), 0, up);
                     Assert.True(game.Until(() => done == lv - 1), "no level up to " + lv);
                 }
                 Assert.Equal(new[] { 4, 3, 2 }, Proxies.captain.GetCaptain(2).upgradeDetail.Select(d => d.level).ToArray());
@@ -180,7 +130,7 @@ namespace tests
                 messages.down.CaptainDemote down = new messages.down.CaptainDemote();
                 down.updateCaptain = Anne(2, false);
                 down.tongbao = 99;
-                Answer(() => pm.CaptainDemote(2), 0, down);
+                game.Answer(() => pm.CaptainDemote(2), 0, down);
                 Assert.True(game.Until(() => done == 4), "no reset");
                 Assert.Equal(2, pm.currCaptain.level);
                 Assert.Single(pm.currCaptain.upgradeDetail);

@@ -1,7 +1,10 @@
 // Stand-in for Unity's Android bridge (UnityEngine.AndroidJavaClass, AndroidJavaObject). There is
 // no device: every call is logged and returns its type's default; an object asked for is a
-// further stand-in, so chained calls go on.
+// further stand-in, so chained calls go on. The platform sign-in helpers (a class NAMEHelpers that
+// is told its UnityObjectName) stand in for a device signed in to one local account: SignIn
+// answers that object's OnNAMESignIn with success, GetOpenId and GetNickname give the account.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -14,14 +17,29 @@ namespace UnityEngine
             this.className = className;
         }
 
+        /// <summary>The account the device is signed in to: this machine's user.</summary>
+        public static readonly string SignedInAccount = "device-" + Environment.UserName;
+        private static readonly Dictionary<string, object> statics = new Dictionary<string, object>();
+
         public void Call(string methodName, params object[] args)
         {
             Log(methodName);
+            object target;
+            if (methodName == "SignIn" && className.EndsWith("Helpers")
+                && statics.TryGetValue(className + ".UnityObjectName", out target))
+            {
+                string name = className.Substring(className.LastIndexOf('.') + 1).Replace("Helpers", "");
+                GameObject.Find((string)target)?.SendMessage("On" + name + "SignIn", "{\"status\":0,\"message\":\"SIGN_IN_SUCCESS\"}");
+            }
         }
 
         public T Call<T>(string methodName, params object[] args)
         {
             Log(methodName);
+            if (typeof(T) == typeof(string) && (methodName == "GetOpenId" || methodName == "GetNickname"))
+            {
+                return (T)(object)SignedInAccount;
+            }
             return Default<T>();
         }
 
@@ -45,6 +63,7 @@ namespace UnityEngine
         public void SetStatic<T>(string fieldName, T val)
         {
             Log(fieldName);
+            statics[className + "." + fieldName] = val;
         }
 
         private void Log(string member)

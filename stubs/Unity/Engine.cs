@@ -180,6 +180,7 @@ namespace UnityEngine.StandIn
             destroyQueue.Clear();
             pendingScene = null;
             Exceptions.Clear();
+            Application.ClearLogCallbacks();
             Time.time = Time.unscaledTime = Time.deltaTime = 0f;
             Time.frameCount = 0;
         }

@@ -360,11 +360,18 @@ namespace UnityEngine
             return default(T);
         }
 
-        public void SendMessage(string methodName)
+        public void SendMessage(string methodName, object value = null)
         {
             foreach (Component c in components.ToArray())
             {
-                Engine.Call(c, methodName);
+                if (value == null)
+                {
+                    Engine.Call(c, methodName);
+                }
+                else
+                {
+                    Engine.Call(c, methodName, value);
+                }
             }
         }
 

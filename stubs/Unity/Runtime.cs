@@ -89,6 +89,13 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
 
+        /// <summary>A new process has no log callbacks: Engine.Reset drops them.</summary>
+        internal static void ClearLogCallbacks()
+        {
+            logMessageReceived = null;
+            logMessageReceivedThreaded = null;
+        }
+
         public static string identifier = "com.example.seatrade";
 
         /// <summary>The machine's language; with none set, English, as the engine reports it.</summary>
