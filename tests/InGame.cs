@@ -12,6 +12,7 @@ using service.websocket;
 using start;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 namespace tests
@@ -89,13 +90,9 @@ namespace tests
         /// </summary>
         public void Answer(Action send, int status, ProtoBuf.IExtensible reply = null)
         {
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
-            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
-            List<CallBackItem> calls = (List<CallBackItem>)t.GetField("callBackList", flags).GetValue(socket);
-            lock (gate)
+            Queue<RecvEvent> queue = SocketField<Queue<RecvEvent>>("eventQueue");
+            List<CallBackItem> calls = SocketField<List<CallBackItem>>("callBackList");
+            lock (SocketField<object>("eventQueueLock"))
             {
                 int before = calls.Count;
                 send();
@@ -104,6 +101,38 @@ namespace tests
                     queue.Enqueue(new RecvEvent(calls[i].cmd, reply, status, calls[i].cid));
                 }
             }
+        }
+
+        /// <summary>A notice from the server: msg as command cmd, with no request waiting for it.</summary>
+        public void Push(string cmd, ProtoBuf.IExtensible msg)
+        {
+            lock (SocketField<object>("eventQueueLock"))
+            {
+                SocketField<Queue<RecvEvent>>("eventQueue").Enqueue(new RecvEvent(cmd, msg, 0, 0));
+            }
+        }
+
+        private static T SocketField<T>(string name)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            return (T)socket.GetType().GetField(name, flags).GetValue(socket);
+        }
+
+        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
+        public static List<string> Notices()
+        {
+            List<string> list = new List<string>();
+            Transform ani = framework.Core.aniCanvas.transform;
+            for (int i = 0; i < ani.childCount; i++)
+            {
+                Text t = ani.GetChild(i).GetComponent<Text>();
+                if (t != null && t.text != null)
+                {
+                    list.Add(t.text);
+                }
+            }
+            return list;
         }
 
         /// <summary>How many lines of the server's log start with line.</summary>

@@ -30,22 +30,6 @@ namespace tests
             return go.GetComponent<Text>().text;
         }
 
-        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         /// <summary>Opens the captain screen from the main UI and picks the second captain, 安妮.</summary>
         private static void OpenAnne(InGame game)
         {
@@ -86,7 +70,7 @@ namespace tests
 
                 // An error reply leaves the captain as it was and shows the code's text.
                 game.Answer(() => pm.CaptainUpgrade(pm.currCaptain.captainid), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(1, Proxies.captain.GetCaptain(2).level);
                 Assert.Equal(0, done);
 

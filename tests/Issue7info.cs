@@ -41,22 +41,6 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         private static string Sprite(string path)
         {
             GameObject go = GameObject.Find(path);
@@ -71,7 +55,7 @@ namespace tests
             {
                 // An error reply: its notice, and no panel.
                 game.Answer(() => Proxies.menu.ShowRoleInfo(7), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
                 Assert.Null(GameObject.Find("uiCanvas/roleinfo(Clone)"));
 
@@ -138,7 +122,7 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.Answer(() => Proxies.menu.ShowCaptainInfo("10009", 21), 145);
-                Assert.True(game.Until(() => Notices().Contains("融合材料不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("融合材料不足")), "no error notice");
                 game.driver.Frames(3);
                 Assert.Null(GameObject.Find("uiCanvas/captainInfo(Clone)"));
 
@@ -217,7 +201,7 @@ namespace tests
                 // An error reply: the notice, no callback.
                 game.Answer(() => pm.CampProfitChampion(), 40);
                 champion = null;
-                Assert.True(game.Until(() => Notices().Contains("该商品已达到购买上限")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("该商品已达到购买上限")), "no error notice");
                 Assert.Null(champion);
                 Assert.Empty(Engine.Exceptions);
             }
