@@ -1,0 +1,107 @@
+using System.Linq;
+using managers;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 10, job strength: the strengthen panel opened from the main UI's strengthen button,
+    /// the equipment chosen in its picker, materials filled and the strengthen asked
+    /// (stubs/GameServer/replies/Strengthen.json; the cannon and two materials in PlayGame.json;
+    /// data/strengthen, supgrade, item).
+    /// </summary>
+    [Collection("engine")]
+    public class Issue10strength
+    {
+        private const string Equip = "uiCanvas/strength(Clone)/equip/";
+
+        private static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null && go.activeInHierarchy, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        private static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        [Fact]
+        public void StrengthenTheChosenCannonWithFilledMaterials()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/strengthBtn");
+                // Nothing chosen yet: no strengthen button.
+                Assert.True(game.Until(() => Active(Equip + "selectTxt") && !Active(Equip + "btn1")), "no strengthen panel");
+
+                // The picker lists the storage's equipment; the cannon is chosen.
+                game.driver.Execute("click " + Equip + "icon");
+                Assert.True(game.Until(() => Active("uiCanvas/chooseEquip(Clone)/iconGroup/child0")), "no picker");
+                game.driver.Execute("click uiCanvas/chooseEquip(Clone)/iconGroup/child0");
+                Assert.True(game.Until(() => Active(Equip + "btn1")), "nothing chosen");
+                Assert.Contains("长炮", Txt(Equip + "nameTxt"));
+                Assert.Equal("攻击  12  →  17", Txt(Equip + "propTips"));
+                Assert.Equal("40%", Txt(Equip + "rateTxt"));
+
+                // A sure success needs VIP 1: refused at VIP 0, the toggle goes back off.
+                game.driver.Execute("click " + Equip + "rateToggle");
+                Assert.False(GameObject.Find(Equip + "rateToggle").GetComponent<Toggle>().isOn);
+                Assert.Contains("VIP1才能使用此功能", InGame.Notices());
+
+                // Filling takes the cheapest materials first up to the cap: both 强化石 (2 x 15),
+                // then one 精炼石 (30): 40 + 60 = 100.
+                game.driver.Execute("click " + Equip + "btn0");
+                Assert.Equal("100%", Txt(Equip + "rateTxt"));
+                Assert.Equal(" (提升60%)", Txt(Equip + "rateTxt1"));
+
+                // An error reply changes nothing and shows the code's text.
+                game.Answer(() => game.driver.Execute("click " + Equip + "btn1"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(0, Proxies.item.GetItemByStock(11).strength.slevel);
+
+                game.driver.Execute("click " + Equip + "btn1");
+                Assert.True(game.Until(() => Proxies.item.GetItemByStock(11).strength.slevel == 1), "not strengthened");
+                Assert.Equal(9000, Proxies.player.vo.money);
+                // The panel shows the next level, which asks trade level 5.
+                Assert.Equal("攻击  17  →  27", Txt(Equip + "propTips"));
+                Assert.True(Active(Equip + "levelTxt"));
+                Assert.Equal("30%", Txt(Equip + "rateTxt"));
+                Assert.Equal("最高:90%", Txt(Equip + "rateTxt2"));
+            }
+        }
+
+        [Fact]
+        public void FuseTheFirstRecipeOfTheFirstTab()
+        {
+            const string Fuse = "uiCanvas/strength(Clone)/fuse/";
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/strengthBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/strength(Clone)/tab/child0(Clone)")), "no strengthen panel");
+                game.driver.Execute("click uiCanvas/strength(Clone)/tab/child0(Clone)");
+                Assert.True(Active(Fuse + "items"));
+                Assert.False(Active(Equip + "btn1"));
+
+                // The tab's first recipe: the 重炮 from the cannon and two 精炼石, both held.
+                game.driver.Execute("click " + Fuse + "items/bg1/child0");
+                Assert.Contains("重炮", Txt(Fuse + "nameTxt"));
+                Assert.Equal("500", Txt(Fuse + "moneyTxt"));
+                Assert.Contains("1/1", Txt(Fuse + "iconTxt/txt0"));
+                Assert.Contains("2/2", Txt(Fuse + "iconTxt/txt1"));
+                Assert.False(Active(Fuse + "iconTxt/txt2"));
+
+                game.driver.Execute("click " + Fuse + "btn1");
+                Assert.True(game.Until(() => Proxies.item.GetItemByStock(14) != null), "not fused");
+                Assert.Equal(9500, Proxies.player.vo.money);
+                // The recipe shown again with the stock after the fuse.
+                Assert.Equal("1", Txt(Fuse + "numTxt"));
+                Assert.Contains("0/1", Txt(Fuse + "iconTxt/txt0"));
+            }
+        }
+    }
+}
