@@ -95,6 +95,13 @@ namespace start
             {
                 Placeholder.SceneObject("caribLoading").AddComponent<caribloading.CaribLoading>();
             });
+            // The animation showcase: its canvas, and the object whose D1_1 keeps both across loads
+            // and adds the D1 scene script.
+            Engine.RegisterScene("D1", () =>
+            {
+                Placeholder.SceneObject("Canvas");
+                new GameObject("d1").AddComponent<scene.D1_1>();
+            });
             Engine.RegisterScene("SceneClear", () =>
             {
                 new GameObject("sceneClear").AddComponent<component.events.ClearScene>();
