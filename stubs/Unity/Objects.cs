@@ -313,7 +313,13 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>(bool includeInactive)
         {
-            return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+            T found = GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+            // A placeholder's art holds what the code asks of it, as with GetComponent.
+            if (found == null && placeholder)
+            {
+                return GetComponent<T>();
+            }
+            return found;
         }
 
         public T[] GetComponentsInChildren<T>()
@@ -537,6 +543,12 @@ namespace UnityEngine
         }
 
         private bool templateMade;
+        /// <summary>
+        /// Made by Find under a placeholder that already counted its children: a named part of the
+        /// art, not one of the items that childCount and GetChild list (a loop over childCount
+        /// that finds parts by name would otherwise grow the count it runs to).
+        /// </summary>
+        private bool namedPart;
 
         /// <summary>
         /// A placeholder's art holds at least one child (the template that lists clone): a
@@ -551,7 +563,7 @@ namespace UnityEngine
                     templateMade = true;
                     Placeholder.SceneObject("child0", this);
                 }
-                return children.Count;
+                return children.Count(c => !c.namedPart);
             }
         }
 
@@ -637,15 +649,16 @@ namespace UnityEngine
         /// <summary>Under a placeholder, missing children up to index are made on demand.</summary>
         public Transform GetChild(int index)
         {
-            while (gameObject.placeholder && index >= children.Count && index >= 0)
+            while (gameObject.placeholder && index >= childCount && index >= 0)
             {
-                Placeholder.SceneObject("child" + children.Count, this);
+                Placeholder.SceneObject("child" + childCount, this);
             }
-            if (index < 0 || index >= children.Count)
+            List<Transform> items = children.Where(c => !c.namedPart).ToList();
+            if (index < 0 || index >= items.Count)
             {
                 throw new UnityException("Transform child out of bounds");
             }
-            return children[index];
+            return items[index];
         }
 
         public int GetSiblingIndex()
@@ -711,6 +724,7 @@ namespace UnityEngine
                         GameObject go = new GameObject(part);
                         go.placeholder = true;
                         go.transform.SetParent(t, false);
+                        go.transform.namedPart = t.templateMade;
                         next = go.transform;
                     }
                     t = next;
