@@ -9,9 +9,10 @@ namespace tests
 {
     /// <summary>
     /// Issue 7, jobs captain (skill study and skill up, star up, the captain exchange and the
-    /// combos) and hire (the pub and its auto refresh): each screen opened from the main UI's
-    /// buttons against the server stand-in's replies (stubs/GameServer/replies: PubWatch, Hire,
-    /// RefreshPub, AutoRefreshPub, CaptainOwning, CaptainCombo, Study, UpKungfu, UpStar).
+    /// combos), hire (the pub and its auto refresh) and compose (the combo menu and the Caribbean
+    /// compose screen): each screen opened from the main UI's buttons against the server
+    /// stand-in's replies (stubs/GameServer/replies: PubWatch, Hire, RefreshPub, AutoRefreshPub,
+    /// CaptainOwning, CaptainCombo, Study, UpKungfu, UpStar, MaterialCombo).
     /// </summary>
     [Collection("engine")]
     public class Issue7hire
@@ -23,6 +24,7 @@ namespace tests
         private const string Study = "uiCanvas/captainskillstudy(Clone)/";
         private const string SkillUp = "uiCanvas/captainskillup(Clone)/";
         private const string Star = "uiCanvas/captainqualityup(Clone)/";
+        private const string Compose = "uiCanvas/caribcompose(Clone)/";
 
         private static string Txt(string path)
         {
@@ -279,6 +281,47 @@ namespace tests
                 // The highest effect: two members reach the tier of 0.5 (data/captain_combo_add.json).
                 game.driver.Execute("click uiCanvas/hire(Clone)/combo/btn/btn1");
                 Assert.Equal("耐久+15 攻击+7.5", effects.GetChild(0).GetComponent<Text>().text);
+            }
+        }
+
+        /// <summary>
+        /// In the Caribbean the main UI's combo button opens the combo menu (MenuProxy.ShowFormula);
+        /// its first button the ship-material compose screen, whose depot (the ship materials of
+        /// PlayGame.json) fills the compose slot.
+        /// </summary>
+        [Fact]
+        public void ComboMenuComposesAShipMaterial()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.vo.zone.sceneid = 3;
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/comboBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/comboMenu(Clone)/btn0")), "no combo menu");
+                game.driver.Execute("click uiCanvas/comboMenu(Clone)/btn0");
+                Assert.True(game.Until(() => Active(Compose + "depot/nameTxt/child0")), "no compose screen");
+                // Two materials, one depot slot a page (the placeholder art's).
+                Assert.Equal("橡木", Txt(Compose + "depot/nameTxt/child0"));
+                Assert.Equal("1/2", Txt(Compose + "pageTxt"));
+
+                // An empty slot: refused on the client.
+                game.driver.Execute("click " + Compose + "comboBtn");
+                Assert.True(game.Until(() => Notices().Contains("请放入卡片")), "no empty-slot notice");
+                Assert.Equal(0, game.Count("FETCH MaterialCombo"));
+
+                game.driver.Execute("click " + Compose + "depot/qualityBg1/child0");
+                Assert.Contains("50%的几率合成", Txt(Compose + "cards/rateTxt"));
+                Assert.Contains("船帆", Txt(Compose + "cards/rateTxt"));
+                game.Answer(() => game.driver.Execute("click " + Compose + "comboBtn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(2, Proxies.item.GetItemCount(7401));
+
+                game.driver.Execute("click " + Compose + "comboBtn");
+                Assert.True(game.Until(() => Proxies.item.GetItemCount(7403) == 1), "nothing composed");
+                Assert.Equal(1, Proxies.item.GetItemCount(7401));
+                Assert.Equal(9990, Proxies.player.vo.money);
+                Assert.True(game.Until(() => Txt(Compose + "pageTxt") == "1/3"), "depot not refreshed");
+                Assert.Equal("船帆", Txt(Compose + "depot/nameTxt/child0"));
+                Assert.Contains("橡木</color>:1", Txt(Compose + "cards/materialTxt"));
             }
         }
     }
