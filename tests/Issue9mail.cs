@@ -126,5 +126,97 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        /// <summary>
+        /// Only whispers unread (the server's MailUpdate notice): the box opens on them. A row
+        /// read shows its lines oldest first and clears the unread count; a line written is
+        /// added and the input cleared, an empty input sends nothing; a deleted conversation
+        /// leaves its row and the body returns to a new chat. A later notice refetches the
+        /// visible tab.
+        /// </summary>
+        [Fact]
+        public void WhispersOpenReadWriteAndDelete()
+        {
+            using (InGame game = new InGame())
+            {
+                Notify("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 1 });
+                Assert.True(game.Until(() => Proxies.player.vo.roleUnread == 1), "no notice");
+                game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
+                Assert.True(game.Until(() => Texts(Rows + "tabTxt").SequenceEqual(new[] { "海鸥", "信天翁" })), "no whispers");
+                Assert.Equal(0, game.Count("FETCH OpenMail"));
+                Assert.True(Active(M + "privateBtn"));
+                Assert.True(Active(M + "alertPoint"));
+
+                ClickChild(Rows + "tabG", 0);
+                Assert.True(game.Until(() => (TextOf(M + "bodyTxt/view/content/txt") ?? "").Contains("明天一起出海?")), "not read");
+                string body = TextOf(M + "bodyTxt/view/content/txt");
+                Assert.True(body.IndexOf("你好") < body.IndexOf("明天一起出海?"));
+                Assert.Equal(0, Proxies.player.vo.roleUnread);
+                Assert.False(Active(M + "alertPoint"));
+                Assert.Equal("发送", TextOf(M + "okBtnTxt"));
+
+                game.driver.Execute("click " + M + "okBtn");
+                game.driver.Frames(5);
+                Assert.Equal(0, game.Count("FETCH WriteWhisper"));
+                game.driver.Execute("type " + M + "inputBar 好的");
+                game.driver.Execute("click " + M + "okBtn");
+                Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt").Contains(": 好的")), "not written");
+                Assert.Equal("", GameObject.Find(M + "inputBar").GetComponent<InputField>().text);
+
+                game.driver.Execute("click " + M + "delBtn");
+                Assert.True(game.Until(() => Texts(Rows + "tabTxt").SequenceEqual(new[] { "信天翁" })), "not deleted");
+                Assert.True(Active(M + "privateBtn"));
+                Assert.Equal("", TextOf(M + "bodyTxt/view/content/txt"));
+
+                Notify("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 0 });
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2), "not refetched");
+                Assert.True(game.Until(() => Texts(Rows + "tabTxt").Count == 2), "not redrawn");
+                Assert.Equal(0, game.Count("FETCH OpenMail"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// Taking rests on the store: an error reply takes nothing; a body read once is shown
+        /// again without asking; taking all with too few store slots offers to buy whole blocks
+        /// of slots first and takes only once the slots have changed, then marks every mail taken.
+        /// </summary>
+        [Fact]
+        public void TakingAllWaitsForStoreSlotsAndMarksEveryMail()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
+                Assert.True(game.Until(() => Active(M + "okBtn")), "no mail read");
+
+                game.Answer(() => game.driver.Execute("click " + M + "okBtn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(Active(M + "okBtn"));
+                Assert.False(Active(M + "awardDoneTxt"));
+                Assert.Equal(10000, Proxies.player.vo.money);
+
+                messages.down.ReadMail second = new messages.down.ReadMail { mailId = 2, doc = 0, text = "每日返利", content = "返利已发放。", accessoryStatus = 2, param = new messages.down.ReadMail.Param() };
+                game.Answer(() => ClickChild(Rows + "tabG", 1), 0, second);
+                Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt") == "返利已发放。"), "second mail not read");
+                Assert.True(Active(M + "awardDoneTxt"));
+                ClickChild(Rows + "tabG", 0);
+                Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt") == "船长,这是本周的补给。"), "first mail not shown again");
+                Assert.Equal(2, game.Count("FETCH ReadMail"));
+
+                // One stack held, one mail to take, one slot: a block of num_stock (5) slots.
+                Proxies.player.vo.stockNum = 1;
+                game.driver.Execute("click " + M + "btnDelAll");
+                Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "当前仓库格子不足,是否扩充5个格子"), "no slot offer");
+                Assert.Equal(0, game.Count("FETCH GetMailAccessoryAll"));
+                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 0, new messages.down.StockUnlock { stockNum = 6 });
+                Assert.True(game.Until(() => game.Count("FETCH GetMailAccessoryAll") == 1), "not taken after the slots");
+                Assert.True(game.Until(() => Active(M + "awardDoneTxt")), "not marked taken");
+                Assert.Equal(6, Proxies.player.vo.stockNum);
+                Assert.Equal(10500, Proxies.player.vo.money);
+                Assert.False(Active(M + "okBtn"));
+                Assert.Equal("批量删除", TextOf(M + "btnDelAllTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
