@@ -12,9 +12,11 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 9, job mail: the mailbox opened from the main UI's mail button (MenuProxy menu 13),
+    /// Issue 9, jobs mail and fuli. Mail: the mailbox opened from the main UI's mail button (MenuProxy menu 13),
     /// against the server stand-in's reply files (stubs/GameServer/replies: OpenMail, ReadMail,
     /// GetMailAccessory, DeleteMail, DeleteMailAll, OpenWhisper, ReadWhisper, WriteWhisper).
+    /// Welfare: the panel from the main UI's welfare button (menu 25), its pages from PlayGame's
+    /// fuli fields and replies PurchaseCardUI, LevelTaskSubmit, GetFuliVip; data level_award.
     /// </summary>
     [Collection("engine")]
     public class Issue9mail
@@ -215,6 +217,112 @@ namespace tests
                 Assert.Equal(10500, Proxies.player.vo.money);
                 Assert.False(Active(M + "okBtn"));
                 Assert.Equal("批量删除", TextOf(M + "btnDelAllTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        private const string F = "uiCanvas/fuli(Clone)/";
+
+        /// <summary>
+        /// The welfare panel opens on its last page (the VIP trial) with a dot for each page;
+        /// the arrows turn to the card (asked of the server), the timed gift and the newcomer
+        /// pack. The level reward is taken and the next one shown, which is out of reach yet;
+        /// the trial is taken and the VIP screen opens; the button's alert goes out.
+        /// </summary>
+        [Fact]
+        public void WelfarePagesTakeLevelRewardAndVipTrial()
+        {
+            using (InGame game = new InGame())
+            {
+                Assert.True(Active("uiCanvas/mainui/left/fuliBtn/alert"));
+                game.driver.Execute("click uiCanvas/mainui/left/fuliBtn");
+                Assert.True(game.Until(() => Active(F + "vip")), "no welfare panel");
+                Assert.False(Active(F + "card"));
+                Assert.Equal(Color.white, GameObject.Find(F + "pointGroup/child3").GetComponent<Image>().color);
+                Assert.False(Active(F + "pointGroup/child4"));
+                Assert.Equal("升至<color=#00FF00>1</color>等级可领取", TextOf(F + "level/t1"));
+
+                game.driver.Execute("click " + F + "rightBtn");
+                Assert.True(game.Until(() => TextOf(F + "card/t0") == "月卡"), "no card page");
+                Assert.Contains("400VIP经验", TextOf(F + "card/t2"));
+                Assert.True(Active(F + "card/btn"));
+                Assert.False(Active(F + "vip"));
+                game.driver.Execute("click " + F + "rightBtn");
+                Assert.Equal("限时礼包", TextOf(F + "gift/intro"));
+                Assert.Equal("US$4.99", TextOf(F + "gift/btnTxt"));
+                game.driver.Execute("click " + F + "rightBtn");
+                Assert.Equal("新手礼包", TextOf(F + "newbee/intro"));
+                Assert.False(Active(F + "gift"));
+                game.driver.Execute("click " + F + "leftBtn");
+                Assert.True(Active(F + "gift"));
+                Assert.Equal(1, game.Count("FETCH PurchaseCardUI"));
+
+                game.driver.Execute("click " + F + "level/btn");
+                Assert.True(game.Until(() => TextOf(F + "level/t1") == "升至<color=#00FF00>3</color>等级可领取"), "next reward not shown");
+                Assert.Equal(12000, Proxies.player.vo.money);
+                Assert.Equal("5000", TextOf(F + "level/iconTxtGroup/child0"));
+                game.driver.Execute("click " + F + "level/btn");
+                Assert.True(game.Until(() => Notices().Contains("升至3等级可领取")), "no level notice");
+                Assert.Equal(1, game.Count("FETCH LevelTaskSubmit"));
+
+                game.driver.Execute("click " + F + "rightBtn");
+                game.driver.Execute("click " + F + "rightBtn");
+                game.driver.Execute("click " + F + "vip/btn");
+                Assert.True(game.Until(() => Active("uiCanvas/mall(Clone)")), "no VIP screen");
+                Assert.Equal(3, Proxies.player.vo.fuliVip);
+                Assert.False(Active("uiCanvas/mainui/left/fuliBtn/alert"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The pages follow the player: with the trial taken and no packs only the card stays; a
+        /// card bought hides its button. The trial before its day gives a notice and asks
+        /// nothing; an error reply takes nothing. Buying goes to the store's payment, which the
+        /// device answers not paid: no goods.
+        /// </summary>
+        [Fact]
+        public void WelfarePagesFollowThePlayerAndPaymentGrantsNothing()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.vo.fuliVip = 0;
+                game.driver.Execute("click uiCanvas/mainui/left/fuliBtn");
+                Assert.True(game.Until(() => Active(F + "vip")), "no welfare panel");
+                game.driver.Execute("click " + F + "vip/btn");
+                Assert.True(game.Until(() => Notices().Contains("明日登录游戏即可领取")), "no trial notice");
+                Proxies.player.vo.fuliVip = 2;
+                game.Answer(() => game.driver.Execute("click " + F + "vip/btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(2, Proxies.player.vo.fuliVip);
+                Assert.False(Active("uiCanvas/mall(Clone)"));
+
+                // Newcomer pack bought through the store: the device does not pay.
+                game.driver.Execute("click " + F + "leftBtn");
+                Assert.True(Active(F + "newbee"));
+                game.driver.Execute("click " + F + "newbee/btn");
+                Assert.True(game.Until(() => Active("uiCanvas/payChooseCn(Clone)/btnWx")), "no payment choice");
+                Assert.Equal("US$0.99", TextOf("uiCanvas/payChooseCn(Clone)/totalTxt"));
+                game.driver.Execute("click uiCanvas/payChooseCn(Clone)/btnWx");
+                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1), "no order");
+                game.driver.Frames(10);
+                Assert.Equal(10000, Proxies.player.vo.money);
+                Assert.True(Active(F + "newbee/btn"));
+
+                game.driver.Execute("click " + F + "bg/closeBtn");
+                game.driver.Frames(3);
+                Proxies.player.vo.fuliVip = 3;
+                Proxies.player.vo.fuliIapGift = null;
+                Proxies.player.vo.fuliIapNewbie = null;
+                messages.down.PurchaseCardUI cards = new messages.down.PurchaseCardUI();
+                cards.productList.Add(new messages.down.PurchaseCardUI.ProductInfo { id = "card_month", name = "月卡", day = -1, leftday = 12 });
+                game.Answer(() => game.driver.Execute("click uiCanvas/mainui/left/fuliBtn"), 0, cards);
+                Assert.True(game.Until(() => TextOf(F + "card/t0") == "月卡"), "no card page");
+                Assert.False(Active(F + "card/btn"));
+                Assert.False(Active(F + "vip"));
+                Assert.False(Active(F + "pointGroup/child1"));
+                game.driver.Execute("click " + F + "rightBtn");
+                Assert.True(Active(F + "card"));
                 Assert.Empty(Engine.Exceptions);
             }
         }
