@@ -23,6 +23,8 @@ namespace tests
     {
         private const string M = "uiCanvas/mail(Clone)/";
         private const string Rows = M + "tabs/view/content/";
+        /// <summary>The second main tab (the third, whispers, shares its name).</summary>
+        private const string MailTab = M + "mainTab/child0(Clone)";
 
         private static string TextOf(string path)
         {
@@ -94,12 +96,17 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                game.Answer(() => game.driver.Execute("click uiCanvas/mainui/top/mailBtn"), 17);
+                // PlayGame: a whisper unread and no mail, so the box opens on whispers.
+                game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
+                Assert.True(game.Until(() => Active(Rows + "tabTxt/child0(Clone)")), "no whispers");
+                game.Answer(() => game.driver.Execute("click " + MailTab), 17);
                 Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
                 Assert.False(Active(M));
 
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2), "no whispers");
+                game.driver.Execute("click " + MailTab);
                 Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt") == "船长,这是本周的补给。"), "no mail read");
                 Assert.Equal(new[] { "港口补给", "每日返利" }, Texts(Rows + "tabTxt"));
                 Assert.Equal("港口补给", GameObject.Find(M + "inputTitle").GetComponent<InputField>().text);
@@ -130,7 +137,7 @@ namespace tests
         }
 
         /// <summary>
-        /// Only whispers unread (the server's MailUpdate notice): the box opens on them. A row
+        /// Only whispers unread (PlayGame's counts): the box opens on them. A row
         /// read shows its lines oldest first and clears the unread count; a line written is
         /// added and the input cleared, an empty input sends nothing; a deleted conversation
         /// leaves its row and the body returns to a new chat. A later notice refetches the
@@ -141,8 +148,7 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                Notify("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 1 });
-                Assert.True(game.Until(() => Proxies.player.vo.roleUnread == 1), "no notice");
+                Assert.Equal(1, Proxies.player.vo.roleUnread);
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
                 Assert.True(game.Until(() => Texts(Rows + "tabTxt").SequenceEqual(new[] { "海鸥", "信天翁" })), "no whispers");
                 Assert.Equal(0, game.Count("FETCH OpenMail"));
@@ -189,6 +195,8 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 1), "no whispers");
+                game.driver.Execute("click " + MailTab);
                 Assert.True(game.Until(() => Active(M + "okBtn")), "no mail read");
 
                 game.Answer(() => game.driver.Execute("click " + M + "okBtn"), 17);
