@@ -118,6 +118,7 @@ namespace tests
                 game.driver.Execute("click " + M + "okBtn");
                 Assert.True(game.Until(() => Active(M + "awardDoneTxt")), "attachment not taken");
                 Assert.Equal(10500, Proxies.player.vo.money);
+                Assert.Equal(1, Proxies.player.vo.roleLevel);
                 Assert.False(Active(M + "okBtn"));
                 Assert.Equal("批量删除", TextOf(M + "btnDelAllTxt"));
 
