@@ -162,5 +162,168 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        /// <summary>
+        /// A notice (cid 0) from the server, queued on the game socket as its receive thread
+        /// queues one: the stand-in server sends no notices but PlayGame and HeartBeat.
+        /// </summary>
+        private static void Notice(string cmd, ProtoBuf.IExtensible param)
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            Type t = socket.GetType();
+            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
+            Queue<service.events.RecvEvent> queue = (Queue<service.events.RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
+            lock (gate)
+            {
+                queue.Enqueue(new service.events.RecvEvent(cmd, param, 0, 0));
+            }
+        }
+
+        /// <summary>
+        /// Into the Caribbean as the program goes there: the server opens it (ArriveYuanyang), the
+        /// player leaves port into sea scene 3 (LeavePort's reply), the loading scene sends
+        /// PlayYuanyang (replies/PlayYuanyang.json) and the main UI turns to the Caribbean's.
+        /// The Caribbean's server is this one (PlayGame's caribHost and caribPort).
+        /// </summary>
+        private static void EnterCarib(InGame game)
+        {
+            Proxies.player.vo.caribHost = Proxies.conf.serverHost;
+            Proxies.player.vo.caribPort = Proxies.conf.serverPort;
+            Notice("ArriveYuanyang", new messages.down.ArriveYuanyang());
+            game.driver.Frames(2);
+            messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 2, sceneid = 3 } };
+            leave.zone.pos.Add(100);
+            leave.zone.pos.Add(100);
+            game.Answer(() => new city.model.CityModel().LeavePort(), 0, leave);
+            Assert.True(game.Until(() => Proxies.carib.data != null && Active("uiCanvas/mainui/caribBottom(Clone)")), "not in the Caribbean");
+            game.driver.Frames(100);
+        }
+
+        private const string A = "uiCanvas/army(Clone)/";
+
+        /// <summary>
+        /// The Caribbean's army button: the NPC tab with two teams (replies/NpcArmyWatch.json; the
+        /// second hired by another), the queue of two (PlayYuanyang), the hiring news
+        /// (GetArmyText). An error reply to a hire: its notice, the queue unchanged; hiring the
+        /// first (HireNpcArmy) puts it third in the queue and marks its card hired.
+        /// </summary>
+        [Fact]
+        public void ArmyHiresAnNpcTeamIntoTheCaribbeanQueue()
+        {
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/armyBtn");
+                Assert.True(game.Until(() => TextOf(A + "txtG/shopTxtG/child1/nameTxt") != null), "no army panel");
+                Assert.Equal("<color=#D9D9D9>海盗水手</color>", TextOf(A + "txtG/shopTxtG/child0/nameTxt"));
+                Assert.Equal("500", TextOf(A + "txtG/shopTxtG/child0/moneyTxt"));
+                Assert.Null(TextOf(A + "txtG/shopTxtG/child0/ownerTxt"));
+                Assert.Equal("s1-信天翁", TextOf(A + "txtG/shopTxtG/child1/ownerTxt"));
+                Assert.False(Active(A + "btnG/shopBtnGroup/btns/child1"));
+                Assert.False(Active(A + "shopIconGroup/child2/headIcon"));
+                Assert.StartsWith("下次刷新:00:", TextOf(A + "txtG/timeTxt"));
+                Assert.Equal("s1-海鸥", TextOf(A + "txtG/myTxtG/child0/nameTxt"));
+                Assert.Equal("<color=#D9D9D9>海军上尉</color>", TextOf(A + "txtG/myTxtG/child1/nameTxt"));
+                Assert.Equal("2", TextOf(A + "txtG/myTxtG/child1/idxTxt"));
+                Assert.False(Active(A + "txtG/myTxtG/child2"));
+                Assert.Equal("<color=#ffdb66>s1</color>-<color=#04d1ff>信天翁</color> 成为了佣兵", TextOf(A + "turnTxt/txt1"));
+
+                game.driver.Execute("click " + A + "btnG/shopBtnGroup/btns/child0");
+                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/btn0")), "no hire alert");
+                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                game.driver.Frames(5);
+                Assert.Equal(new List<int> { 11, 12 }, Proxies.carib.data.masterList2);
+                Assert.False(Active(A + "txtG/myTxtG/child2"));
+
+                game.driver.Execute("click " + A + "btnG/shopBtnGroup/btns/child0");
+                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/btn0")), "no hire alert");
+                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
+                Assert.True(game.Until(() => TextOf(A + "txtG/myTxtG/child2/nameTxt") != null), "not queued");
+                Assert.Equal(2, game.Count("FETCH HireNpcArmy"));
+                Assert.Equal("<color=#D9D9D9>海盗水手</color>", TextOf(A + "txtG/myTxtG/child2/nameTxt"));
+                Assert.Equal("3", TextOf(A + "txtG/myTxtG/child2/idxTxt"));
+                Assert.Equal(new List<int> { 11, 12, 21 }, Proxies.carib.data.masterList2);
+                Assert.Equal("已雇佣", TextOf(A + "txtG/shopTxtG/child0/bianqianTxt"));
+                Assert.False(Active(A + "btnG/shopBtnGroup/btns/child0"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The player tab (replies/ArmyWatch.json): two players' teams, page 1/2, the player not
+        /// listed: its button offers to join, at a price kept between power/hire_coef and
+        /// hire_price_max (JoinArmy, then the page asked again). Listed (status 1) the button
+        /// withdraws after one warning; hired (status 2) the warning says so first (QuitArmy).
+        /// </summary>
+        [Fact]
+        public void ArmyPlayerTabJoinsAndQuitsByStatus()
+        {
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/armyBtn");
+                Assert.True(game.Until(() => TextOf(A + "txtG/shopTxtG/child1/nameTxt") != null), "no army panel");
+                game.driver.Execute("click " + A + "btnG/tab/child0(Clone)");
+                Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "成为佣兵"), "no player tab");
+                Assert.Equal("s1-鲣鸟", TextOf(A + "txtG/shopTxtG/child0/nameTxt"));
+                Assert.Equal("s1-军舰鸟", TextOf(A + "txtG/shopTxtG/child1/nameTxt"));
+                Assert.Equal("1/2", TextOf(A + "txtG/pageTxt"));
+                Assert.False(Active(A + "btnG/lookMeBtn"));
+                Assert.False(Active(A + "btnG/refreshBtn"));
+
+                game.driver.Execute("click " + A + "btnG/sellBtn");
+                string S = "uiCanvas/armySellMe(Clone)/";
+                Assert.True(game.Until(() => TextOf(S + "powerTxt") != null), "no join panel");
+                Assert.Equal("你的当前最高战力:500", TextOf(S + "powerTxt"));
+                InputField input = GameObject.Find(S + "input").GetComponent<InputField>();
+                Assert.Equal("500", input.text);
+                game.driver.Execute("type " + S + "input 99");
+                Assert.Equal("500", input.text);
+                game.driver.Execute("type " + S + "input 5000");
+                Assert.Equal("1000", input.text);
+                int pages = game.Count("FETCH ArmyWatch ");
+                game.driver.Execute("click " + S + "btn");
+                Assert.True(game.Until(() => game.Count("FETCH ArmyWatch ") == pages + 1), "page not asked again");
+                Assert.Equal(1, game.Count("FETCH JoinArmy"));
+                Assert.False(Active(S + "btn"));
+                game.driver.Frames(10);
+
+                // Listed: withdraw after the one warning.
+                messages.down.ArmyWatch listed = new messages.down.ArmyWatch { pagenum = 2, pagecount = 2, status = 1 };
+                game.Answer(() => game.driver.Execute("click " + A + "btnG/page/nextBtn"), 0, listed);
+                Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "退出佣兵"), "no quit button");
+                Assert.True(Active(A + "btnG/lookMeBtn"));
+                Assert.False(Active(A + "txtG/shopTxtG/child0/nameTxt"));
+                game.driver.Execute("click " + A + "btnG/sellBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no warning");
+                Assert.DoesNotContain("你正被雇佣", AlertText());
+                Assert.Contains("退出佣兵后不再出现在佣兵列表中", AlertText());
+                game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
+                Assert.True(game.Until(() => game.Count("FETCH QuitArmy") == 1), "no quit request");
+                // The reply's status asks the page again (the server's: not listed).
+                Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "成为佣兵"), "page not asked again");
+
+                // Hired: the warning tells so first.
+                messages.down.ArmyWatch hired = new messages.down.ArmyWatch { pagenum = 2, pagecount = 2, status = 2 };
+                game.Answer(() => game.driver.Execute("click " + A + "btnG/page/nextBtn"), 0, hired);
+                Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "退出佣兵"), "no quit button");
+                game.driver.Execute("click " + A + "btnG/sellBtn");
+                Assert.True(game.Until(() => AlertText().Contains("你正被雇佣，将在雇佣期结束后自动退出")), "no hired warning");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>The texts of the open alert.</summary>
+        private static string AlertText()
+        {
+            GameObject go = GameObject.Find("uiCanvas/Alert(Clone)");
+            if (go == null || !go.activeInHierarchy)
+            {
+                return "";
+            }
+            return string.Join("\n", go.GetComponentsInChildren<Text>().Select(t => t.text));
+        }
     }
 }
