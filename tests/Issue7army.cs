@@ -10,9 +10,11 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs bao, bind and campProfit (panel): each screen opened the way the program
-    /// opens it (the main UI, MenuProxy.GuildBtn), against the server stand-in's replies and data
-    /// (stubs/GameServer/replies: CampProfitChampion, CampProfitWatch; data/item_var.json).
+    /// Issue 7, jobs army, bao, bind, business (selling guide), campProfit (panel) and roleinfo
+    /// (monster info): each screen opened the way the program opens it (the main UI and the
+    /// Caribbean's, MenuProxy.GuildBtn), against the server stand-in's replies and data
+    /// (stubs/GameServer/replies: PlayYuanyang, NpcArmyWatch, ArmyWatch, HireNpcArmy, JoinArmy,
+    /// GetArmyText, EgEnter, CampProfitChampion, CampProfitWatch; data/item_var.json, name.json).
     /// </summary>
     [Collection("engine")]
     public class Issue7army
@@ -324,6 +326,77 @@ namespace tests
                 return "";
             }
             return string.Join("\n", go.GetComponentsInChildren<Text>().Select(t => t.text));
+        }
+
+        /// <summary>
+        /// On a sea road (a zone that LeavePort's reply gives), a watched NPC opens the monster
+        /// panel (its name, intro and picture from data/name.json) whose button attacks it (Rob);
+        /// an NPC that is seaking (65) opens the role panel instead. An error reply:
+        /// its notice and no panel.
+        /// </summary>
+        [Fact]
+        public void MonsterInfoShowsAnNpcOnTheRoad()
+        {
+            using (InGame game = new InGame())
+            {
+                messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 3, sceneid = 1, roadid = 1 } };
+                leave.zone.pos.Add(100);
+                leave.zone.pos.Add(100);
+                game.Answer(() => new city.model.CityModel().LeavePort(), 0, leave);
+                Assert.True(game.Until(() => Engine.ActiveScene == "Road"), "not on the road");
+                game.driver.Frames(30);
+
+                string M = "uiCanvas/monsterInfo(Clone)/";
+                messages.down.SceneWatch npc = new messages.down.SceneWatch { id = 40, foo = 1, fooId = 501, power = 650 };
+                game.Answer(() => Proxies.menu.ShowRoleInfo(40), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                game.driver.Frames(3);
+                Assert.Null(GameObject.Find("uiCanvas/monsterInfo(Clone)"));
+
+                game.Answer(() => Proxies.menu.ShowRoleInfo(40), 0, npc);
+                Assert.True(game.Until(() => TextOf(M + "nameTxt") == "海盗水手"), "no monster panel");
+                Assert.Equal("战力:650", TextOf(M + "powerTxt"));
+                Assert.Equal("加勒比海的海盗", TextOf(M + "introTxt"));
+                Assert.Equal("npc_501", GameObject.Find(M + "face").GetComponent<Image>().sprite.name);
+                Assert.Equal("攻击", TextOf(M + "btn/txt"));
+                game.driver.Execute("click " + M + "btn");
+                Assert.True(game.Until(() => game.Count("FETCH Rob ") == 1), "no attack");
+
+                // A seaking NPC is shown as a role (named from the table too).
+                game.driver.Execute("click " + M + "bg/closeBtn");
+                messages.down.SceneWatch seaking = new messages.down.SceneWatch { id = 41, foo = 1, fooId = 502, name = "海军上尉号", isSeaking = 65 };
+                game.Answer(() => Proxies.menu.ShowRoleInfo(41), 0, seaking);
+                Assert.True(game.Until(() => TextOf("uiCanvas/roleinfo(Clone)/info/nameTxt") == "海军上尉"), "no role panel");
+                Assert.False(Active("uiCanvas/monsterInfo(Clone)"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The main UI's business button with cargo aboard opens the selling guide
+        /// (replies/EgEnter.json): each city's name and the fleet's profit in green or red, the
+        /// time to the next price change, the market news.
+        /// </summary>
+        [Fact]
+        public void BusinessShowsWhereTheCargoSells()
+        {
+            using (InGame game = new InGame())
+            {
+                // Cargo as a purchase leaves it.
+                Proxies.ship.GetMasterList()[0].cargo = new messages.down.Cargo { goodsid = 1, num = 10 };
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/businessBtn");
+                // EgUI names its object "egui".
+                string B = "uiCanvas/business(Clone)/egui/";
+                // The rows are the art's (here one): the first city of the reply.
+                Assert.True(game.Until(() => TextOf(B + "txtListG/child0/nameTxt") == "里斯本"), "no selling guide");
+                Assert.Equal("<color=#00FF00>1200</color>", TextOf(B + "txtListG/child0/txt"));
+                Assert.Contains(TextOf(B + "timeTxt"), new[] { "05:00", "04:59" });
+                Assert.Equal("<color=#ffdb66>s1</color>-<color=#04d1ff>海鸥</color> 在里斯本卖出了货物\r\n\r\n", TextOf(B + "group/view/content/txt"));
+                Assert.False(Active("uiCanvas/business(Clone)/ep"));
+                Assert.Equal(1, game.Count("FETCH EgEnter"));
+                Assert.Equal(0, game.Count("FETCH EpCity"));
+                Assert.Empty(Engine.Exceptions);
+            }
         }
     }
 }
