@@ -240,12 +240,14 @@ namespace UnityEngine
     public static class Resources
     {
         /// <summary>
-        /// Without a type, what the path holds decides: the project keeps prefabs under Prefabs/,
+        /// Without a type, what the path holds decides: the project keeps prefabs in Prefabs folders,
         /// and images elsewhere.
         /// </summary>
         public static Object Load(string path)
         {
-            bool prefab = (path ?? "").StartsWith("Prefabs/", StringComparison.OrdinalIgnoreCase);
+            // A Prefabs folder, at the top (Prefabs/...) or deeper (View/Fight/Prefabs/...), holds prefabs.
+            bool prefab = (path ?? "").StartsWith("Prefabs/", StringComparison.OrdinalIgnoreCase)
+                || (path ?? "").IndexOf("/Prefabs/", StringComparison.OrdinalIgnoreCase) >= 0;
             return Load(path, prefab ? typeof(GameObject) : typeof(Texture2D));
         }
 

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using managers;
+using messages.down;
+using service.events;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 9, jobs fight (with fightend), fightyy, formula, factory and fuben.
+    /// </summary>
+    [Collection("engine")]
+    public class Issue9fight
+    {
+        /// <summary>A server push (cid 0) of cmd, queued on the game socket as it arrives.</summary>
+        private static void Push(string cmd, ProtoBuf.IExtensible msg, int status = 0)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            Type t = socket.GetType();
+            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
+            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
+            lock (gate)
+            {
+                queue.Enqueue(new RecvEvent(cmd, msg, status, 0));
+            }
+        }
+
+        private static string TextOf(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
+        }
+
+        private static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        private static string Sprite(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go == null || go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
+        }
+
+        /// <summary>The texts of the active children under path.</summary>
+        private static List<string> Texts(string path)
+        {
+            List<string> list = new List<string>();
+            foreach (Transform child in GameObject.Find(path).transform)
+            {
+                if (child.gameObject.activeSelf)
+                {
+                    list.Add(child.GetComponent<Text>().text);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
+        private static List<string> Notices()
+        {
+            List<string> list = new List<string>();
+            Transform ani = framework.Core.aniCanvas.transform;
+            for (int i = 0; i < ani.childCount; i++)
+            {
+                Text t = ani.GetChild(i).GetComponent<Text>();
+                if (t != null && t.text != null)
+                {
+                    list.Add(t.text);
+                }
+            }
+            return list;
+        }
+
+        private static Fighter Side(int id, string name)
+        {
+            Fighter f = new Fighter { id = id, name = name, campid = 1, resid = "head_" + id, roleLevel = 9, power = 1200 * id };
+            f.shiplist.Add(new ShipDetail { id = 1, shipid = 1, level = 1, life = 100, lifemax = 100 });
+            f.shiplist.Add(new ShipDetail { id = 2, shipid = 2, level = 1, life = 100, lifemax = 100 });
+            return f;
+        }
+
+        private static Pk Battle(bool quick)
+        {
+            Pk pk = new Pk { fighter1 = Side(1, "海鸥"), fighter2 = Side(2, "海盗"), isSpeedUp = true, isQuick = quick };
+            pk.actionlist.Add(new Act { round = 1, id = 1, shipid = 1, objId = 2, objShipid = 1, objLife = 40, damage = 60 });
+            pk.actionlist.Add(new Act { round = 2, id = 2, shipid = 2, objId = 1, objShipid = 2, objLife = 0, damage = 100 });
+            return pk;
+        }
+
+        /// <summary>
+        /// Job fight: the server's Pk push opens the battle (its heads, the rounds played), the
+        /// replay's end tells the server (PkAniEnd); its PkEnd with booty to choose opens the loot
+        /// screen, whose end button sends ChooseEnd; replies/ChooseEnd.json opens the experience
+        /// screen with the goods taken and the booty, which closes itself after 2 s and sends
+        /// ShowExpEnd; replies/ShowExpEnd.json ends the battle.
+        /// </summary>
+        [Fact]
+        public void FightPlaysThePushedBattleThenItsEndScreens()
+        {
+            using (InGame game = new InGame())
+            {
+                Push("Pk", Battle(false));
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightUI(Clone)/round/txt") == "13"), "no rounds");
+                Assert.Equal("海鸥", TextOf("uiCanvas/fightUI(Clone)/txt1/name"));
+                Assert.Equal("海盗", TextOf("uiCanvas/fightUI(Clone)/txt2/name"));
+                Assert.Equal("head_2", Sprite("uiCanvas/fightUI(Clone)/bg/head2"));
+                Assert.True(Active("fight(Clone)/ship1/child0/ship"));
+                Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 1), "no PkAniEnd");
+
+                PkEnd end = new PkEnd { win = 1, isSelectbooty = true, fighter1 = new ChooseInfo(), fighter2 = new ChooseInfo() };
+                end.fighter2.masterList.Add(1);
+                end.fighter2.updateGoods.Add(new Booty { id = 1, goodsid = 2, count = 30 });
+                end.bootyItem.Add(new Booty { id = 4, itemsn = 1001, count = 2 });
+                Push("PkEnd", end);
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightrob(Clone)/timeTxt") == "点击图标选取你的战利品(15)"), "no loot screen");
+                Assert.True(Active("uiCanvas/fightrob(Clone)/shengli"));
+                Assert.Equal("goods_2", Sprite("uiCanvas/fightrob(Clone)/goodses2/child0/face"));
+                game.driver.Execute("click uiCanvas/fightrob(Clone)/btn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightend(Clone)/titleTxt") == "胜利"), "no experience screen");
+                Assert.Equal(1, game.Count("INFO ChooseEnd"));
+                Assert.Null(GameObject.Find("uiCanvas/fightrob(Clone)"));
+                // The goods and treasure taken, then the battle's booty.
+                Assert.Equal(new[] { "30", "12", "1", "2" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
+                Assert.Equal("goods_1", Sprite("uiCanvas/fightend(Clone)/treasure/view/content/iconGroup/child0(Clone)/face"));
+
+                Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "battle not closed");
+                Assert.Equal(1, game.Count("INFO ShowExpEnd"));
+                Assert.False(Proxies.fight.IsInFight);
+                Assert.Null(GameObject.Find("uiCanvas/fightUI(Clone)"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// An error Pk shows its notice and opens nothing; a quick battle ends on the client
+        /// without PkAniEnd; on the loot screen a loser cannot end (a notice, no ChooseEnd), and
+        /// the server's ChooseEnd opens the experience screen of a lost battle.
+        /// </summary>
+        [Fact]
+        public void FightErrorsQuickBattlesAndTheLosersLoot()
+        {
+            using (InGame game = new InGame())
+            {
+                Push("Pk", null, 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Null(GameObject.Find("fight(Clone)"));
+                Assert.False(Proxies.fight.IsInFight);
+
+                Push("Pk", Battle(true));
+                Assert.True(game.Until(() => Proxies.fight.IsInFight), "no quick battle");
+                Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "quick battle not closed");
+                Assert.Equal(0, game.Count("INFO PkAniEnd"));
+
+                Push("Pk", Battle(false));
+                Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 1), "no PkAniEnd");
+                Push("PkEnd", new PkEnd { win = -1, isSelectbooty = true, fighter1 = new ChooseInfo(), fighter2 = new ChooseInfo() });
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightrob(Clone)/timeTxt") == "等待对方选择战利品(15)"), "no loot screen");
+                Assert.False(Active("uiCanvas/fightrob(Clone)/shengli"));
+                game.driver.Execute("click uiCanvas/fightrob(Clone)/btn");
+                Assert.True(game.Until(() => Notices().Contains("等待对方选择战利品")), "no wait notice");
+                Assert.Equal(0, game.Count("INFO ChooseEnd"));
+
+                messages.down.ChooseEnd chosen = new messages.down.ChooseEnd();
+                chosen.updateGoods.Add(new Booty { id = 1, goodsid = 1, count = 5 });
+                Push("ChooseEnd", chosen);
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightend(Clone)/titleTxt") == "失败"), "no experience screen");
+                Assert.Equal("损失", TextOf("uiCanvas/fightend(Clone)/title"));
+                Assert.Equal(new[] { "5" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
+                Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "battle not closed");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+    }
+}
