@@ -34,7 +34,19 @@ namespace tests
         private static string TextOf(string path)
         {
             GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
+            if (go == null || !go.activeInHierarchy)
+            {
+                return null;
+            }
+            // A placeholder adds what GetComponent asks for, so the one it holds is looked up.
+            foreach (Component c in go.GetComponents<Component>())
+            {
+                if (c is TMPro.TextMeshProUGUI)
+                {
+                    return ((TMPro.TextMeshProUGUI)c).text;
+                }
+            }
+            return go.GetComponent<Text>().text;
         }
 
         private static bool Active(string path)
@@ -175,6 +187,66 @@ namespace tests
                 Assert.Equal("损失", TextOf("uiCanvas/fightend(Clone)/title"));
                 Assert.Equal(new[] { "5" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
                 Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "battle not closed");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        private static Fighter YYSide(int id, string name, int team)
+        {
+            Fighter f = new Fighter { id = id, name = name, campid = 1, resid = "head_" + id, roleLevel = 9, power = 1200 * id };
+            YuanyangTeam t = new YuanyangTeam { id = team, rolename = name + "队", resid = "role_" + id, lifemax = 1000, quality = 1 };
+            t.shiplist.Add(new ShipDetail { id = 1, shipid = 1, level = 1, life = 500, lifemax = 500 });
+            t.shiplist.Add(new ShipDetail { id = 2, shipid = 2, level = 1, life = 500, lifemax = 500 });
+            f.helperlist.Add(t);
+            f.masterList2.Add(team);
+            return f;
+        }
+
+        private static Battle Bout(int round, int life1, int life2)
+        {
+            Battle b = new Battle { round = round, fighter1 = new Battle.Pker { id = 1, helperid = 11, life = life1 }, fighter2 = new Battle.Pker { id = 2, helperid = 21, life = life2 } };
+            Act act = new Act { round = round, id = 2, shipid = 1, objId = 1, objShipid = 2, objLife = 0, damage = 500 };
+            act.kungfu.Add(1);
+            b.actionlist.Add(act);
+            return b;
+        }
+
+        /// <summary>
+        /// Job fightyy: the server's PkYY push opens the ocean battle (heads, each side's team,
+        /// the skills of a round, the life lost), the last round tells the server (PkAniEnd) and
+        /// the PkEnd push opens the experience screen, which ends the battle. A quick battle
+        /// shows the skip button, which ends the replay before its first round.
+        /// </summary>
+        [Fact]
+        public void FightYYPlaysTheOceanBattleAndSkipsAQuickOne()
+        {
+            using (InGame game = new InGame())
+            {
+                PkYY pk = new PkYY { fighter1 = YYSide(1, "海鸥", 11), fighter2 = YYSide(2, "海盗", 21) };
+                pk.battlelist.Add(Bout(1, 900, 600));
+                pk.battlelist.Add(Bout(2, 400, 0));
+                Push("PkYY", pk);
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightYYUI(Clone)/loseTxt2/ani") == "400"), "no first round");
+                Assert.Equal("1", TextOf("uiCanvas/fightYYUI(Clone)/round/txt"));
+                Assert.Equal("<color=#04d1ff>海盗队</color>", TextOf("uiCanvas/fightYYUI(Clone)/name2/child0"));
+                Assert.Equal("role_2", Sprite("uiCanvas/fightYYUI(Clone)/teamface2/child0"));
+                Assert.Equal("<color=#D9D9D9>齐射</color>", TextOf("uiCanvas/fightYYUI(Clone)/kungfu1/child0"));
+                Assert.False(Active("uiCanvas/fightYYUI(Clone)/endBtn"));
+                Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 1), "no PkAniEnd");
+                Assert.Equal("2", TextOf("uiCanvas/fightYYUI(Clone)/round/txt"));
+                Assert.Equal("600", TextOf("uiCanvas/fightYYUI(Clone)/loseTxt2/ani"));
+
+                Push("PkEnd", new PkEnd { win = 1 });
+                Assert.True(game.Until(() => TextOf("uiCanvas/fightend(Clone)/titleTxt") == "胜利"), "no experience screen");
+                Assert.True(game.Until(() => GameObject.Find("fightYY(Clone)") == null), "battle not closed");
+                Assert.Null(GameObject.Find("uiCanvas/fightYYUI(Clone)"));
+
+                pk.isQuick = true;
+                Push("PkYY", pk);
+                Assert.True(game.Until(() => Active("uiCanvas/fightYYUI(Clone)/endBtn")), "no skip button");
+                game.driver.Execute("click uiCanvas/fightYYUI(Clone)/endBtn");
+                Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 2), "skip sent nothing");
+                Assert.Equal("", TextOf("uiCanvas/fightYYUI(Clone)/round/txt"));
                 Assert.Empty(Engine.Exceptions);
             }
         }
