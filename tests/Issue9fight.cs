@@ -250,5 +250,80 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        private const string List = "uiCanvas/fuben(Clone)/items/view/content/";
+        private const string Watch = "uiCanvas/fubenAlert(Clone)/";
+
+        /// <summary>
+        /// Job fuben: the main UI's fubenBtn opens the dungeon list (replies/FubenUI.json): the
+        /// open dungeon with its record, the locked one with what unlocks it, whose card ignores a
+        /// click; the open card's entry window (replies/FubenWatch.json: first entry free) and its
+        /// enter button (replies/GoFuben.json) sail into the dungeon (the Road scene with its
+        /// dungeon bar).
+        /// </summary>
+        [Fact]
+        public void FubenListsTheDungeonsAndGoesIntoOne()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+                Assert.True(game.Until(() => TextOf(List + "txtListGroup/child0/txt1/nameTxt") == "海盗湾"), "no list");
+                Assert.Equal("3", TextOf("uiCanvas/fuben(Clone)/numTxt"));
+                Assert.Equal("近海", TextOf("uiCanvas/fuben(Clone)/tabTxtG/child0"));
+                Assert.Equal("海鸥", TextOf(List + "txtListGroup/child0/txt1/roleTxt"));
+                Assert.Equal("2", TextOf(List + "txtListGroup/child0/txt1/rankTxt"));
+                Assert.Equal("800", TextOf(List + "powerTxtGroup/child0"));
+                Assert.Equal("fuben_1", Sprite(List + "iconGroup/child0/child0"));
+                Assert.Equal("在海盗湾中连续完美通关3次后解锁", TextOf(List + "txtListGroup/child0(Clone)/txt2"));
+
+                game.driver.Execute("click " + List + "bgGroup/child0(Clone)");
+                game.driver.Frames(10);
+                Assert.Null(GameObject.Find(Watch));
+                game.driver.Execute("click " + List + "bgGroup/child0");
+                Assert.True(game.Until(() => TextOf(Watch + "tipsTxt") == "首次进入免费"), "no entry window");
+                Assert.Equal(1, game.Count("FETCH FubenWatch"));
+                Assert.Equal("海盗湾", TextOf(Watch + "t0"));
+                Assert.Equal("已连续完美通关2次,排名全服第5", TextOf(Watch + "intro0"));
+                Assert.Equal("本次进入追加2个稀有BOSS，完美通关后可追加BOSS", TextOf(Watch + "intro1"));
+                Assert.Equal("items_1001", Sprite(Watch + "iconGroup/child0/face"));
+
+                game.driver.Execute("click " + Watch + "btn");
+                Assert.True(game.Until(() => Active("uiCanvas/fubenUI(Clone)/btn1")), "not in the dungeon");
+                Assert.Equal(1, game.Count("FETCH GoFuben"));
+                Assert.Equal("退出", TextOf("uiCanvas/fubenUI(Clone)/btn1Txt"));
+                Assert.Equal(4, Proxies.player.vo.zone.type);
+                Assert.Null(GameObject.Find("uiCanvas/fuben(Clone)"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// An entry that is neither the first nor free shows its price instead of the tips, and the
+        /// enter button asks to pay before GoFuben; GoFuben's error reply shows its notice and
+        /// leaves the player in port.
+        /// </summary>
+        [Fact]
+        public void FubenEntryCostsAndErrors()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+                Assert.True(game.Until(() => TextOf(List + "txtListGroup/child0/txt1/nameTxt") == "海盗湾"), "no list");
+                FubenWatch paid = new FubenWatch { passNum = 0, currency = 3, cost = 20 };
+                game.Answer(() => game.driver.Execute("click " + List + "bgGroup/child0"), 0, paid);
+                Assert.True(game.Until(() => TextOf(Watch + "intro0") == "已连续完美通关0次,未进入全服排名"), "no entry window");
+                Assert.True(Active(Watch + "money"));
+                Assert.False(Active(Watch + "tipsTxt"));
+                // No free entry left: the price asks first; the server's error keeps the player in port.
+                game.driver.Execute("click " + Watch + "btn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "需要花费20金币,确定吗?"), "no price alert");
+                Assert.Equal(0, game.Count("FETCH GoFuben"));
+                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(1, Proxies.player.vo.zone.type);
+                Assert.Null(GameObject.Find("road"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
