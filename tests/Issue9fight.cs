@@ -325,5 +325,46 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        /// <summary>
+        /// Job factory (in part): the main UI's treeBtn opens the shipyard's tree (the ships of
+        /// the table, replies/UpgradeTree.json); a ship whose predecessor is not built yet
+        /// answers with a notice; the rank button shows the builders, the player's own row and
+        /// the honour's holder. An error reply to the tree's request shows its notice.
+        /// </summary>
+        [Fact]
+        public void FactoryTreeShowsTheShipsAndTheRanks()
+        {
+            using (InGame game = new InGame())
+            {
+                string tree = "treeParent/factorytree(Clone)/group/view/content/";
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
+                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no UpgradeTree");
+                Assert.Equal("卡拉维尔", TextOf(tree + "txtG/child0/ship"));
+                Assert.Equal("2阶", TextOf(tree + "txtG/child1/grade"));
+                Assert.False(Active(tree + "wuG/child0"));
+                Assert.True(Active(tree + "wuG/child1"));
+                game.driver.Execute("click " + tree + "items/shiptreeitem1/btn");
+                Assert.True(game.Until(() => Notices().Contains("需要先建造出卡拉维尔")), "no locked notice");
+
+                game.driver.Execute("click treeParent/factorytree(Clone)/rankBtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/factorytreerank(Clone)/r22") != null), "no ranks");
+                Assert.Equal("<color=#04d1ff>海鸥</color>", TextOf("uiCanvas/factorytreerank(Clone)/r12"));
+                Assert.Equal("50%", TextOf("uiCanvas/factorytreerank(Clone)/r23"));
+                Assert.False(Active("uiCanvas/factorytreerank(Clone)/r31"));
+                // The player's own row: second, one of the two ships of the compose table built.
+                Assert.Equal("2", TextOf("uiCanvas/factorytreerank(Clone)/m1"));
+                Assert.Equal("50%", TextOf("uiCanvas/factorytreerank(Clone)/m3"));
+                Assert.Equal("大航海家<color=#04d1ff>海鸥</color>", TextOf("uiCanvas/factorytreerank(Clone)/role"));
+                Assert.Equal("role_1", Sprite("uiCanvas/factorytreerank(Clone)/icon"));
+
+                game.driver.Execute("click uiCanvas/factorytreerank(Clone)/bg/closeBtn");
+                game.driver.Execute("click treeParent/factorytree(Clone)/exitBtn");
+                game.driver.Frames(5);
+                game.Answer(() => game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
