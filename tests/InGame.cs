@@ -103,12 +103,16 @@ namespace tests
             }
         }
 
-        /// <summary>A notice from the server: msg as command cmd, with no request waiting for it.</summary>
-        public void Push(string cmd, ProtoBuf.IExtensible msg)
+        /// <summary>
+        /// A notice from the server (cid 0, no request waiting for it), queued on the game socket
+        /// as its receive thread queues one: the stand-in sends no notices but PlayGame and
+        /// HeartBeat.
+        /// </summary>
+        public void Push(string cmd, ProtoBuf.IExtensible msg, int status = 0)
         {
             lock (SocketField<object>("eventQueueLock"))
             {
-                SocketField<Queue<RecvEvent>>("eventQueue").Enqueue(new RecvEvent(cmd, msg, 0, 0));
+                SocketField<Queue<RecvEvent>>("eventQueue").Enqueue(new RecvEvent(cmd, msg, status, 0));
             }
         }
 

@@ -31,22 +31,6 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         private static int Posts(InGame game, string path)
         {
             lock (game.server.log)
@@ -72,14 +56,14 @@ namespace tests
                 Assert.Equal("请输入您遇到的问题", TextOf("uiCanvas/bao(Clone)/input/Placeholder"));
 
                 game.driver.Execute("click uiCanvas/bao(Clone)/btn");
-                Assert.True(game.Until(() => Notices().Contains("请填写您的问题!")), "no refusal");
+                Assert.True(game.Until(() => InGame.Notices().Contains("请填写您的问题!")), "no refusal");
                 game.driver.Frames(10);
                 Assert.Equal(0, Posts(game, "/insert"));
 
                 game.driver.Execute("type uiCanvas/bao(Clone)/input 船在港口卡住了");
                 game.driver.Execute("click uiCanvas/bao(Clone)/btn");
                 Assert.True(game.Until(() => Posts(game, "/insert") == 1), "no report sent");
-                Assert.Contains("发送成功", Notices());
+                Assert.Contains("发送成功", InGame.Notices());
                 // The thanks alert; its ok closes the box.
                 Assert.True(Active("uiCanvas/Alert(Clone)/okBtn"));
                 game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
@@ -110,12 +94,12 @@ namespace tests
                     game.driver.Execute("click uiCanvas/bind(Clone)/body/platBtns/child0");
                     game.Until(() => game.Count("FETCH Binding") == 1);
                 }, 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Active("uiCanvas/bind(Clone)"));
                 Assert.Equal(before, Proxies.conf.username);
 
                 game.driver.Execute("click uiCanvas/bind(Clone)/body/platBtns/child0");
-                Assert.True(game.Until(() => Notices().Contains("恭喜您完成账号绑定")), "not bound");
+                Assert.True(game.Until(() => InGame.Notices().Contains("恭喜您完成账号绑定")), "not bound");
                 Assert.False(Active("uiCanvas/bind(Clone)"));
                 Assert.Equal("谷歌", Proxies.conf.accountPlat);
                 Assert.StartsWith("device-", Proxies.conf.account);
@@ -134,7 +118,7 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/campProfit/bg");
-                Assert.True(game.Until(() => Notices().Contains("暂时不能查看贸易战，请先完成主线任务")), "no newbie notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("暂时不能查看贸易战，请先完成主线任务")), "no newbie notice");
                 game.driver.Frames(5);
                 Assert.Null(GameObject.Find("uiCanvas/campProfit(Clone)"));
 
@@ -166,23 +150,6 @@ namespace tests
         }
 
         /// <summary>
-        /// A notice (cid 0) from the server, queued on the game socket as its receive thread
-        /// queues one: the stand-in server sends no notices but PlayGame and HeartBeat.
-        /// </summary>
-        private static void Notice(string cmd, ProtoBuf.IExtensible param)
-        {
-            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
-            Queue<service.events.RecvEvent> queue = (Queue<service.events.RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
-            lock (gate)
-            {
-                queue.Enqueue(new service.events.RecvEvent(cmd, param, 0, 0));
-            }
-        }
-
-        /// <summary>
         /// Into the Caribbean as the program goes there: the server opens it (ArriveYuanyang), the
         /// player leaves port into sea scene 3 (LeavePort's reply), the loading scene sends
         /// PlayYuanyang (replies/PlayYuanyang.json) and the main UI turns to the Caribbean's.
@@ -192,7 +159,7 @@ namespace tests
         {
             Proxies.player.vo.caribHost = Proxies.conf.serverHost;
             Proxies.player.vo.caribPort = Proxies.conf.serverPort;
-            Notice("ArriveYuanyang", new messages.down.ArriveYuanyang());
+            game.Push("ArriveYuanyang", new messages.down.ArriveYuanyang());
             game.driver.Frames(2);
             messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 2, sceneid = 3 } };
             leave.zone.pos.Add(100);
@@ -234,7 +201,7 @@ namespace tests
                 game.driver.Execute("click " + A + "btnG/shopBtnGroup/btns/child0");
                 Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/btn0")), "no hire alert");
                 game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(5);
                 Assert.Equal(new List<int> { 11, 12 }, Proxies.carib.data.masterList2);
                 Assert.False(Active(A + "txtG/myTxtG/child2"));
@@ -349,7 +316,7 @@ namespace tests
                 string M = "uiCanvas/monsterInfo(Clone)/";
                 messages.down.SceneWatch npc = new messages.down.SceneWatch { id = 40, foo = 1, fooId = 501, power = 650 };
                 game.Answer(() => Proxies.menu.ShowRoleInfo(40), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
                 Assert.Null(GameObject.Find("uiCanvas/monsterInfo(Clone)"));
 

@@ -39,22 +39,6 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         /// <summary>A touch on an object that no path names alone (clones of one template).</summary>
         private static void Click(Transform t)
         {
@@ -88,7 +72,7 @@ namespace tests
 
                 // An error reply: its notice, and nothing hired.
                 game.Answer(() => game.driver.Execute("click " + Pub + "btnGroupLite/child0"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(2, Proxies.captain.captainlist.Count);
                 Assert.Contains("莫根", Txt(Pub + "txtGroupLite/child0/nameTxt"));
 
@@ -146,12 +130,12 @@ namespace tests
                 game.driver.Execute("click " + Pub + "btnAuto");
                 Assert.True(game.Until(() => Active(Auto + "btn")), "no auto refresh panel");
                 game.driver.Execute("click " + Auto + "btn");
-                Assert.True(game.Until(() => Notices().Contains("金币不足")), "no gold notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("金币不足")), "no gold notice");
                 Assert.Equal(0, game.Count("FETCH AutoRefreshPub"));
 
                 Proxies.player.vo.freeAddpubnum = 30;
                 game.Answer(() => game.driver.Execute("click " + Auto + "btn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Active(Auto + "btn"), "panel closed on an error");
             }
         }
@@ -170,7 +154,7 @@ namespace tests
                 Assert.Contains("连射秘籍", Txt(Study + "items/view/content/txtGroup/txtList(Clone)/txt0"));
                 // The first needs level 5: refused on the client.
                 game.driver.Execute("click " + Study + "btn");
-                Assert.True(game.Until(() => Notices().Contains("船长等级不足")), "no level notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("船长等级不足")), "no level notice");
                 Assert.Equal(0, game.Count("FETCH Study"));
 
                 game.driver.Execute("click " + Study + "items/view/content/bgGroup/bg(Clone)");
@@ -185,7 +169,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(SkillUp + "btn")), "no skill-up panel");
                 Assert.Equal("需要船长等级:2", Txt(SkillUp + "lvTxt"));
                 game.Answer(() => game.driver.Execute("click " + SkillUp + "btn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Active(SkillUp + "btn"));
 
                 // Skill 4 is the last grade: the panel closes.
@@ -212,7 +196,7 @@ namespace tests
                 // Too little silver: refused on the client.
                 Proxies.player.vo.money = 999;
                 game.driver.Execute("click " + Star + "btn");
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no silver notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no silver notice");
                 Assert.Equal(0, game.Count("FETCH UpStar"));
                 Proxies.player.vo.money = 10000;
 
@@ -226,7 +210,7 @@ namespace tests
                 game.driver.Execute("click " + Cap + "starBtn");
                 Assert.True(game.Until(() => Active(Star + "btn")), "no star-up panel");
                 game.driver.Execute("click " + Star + "btn");
-                Assert.True(game.Until(() => Notices().Contains("道具数量不足")), "no material notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("道具数量不足")), "no material notice");
                 Assert.Equal(1, game.Count("FETCH UpStar"));
             }
         }
@@ -256,7 +240,7 @@ namespace tests
                 game.driver.Execute("click " + View + "exchangeBtn");
                 Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no confirm");
                 game.Answer(() => game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal("未获得", Txt(View + "isGetTxt"));
 
                 game.driver.Execute("click " + View + "exchangeBtn");
@@ -305,14 +289,14 @@ namespace tests
 
                 // An empty slot: refused on the client.
                 game.driver.Execute("click " + Compose + "comboBtn");
-                Assert.True(game.Until(() => Notices().Contains("请放入卡片")), "no empty-slot notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("请放入卡片")), "no empty-slot notice");
                 Assert.Equal(0, game.Count("FETCH MaterialCombo"));
 
                 game.driver.Execute("click " + Compose + "depot/qualityBg1/child0");
                 Assert.Contains("50%的几率合成", Txt(Compose + "cards/rateTxt"));
                 Assert.Contains("船帆", Txt(Compose + "cards/rateTxt"));
                 game.Answer(() => game.driver.Execute("click " + Compose + "comboBtn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(2, Proxies.item.GetItemCount(7401));
 
                 game.driver.Execute("click " + Compose + "comboBtn");

@@ -8,31 +8,6 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
-
-namespace tests
-{
-    /// <summary>
-    /// Issue 9, jobs fight (with fightend), fightyy, fuben and factory (its tree and ranks). A
-    /// battle starts with the server's push (Pk, PkYY, PkEnd), which the server stand-in does not
-    /// send: Push queues it on the game socket as it would arrive.
-    /// </summary>
-    [Collection("engine")]
-    public class Issue9fight
-    {
-        /// <summary>A server push (cid 0) of cmd, queued on the game socket as it arrives.</summary>
-        private static void Push(string cmd, ProtoBuf.IExtensible msg, int status = 0)
-        {
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            object gate = t.GetField("eventQueueLock", flags).GetValue(socket);
-            Queue<RecvEvent> queue = (Queue<RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket);
-            lock (gate)
-            {
-                queue.Enqueue(new RecvEvent(cmd, msg, status, 0));
-            }
-        }
-
         private static string TextOf(string path)
         {
             GameObject go = GameObject.Find(path);
@@ -77,22 +52,6 @@ namespace tests
             return list;
         }
 
-        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         private static Fighter Side(int id, string name)
         {
             Fighter f = new Fighter { id = id, name = name, campid = 1, resid = "head_" + id, roleLevel = 9, power = 1200 * id };
@@ -121,7 +80,7 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                Push("Pk", Battle(false));
+                game.Push("Pk", Battle(false));
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightUI(Clone)/round/txt") == "13"), "no rounds");
                 Assert.Equal("海鸥", TextOf("uiCanvas/fightUI(Clone)/txt1/name"));
                 Assert.Equal("海盗", TextOf("uiCanvas/fightUI(Clone)/txt2/name"));
@@ -133,7 +92,7 @@ namespace tests
                 end.fighter2.masterList.Add(1);
                 end.fighter2.updateGoods.Add(new Booty { id = 1, goodsid = 2, count = 30 });
                 end.bootyItem.Add(new Booty { id = 4, itemsn = 1001, count = 2 });
-                Push("PkEnd", end);
+                game.Push("PkEnd", end);
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightrob(Clone)/timeTxt") == "点击图标选取你的战利品(15)"), "no loot screen");
                 Assert.True(Active("uiCanvas/fightrob(Clone)/shengli"));
                 Assert.Equal("goods_2", Sprite("uiCanvas/fightrob(Clone)/goodses2/child0/face"));
@@ -163,28 +122,28 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                Push("Pk", null, 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                game.Push("Pk", null, 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Null(GameObject.Find("fight(Clone)"));
                 Assert.False(Proxies.fight.IsInFight);
 
-                Push("Pk", Battle(true));
+                game.Push("Pk", Battle(true));
                 Assert.True(game.Until(() => Proxies.fight.IsInFight), "no quick battle");
                 Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "quick battle not closed");
                 Assert.Equal(0, game.Count("INFO PkAniEnd"));
 
-                Push("Pk", Battle(false));
+                game.Push("Pk", Battle(false));
                 Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 1), "no PkAniEnd");
-                Push("PkEnd", new PkEnd { win = -1, isSelectbooty = true, fighter1 = new ChooseInfo(), fighter2 = new ChooseInfo() });
+                game.Push("PkEnd", new PkEnd { win = -1, isSelectbooty = true, fighter1 = new ChooseInfo(), fighter2 = new ChooseInfo() });
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightrob(Clone)/timeTxt") == "等待对方选择战利品(15)"), "no loot screen");
                 Assert.False(Active("uiCanvas/fightrob(Clone)/shengli"));
                 game.driver.Execute("click uiCanvas/fightrob(Clone)/btn");
-                Assert.True(game.Until(() => Notices().Contains("等待对方选择战利品")), "no wait notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("等待对方选择战利品")), "no wait notice");
                 Assert.Equal(0, game.Count("INFO ChooseEnd"));
 
                 messages.down.ChooseEnd chosen = new messages.down.ChooseEnd();
                 chosen.updateGoods.Add(new Booty { id = 1, goodsid = 1, count = 5 });
-                Push("ChooseEnd", chosen);
+                game.Push("ChooseEnd", chosen);
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightend(Clone)/titleTxt") == "失败"), "no experience screen");
                 Assert.Equal("损失", TextOf("uiCanvas/fightend(Clone)/title"));
                 Assert.Equal(new[] { "5" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
@@ -227,7 +186,7 @@ namespace tests
                 PkYY pk = new PkYY { fighter1 = YYSide(1, "海鸥", 11), fighter2 = YYSide(2, "海盗", 21) };
                 pk.battlelist.Add(Bout(1, 900, 600));
                 pk.battlelist.Add(Bout(2, 400, 0));
-                Push("PkYY", pk);
+                game.Push("PkYY", pk);
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightYYUI(Clone)/loseTxt2/ani") == "400"), "no first round");
                 Assert.Equal("1", TextOf("uiCanvas/fightYYUI(Clone)/round/txt"));
                 Assert.Equal("<color=#04d1ff>海盗队</color>", TextOf("uiCanvas/fightYYUI(Clone)/name2/child0"));
@@ -238,13 +197,13 @@ namespace tests
                 Assert.Equal("2", TextOf("uiCanvas/fightYYUI(Clone)/round/txt"));
                 Assert.Equal("600", TextOf("uiCanvas/fightYYUI(Clone)/loseTxt2/ani"));
 
-                Push("PkEnd", new PkEnd { win = 1 });
+                game.Push("PkEnd", new PkEnd { win = 1 });
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightend(Clone)/titleTxt") == "胜利"), "no experience screen");
                 Assert.True(game.Until(() => GameObject.Find("fightYY(Clone)") == null), "battle not closed");
                 Assert.Null(GameObject.Find("uiCanvas/fightYYUI(Clone)"));
 
                 pk.isQuick = true;
-                Push("PkYY", pk);
+                game.Push("PkYY", pk);
                 Assert.True(game.Until(() => Active("uiCanvas/fightYYUI(Clone)/endBtn")), "no skip button");
                 game.driver.Execute("click uiCanvas/fightYYUI(Clone)/endBtn");
                 Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 2), "skip sent nothing");
@@ -321,7 +280,7 @@ namespace tests
                 Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "需要花费20金币,确定吗?"), "no price alert");
                 Assert.Equal(0, game.Count("FETCH GoFuben"));
                 game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(1, Proxies.player.vo.zone.type);
                 Assert.Null(GameObject.Find("road"));
                 Assert.Empty(Engine.Exceptions);
@@ -347,7 +306,7 @@ namespace tests
                 Assert.False(Active(tree + "wuG/child0"));
                 Assert.True(Active(tree + "wuG/child1"));
                 game.driver.Execute("click " + tree + "items/shiptreeitem1/btn");
-                Assert.True(game.Until(() => Notices().Contains("需要先建造出卡拉维尔")), "no locked notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("需要先建造出卡拉维尔")), "no locked notice");
 
                 game.driver.Execute("click treeParent/factorytree(Clone)/rankBtn");
                 Assert.True(game.Until(() => TextOf("uiCanvas/factorytreerank(Clone)/r22") != null), "no ranks");
@@ -364,7 +323,7 @@ namespace tests
                 game.driver.Execute("click treeParent/factorytree(Clone)/exitBtn");
                 game.driver.Frames(5);
                 game.Answer(() => game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Empty(Engine.Exceptions);
             }
         }

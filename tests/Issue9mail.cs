@@ -59,33 +59,6 @@ namespace tests
             GameObject.Find(path).transform.GetChild(i).GetComponent<Button>().onClick.Invoke();
         }
 
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
-        /// <summary>A server notice (cid 0, no request waiting for it) on the game socket's queue.</summary>
-        private static void Notify(string cmd, ProtoBuf.IExtensible msg)
-        {
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            lock (t.GetField("eventQueueLock", flags).GetValue(socket))
-            {
-                ((Queue<RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket)).Enqueue(new RecvEvent(cmd, msg, 0, 0));
-            }
-        }
-
         /// <summary>
         /// The mail tab: two mails (a system title resolved from its doc), the first read at once
         /// with its attachment; take it, delete it, then delete all read and taken mails after
@@ -100,7 +73,7 @@ namespace tests
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
                 Assert.True(game.Until(() => Active(Rows + "tabTxt/child0(Clone)")), "no whispers");
                 game.Answer(() => game.driver.Execute("click " + MailTab), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
                 Assert.False(Active(M));
 
@@ -177,7 +150,7 @@ namespace tests
                 Assert.True(Active(M + "privateBtn"));
                 Assert.Equal("", TextOf(M + "bodyTxt/view/content/txt"));
 
-                Notify("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 0 });
+                game.Push("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 0 });
                 Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2), "not refetched");
                 Assert.True(game.Until(() => Texts(Rows + "tabTxt").Count == 2), "not redrawn");
                 Assert.Equal(0, game.Count("FETCH OpenMail"));
@@ -201,7 +174,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(M + "okBtn")), "no mail read");
 
                 game.Answer(() => game.driver.Execute("click " + M + "okBtn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Active(M + "okBtn"));
                 Assert.False(Active(M + "awardDoneTxt"));
                 Assert.Equal(10000, Proxies.player.vo.money);
@@ -271,7 +244,7 @@ namespace tests
                 Assert.Equal(12000, Proxies.player.vo.money);
                 Assert.Equal("5000", TextOf(F + "level/iconTxtGroup/child0"));
                 game.driver.Execute("click " + F + "level/btn");
-                Assert.True(game.Until(() => Notices().Contains("升至3等级可领取")), "no level notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("升至3等级可领取")), "no level notice");
                 Assert.Equal(1, game.Count("FETCH LevelTaskSubmit"));
 
                 game.driver.Execute("click " + F + "rightBtn");
@@ -299,10 +272,10 @@ namespace tests
                 game.driver.Execute("click uiCanvas/mainui/left/fuliBtn");
                 Assert.True(game.Until(() => Active(F + "vip")), "no welfare panel");
                 game.driver.Execute("click " + F + "vip/btn");
-                Assert.True(game.Until(() => Notices().Contains("明日登录游戏即可领取")), "no trial notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("明日登录游戏即可领取")), "no trial notice");
                 Proxies.player.vo.fuliVip = 2;
                 game.Answer(() => game.driver.Execute("click " + F + "vip/btn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal(2, Proxies.player.vo.fuliVip);
                 Assert.False(Active("uiCanvas/mall(Clone)"));
 
