@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using managers;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 7, jobs act and ani: the activity menu opened from the main UI's actBtn, the
+    /// limited-time panel (act.Act) with the events of stubs/GameServer/replies/TimedActUI.json,
+    /// each tab's watch and claim (replies TimedLoginWatch/Award, TimedRebateWatch/Award,
+    /// TimedStarfishWatch, TimedWelfareWatch), and the award animations that a claim plays.
+    /// </summary>
+    [Collection("engine")]
+    public class Issue7act
+    {
+        private const string Menu = "uiCanvas/actMenu(Clone)/";
+        private const string Act = "uiCanvas/actWeek(Clone)/";
+        private const string Body = Act + "body/view/content/";
+
+        private static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        private static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        private static string Sprite(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
+        }
+
+        /// <summary>The texts on the animation canvas: floating notices and award lines.</summary>
+        private static List<string> Notices()
+        {
+            List<string> list = new List<string>();
+            Transform ani = framework.Core.aniCanvas.transform;
+            for (int i = 0; i < ani.childCount; i++)
+            {
+                Text t = ani.GetChild(i).GetComponent<Text>();
+                if (t != null && t.text != null)
+                {
+                    list.Add(t.text);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>A touch on the i-th child of the object at path (clones share one name).</summary>
+        private static void ClickChild(string path, int i)
+        {
+            GameObject go = GameObject.Find(path).transform.GetChild(i).gameObject;
+            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current) { pointerPress = go }, ExecuteEvents.pointerClickHandler);
+        }
+
+        /// <summary>The main UI's activity button, then the menu's limited-time button.</summary>
+        private static void OpenLimit(InGame game)
+        {
+            game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
+            Assert.True(game.Until(() => Active(Menu + "btn1")), "no activity menu");
+            game.driver.Execute("click " + Menu + "btn1");
+            Assert.True(game.Until(() => Active(Body + "nameTxt") && Txt(Body + "nameTxt") != ""), "no limited-time panel");
+        }
+
+        /// <summary>
+        /// The panel's list (sorted by order, the coming event marked), the tab it opens on (the
+        /// last running one), the seven-day login tab and its claim: an error reply keeps the
+        /// claim, a good one marks the day claimed and floats the money gained.
+        /// </summary>
+        [Fact]
+        public void LimitedActivitiesOpenFromTheMainUIAndClaimTheLoginAward()
+        {
+            using (InGame game = new InGame())
+            {
+                OpenLimit(game);
+                Assert.Equal("限时活动", Txt(Act + "titleTxt"));
+                Transform names = GameObject.Find(Act + "tabs/view/content/tabTxt").transform;
+                Assert.Equal(5, names.childCount);
+                Assert.Equal("七日登录", names.GetChild(0).GetComponent<Text>().text);
+                Assert.Equal("充值返利", names.GetChild(1).GetComponent<Text>().text);
+                Assert.Equal("消费返利", names.GetChild(2).GetComponent<Text>().text);
+                Assert.StartsWith("壕礼连抽" + Environment.NewLine, names.GetChild(3).GetComponent<Text>().text);
+                Assert.Contains("(即将开始)", names.GetChild(3).GetComponent<Text>().text);
+                Assert.Equal("限时商店", names.GetChild(4).GetComponent<Text>().text);
+                // Opens on the last running event, the shop: its goods from the reply.
+                Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
+                Assert.Equal("限时商店", Txt(Body + "nameTxt"));
+                Assert.Equal("正在进行", Txt(Body + "stateTxt"));
+                Assert.Equal("items_1001", Sprite(Body + "mall/iconGroup/child0/face"));
+
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0");
+                Assert.True(game.Until(() => Active(Body + "award")), "no login tab");
+                Assert.False(Active(Body + "mall"));
+                Assert.Equal("七日登录", Txt(Body + "nameTxt"));
+                Assert.Equal("第1天", Txt(Body + "award/txtG/child0/titleTxt"));
+                Assert.Equal("500", Txt(Body + "award/txtG/child0/iconTxt/child0"));
+                Assert.Equal("第2天", Txt(Body + "award/txtG/child0(Clone)/titleTxt"));
+                Assert.Equal("1000", Txt(Body + "award/txtG/child0(Clone)/iconTxt/child0"));
+                // Day 1 can be claimed, day 2 not yet.
+                Assert.True(Active(Body + "award/btnGroup/child0"));
+                Assert.False(Active(Body + "award/btnGroup/child0(Clone)"));
+
+                game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(Active(Body + "award/btnGroup/child0"));
+                Assert.Equal(10000, Proxies.player.vo.money);
+
+                game.driver.Execute("click " + Body + "award/btnGroup/child0");
+                Assert.True(game.Until(() => Active(Body + "award/txtG/child0/awardTxt")), "not claimed");
+                Assert.Equal(2, game.Count("FETCH TimedLoginAward"));
+                Assert.Equal("(已领取)", Txt(Body + "award/txtG/child0/awardTxt"));
+                Assert.False(Active(Body + "award/btnGroup/child0"));
+                Assert.Equal(10500, Proxies.player.vo.money);
+                Assert.Equal(0, Proxies.player.vo.timedLoginStatus);
+                Assert.Contains(Notices(), n => n.Contains("获得500银币"));
+            }
+        }
+    }
+}
