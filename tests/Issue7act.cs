@@ -127,5 +127,81 @@ namespace tests
                 Assert.Contains(Notices(), n => n.Contains("获得500银币"));
             }
         }
+
+        /// <summary>
+        /// The two rebate tabs share one sub-panel: the top-up rebate can be claimed (its red dot
+        /// from the hint goes with the claim), the spending rebate only shows what comes back by
+        /// mail. An error reply to the claim keeps it.
+        /// </summary>
+        [Fact]
+        public void RebateTabsClaimTheTopUpRebateAndShowTheSpendingOne()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.hint.topupRebate = true;
+                OpenLimit(game);
+                Assert.True(Active(Act + "tabs/view/content/points/child0(Clone)"), "no red dot on the rebate tab");
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0(Clone)");
+                Assert.True(game.Until(() => Active(Body + "rebate")), "no rebate tab");
+                Assert.Equal("已充值", Txt(Body + "rebate/t0"));
+                Assert.Equal("200", Txt(Body + "rebate/mTxt0"));
+                Assert.Equal("20", Txt(Body + "rebate/mTxt1"));
+                Assert.Contains("10%", Txt(Body + "rebate/titleTxt"));
+                Assert.True(Active(Body + "rebate/btn"));
+
+                game.Answer(() => game.driver.Execute("click " + Body + "rebate/btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(Proxies.player.hint.topupRebate);
+                Assert.Equal("20", Txt(Body + "rebate/mTxt1"));
+
+                game.driver.Execute("click " + Body + "rebate/btn");
+                Assert.True(game.Until(() => Txt(Body + "rebate/mTxt1") == "0"), "not claimed");
+                Assert.Equal("0", Txt(Body + "rebate/mTxt0"));
+                Assert.False(Active(Body + "rebate/btn"));
+                Assert.False(Proxies.player.hint.topupRebate);
+                Assert.False(Active(Act + "tabs/view/content/points/child0(Clone)"));
+                Assert.Equal(10020, Proxies.player.vo.money);
+                Assert.Contains(Notices(), n => n.Contains("获得20银币"));
+
+                // The spending rebate (type 25): the same watch, nothing to claim.
+                ClickChild(Act + "tabs/view/content/tab", 2);
+                Assert.True(game.Until(() => Active(Body + "rebate") && Txt(Body + "rebate/t0") == "今日花费"), "no spending rebate tab");
+                Assert.Equal("消费返利", Txt(Body + "nameTxt"));
+                Assert.Equal("明日可返", Txt(Body + "rebate/t1"));
+                Assert.Contains("次日通过邮件返还", Txt(Body + "rebate/titleTxt"));
+                Assert.Equal("20", Txt(Body + "rebate/mTxt1"));
+                Assert.False(Active(Body + "rebate/btn"));
+            }
+        }
+
+        /// <summary>
+        /// The show-only tabs: the coming welfare draw (no countdown) and the shop, whose goods
+        /// the model keeps after the first reply, so going back to it asks nothing more; its
+        /// button goes to the mall.
+        /// </summary>
+        [Fact]
+        public void WelfareAndShopTabsShowTheirData()
+        {
+            using (InGame game = new InGame())
+            {
+                OpenLimit(game);
+                Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
+                ClickChild(Act + "tabs/view/content/tab", 3);
+                Assert.True(game.Until(() => Active(Body + "welfare")), "no welfare tab");
+                Assert.False(Active(Body + "mall"));
+                Assert.Equal("壕礼连抽", Txt(Body + "nameTxt"));
+                Assert.Equal("即将开始", Txt(Body + "stateTxt"));
+                Assert.False(Active(Body + "lefttimeTxt"));
+                Assert.Equal("活动规则", Txt(Body + "welfare/t0"));
+                Assert.Equal("items_1001", Sprite(Body + "welfare/awardIcon/face"));
+
+                ClickChild(Act + "tabs/view/content/tab", 4);
+                Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab again");
+                Assert.Equal(1, game.Count("FETCH TimedStarfishWatch"));
+                Assert.Equal("items_1001", Sprite(Body + "mall/iconGroup/child0/face"));
+                game.driver.Execute("click " + Body + "mall/btn");
+                Assert.True(game.Until(() => Active("uiCanvas/mall(Clone)")), "no mall");
+            }
+        }
     }
 }
