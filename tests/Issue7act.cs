@@ -175,6 +175,64 @@ namespace tests
         }
 
         /// <summary>
+        /// The weekly panel (the menu's first button) on today's tab with the two events of
+        /// stubs/GameServer/data/activity.json (set to today here: a day without events leaves
+        /// the panel nothing to select): the running boss with its bounty and damage ranking (one
+        /// row a page on the placeholder art; an error reply shows no boss) and the coming
+        /// hot-goods event with the goods and factors of PlayGame.json's actlist.
+        /// </summary>
+        [Fact]
+        public void WeeklyActivitiesShowTheBossAndTheHotGoods()
+        {
+            using (InGame game = new InGame())
+            {
+                int day = (int)Proxies.date.GetNow().DayOfWeek;
+                if (day == 0) day = 7;
+                managers.data.ActData.GetAct(1).weekday = day;
+                managers.data.ActData.GetAct(2).weekday = day;
+                Assert.True(Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point"), "no red dot for the running event");
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
+                Assert.True(game.Until(() => Active(Menu + "btn0")), "no activity menu");
+                Assert.True(Active(Menu + "point0"));
+                game.driver.Execute("click " + Menu + "btn0");
+                Assert.True(game.Until(() => Active(Body + "boss")), "no boss tab");
+                Assert.Equal("活动", Txt(Act + "titleTxt"));
+                Assert.Equal("海盗来袭", Txt(Act + "tabs/view/content/tabTxt/child0"));
+                Assert.Equal("热销商品", Txt(Act + "tabs/view/content/tabTxt/child0(Clone)"));
+                Assert.Equal("正在进行", Txt(Body + "stateTxt"));
+                Assert.Equal("黑胡子3世", Txt(Body + "boss/bossTxt"));
+                Assert.Equal("50.00%", Txt(Body + "boss/lifeTxt"));
+                Assert.Equal("5000", Txt(Body + "boss/moneyTxt"));
+                Assert.Equal("船长甲", Txt(Body + "boss/roleTxtG/child0"));
+                Assert.Equal("60.00%", Txt(Body + "boss/pTxtG/child0"));
+                Assert.Equal("1/2", Txt(Body + "boss/pageTxt"));
+                game.driver.Execute("click " + Body + "boss/page/nextBtn");
+                Assert.Equal("船长乙", Txt(Body + "boss/roleTxtG/child0"));
+                Assert.Equal("40.00%", Txt(Body + "boss/pTxtG/child0"));
+                Assert.Equal("2", Txt(Body + "boss/rankTxtG/child0"));
+
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0(Clone)");
+                Assert.True(game.Until(() => Active(Body + "business")), "no hot-goods tab");
+                Assert.False(Active(Body + "boss"));
+                Assert.Equal("热销商品", Txt(Body + "nameTxt"));
+                Assert.False(Active(Body + "stateTxt"));
+                Assert.Contains("丝绸", Txt(Body + "business/name0"));
+                Assert.Contains("香料", Txt(Body + "business/name1"));
+                Assert.Equal("威尼斯", Txt(Body + "business/city0"));
+                Assert.Contains("1.5", Txt(Body + "business/p0"));
+                Assert.Contains("2.0", Txt(Body + "business/p1"));
+                Assert.Equal("goods_2", Sprite(Body + "business/icon1/face"));
+                Assert.Equal(1, game.Count("FETCH ActBossWatch"));
+
+                game.Answer(() => game.driver.Execute("click " + Act + "tabs/view/content/tab/child0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("海盗来袭", Txt(Body + "nameTxt"));
+                Assert.False(Active(Body + "boss"));
+                Assert.False(Active(Body + "business"));
+            }
+        }
+
+        /// <summary>
         /// The show-only tabs: the coming welfare draw (no countdown) and the shop, whose goods
         /// the model keeps after the first reply, so going back to it asks nothing more; its
         /// button goes to the mall.
