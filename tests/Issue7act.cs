@@ -129,6 +129,57 @@ namespace tests
         }
 
         /// <summary>
+        /// Job ani: the award animations that a claim's reply plays through Proxies.ani.ShowAward
+        /// (PropAni, FeiAni): gains float one line at a time, in the code's order and colours, and
+        /// a gained item's face flies to the depot button and goes; losses only reach the chat.
+        /// </summary>
+        [Fact]
+        public void AwardAnimationsFloatGainsAndFlyItems()
+        {
+            using (InGame game = new InGame())
+            {
+                List<string> chat = new List<string>();
+                Proxies.notice.AddEventListener(managers.events.NoticeEvent.CHAT_NOTICE, e => chat.Add(((managers.events.NoticeEvent)e).notice));
+                OpenLimit(game);
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0");
+                Assert.True(game.Until(() => Active(Body + "award/btnGroup/child0")), "no login tab");
+
+                messages.down.TimedLoginAward reply = new messages.down.TimedLoginAward();
+                reply.money = 9800;
+                reply.feiqian = 5;
+                reply.roleLevel = 1;
+                reply.snum = 102;
+                reply.fbnum = 5;
+                reply.updateItem.Add(new messages.down.UpdateItem { stockId = 2, itemsn = 2001, count = 1 });
+                reply.updateItem.Add(new messages.down.UpdateItem { stockId = 1, itemsn = 1001, count = 0 });
+                game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 0, reply);
+                // The gained item's face (one: nothing flies for the lost one).
+                Transform ani = framework.Core.aniCanvas.transform;
+                Assert.True(game.Until(() => Enumerable.Range(0, ani.childCount).Any(i => ani.GetChild(i).name == "face")), "no flying item");
+                List<Transform> faces = Enumerable.Range(0, ani.childCount).Select(i => ani.GetChild(i)).Where(t => t.name == "face").ToList();
+                Assert.Single(faces);
+                Assert.Equal("items_2001", faces[0].GetComponent<Image>().sprite.name.Replace("(Clone)", ""));
+                Assert.True(game.Until(() => Notices().Any(n => n.Contains("铁炮"))), "no item line");
+                List<string> lines = Notices().Where(n => n.Contains("获得")).ToList();
+                Assert.Equal(3, lines.Count);
+                Assert.Equal("<color=#FFEB64FF>获得5金币</color>", lines[0]);
+                Assert.Equal("获得贸易许可证×2", lines[1]);
+                Assert.Contains("铁炮", lines[2]);
+                Assert.EndsWith("×1", lines[2]);
+                Assert.DoesNotContain(Notices(), n => n.Contains("失去"));
+                Assert.Contains("失去200银币", chat);
+                Assert.Contains(chat, c => c.StartsWith("失去") && c.Contains("船长经验书") && c.EndsWith("×3"));
+                Assert.Contains(chat, c => c.StartsWith("获得") && c.Contains("铁炮"));
+
+                Assert.True(game.Until(() => !Enumerable.Range(0, ani.childCount).Any(i => ani.GetChild(i).name == "face")), "the item did not land");
+                // The lines float away after their 3 s.
+                Assert.True(game.Until(() => !Notices().Any(n => n.Contains("获得"))), "lines stay");
+                Assert.Equal(9800, Proxies.player.vo.money);
+                Assert.Equal(102, Proxies.player.vo.snum);
+            }
+        }
+
+        /// <summary>
         /// The two rebate tabs share one sub-panel: the top-up rebate can be claimed (its red dot
         /// from the hint goes with the claim), the spending rebate only shows what comes back by
         /// mail. An error reply to the claim keeps it.
