@@ -87,13 +87,15 @@ namespace tests
                 OpenLimit(game);
                 Assert.Equal("限时活动", Txt(Act + "titleTxt"));
                 Transform names = GameObject.Find(Act + "tabs/view/content/tabTxt").transform;
-                Assert.Equal(5, names.childCount);
+                Assert.Equal(7, names.childCount);
                 Assert.Equal("七日登录", names.GetChild(0).GetComponent<Text>().text);
                 Assert.Equal("充值返利", names.GetChild(1).GetComponent<Text>().text);
                 Assert.Equal("消费返利", names.GetChild(2).GetComponent<Text>().text);
                 Assert.StartsWith("壕礼连抽" + Environment.NewLine, names.GetChild(3).GetComponent<Text>().text);
                 Assert.Contains("(即将开始)", names.GetChild(3).GetComponent<Text>().text);
-                Assert.Equal("限时商店", names.GetChild(4).GetComponent<Text>().text);
+                Assert.Equal("每日充值", names.GetChild(4).GetComponent<Text>().text);
+                Assert.Equal("充值排行", names.GetChild(5).GetComponent<Text>().text);
+                Assert.Equal("限时商店", names.GetChild(6).GetComponent<Text>().text);
                 // Opens on the last running event, the shop: its goods from the reply.
                 Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
                 Assert.Equal("限时商店", Txt(Body + "nameTxt"));
@@ -284,6 +286,54 @@ namespace tests
         }
 
         /// <summary>
+        /// The top-up tab and the ranking tab share the sales sub-panel: a reached step is
+        /// claimed (an error reply keeps it; a good one marks it claimed and clears the tab's
+        /// hint), a step not reached says what is missing; the ranking lists places with no
+        /// claim and, for the top-up ranking, a way to go.
+        /// </summary>
+        [Fact]
+        public void SalesTabsClaimAStepAndShowTheRanking()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.hint.topupDay = true;
+                OpenLimit(game);
+                // It opens on the last running event, the shop; the top-up tab is the fifth.
+                ClickChild(Act + "tabs/view/content/tab", 4);
+                Assert.True(game.Until(() => Active(Body + "sales")), "no top-up tab");
+                Assert.Equal("每日充值", Txt(Body + "nameTxt"));
+                Assert.Equal("可领取", Txt(Body + "sales/txtG/child0/statusTxt"));
+                Assert.True(Active(Body + "sales/btnGroup/child0/btn1"));
+                Assert.Contains("200", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.StartsWith("今日再充值", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.False(Active(Body + "sales/btnGroup/child0(Clone)/btn1"));
+                Assert.True(Active(Body + "sales/btnGroup/child0(Clone)/btn0"));
+                Assert.False(Active(Body + "sales/btn"));
+
+                game.Answer(() => game.driver.Execute("click " + Body + "sales/btnGroup/child0/btn1"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("可领取", Txt(Body + "sales/txtG/child0/statusTxt"));
+                Assert.True(Proxies.player.hint.topupDay);
+
+                game.driver.Execute("click " + Body + "sales/btnGroup/child0/btn1");
+                Assert.True(game.Until(() => Txt(Body + "sales/txtG/child0/statusTxt") == "已领取"), "not claimed");
+                Assert.False(Active(Body + "sales/btnGroup/child0/btn1"));
+                Assert.Equal(11000, Proxies.player.vo.money);
+                Assert.False(Proxies.player.hint.topupDay);
+                Assert.Contains(Notices(), n => n.Contains("获得1000银币"));
+
+                ClickChild(Act + "tabs/view/content/tab", 5);
+                Assert.True(game.Until(() => Active(Body + "sales") && Txt(Body + "nameTxt") == "充值排行"), "no ranking tab");
+                Assert.StartsWith("当前第1名", Txt(Body + "sales/txtG/child0/statusTxt"));
+                Assert.Contains("船长甲", Txt(Body + "sales/txtG/child0/statusTxt"));
+                Assert.StartsWith("当前第2名", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.Contains("船长乙", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.False(Active(Body + "sales/btnGroup/child0/btn1"));
+                Assert.True(Active(Body + "sales/btn"));
+            }
+        }
+
+        /// <summary>
         /// The show-only tabs: the coming welfare draw (no countdown) and the shop, whose goods
         /// the model keeps after the first reply, so going back to it asks nothing more; its
         /// button goes to the mall.
@@ -304,7 +354,7 @@ namespace tests
                 Assert.Equal("活动规则", Txt(Body + "welfare/t0"));
                 Assert.Equal("items_1001", Sprite(Body + "welfare/awardIcon/face"));
 
-                ClickChild(Act + "tabs/view/content/tab", 4);
+                ClickChild(Act + "tabs/view/content/tab", 6);
                 Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab again");
                 Assert.Equal(1, game.Count("FETCH TimedStarfishWatch"));
                 Assert.Equal("items_1001", Sprite(Body + "mall/iconGroup/child0/face"));
