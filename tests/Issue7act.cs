@@ -65,6 +65,14 @@ namespace tests
             ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current) { pointerPress = go }, ExecuteEvents.pointerClickHandler);
         }
 
+        /// <summary>The collect event's list as the panel's model keeps it.</summary>
+        private static messages.down.TimedCollectionWatch Collected()
+        {
+            const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object pm = typeof(act.Act).GetField("pm", F).GetValue(GameObject.Find("uiCanvas/actWeek(Clone)").GetComponent<act.Act>());
+            return ((Dictionary<int, messages.down.TimedCollectionWatch>)typeof(act.model.ActModel).GetField("collectionList", F).GetValue(pm))[8];
+        }
+
         /// <summary>The main UI's activity button, then the menu's limited-time button.</summary>
         private static void OpenLimit(InGame game)
         {
@@ -87,7 +95,7 @@ namespace tests
                 OpenLimit(game);
                 Assert.Equal("限时活动", Txt(Act + "titleTxt"));
                 Transform names = GameObject.Find(Act + "tabs/view/content/tabTxt").transform;
-                Assert.Equal(7, names.childCount);
+                Assert.Equal(10, names.childCount);
                 Assert.Equal("七日登录", names.GetChild(0).GetComponent<Text>().text);
                 Assert.Equal("充值返利", names.GetChild(1).GetComponent<Text>().text);
                 Assert.Equal("消费返利", names.GetChild(2).GetComponent<Text>().text);
@@ -95,7 +103,10 @@ namespace tests
                 Assert.Contains("(即将开始)", names.GetChild(3).GetComponent<Text>().text);
                 Assert.Equal("每日充值", names.GetChild(4).GetComponent<Text>().text);
                 Assert.Equal("充值排行", names.GetChild(5).GetComponent<Text>().text);
-                Assert.Equal("限时商店", names.GetChild(6).GetComponent<Text>().text);
+                Assert.Equal("收集壕礼", names.GetChild(6).GetComponent<Text>().text);
+                Assert.Equal("鸳鸯宝盒", names.GetChild(7).GetComponent<Text>().text);
+                Assert.Equal("全民Boss", names.GetChild(8).GetComponent<Text>().text);
+                Assert.Equal("限时商店", names.GetChild(9).GetComponent<Text>().text);
                 // Opens on the last running event, the shop: its goods from the reply.
                 Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
                 Assert.Equal("限时商店", Txt(Body + "nameTxt"));
@@ -334,6 +345,57 @@ namespace tests
         }
 
         /// <summary>
+        /// The luck-collect tab: each exchange with the player's stock against its need; one
+        /// short of stock asks nothing and says so, a good one counts what is used, and the
+        /// model keeps the watched list, so coming back asks nothing more. Then the two show-only
+        /// tabs beside it: the magic-find drops and the wanted boss with its bounty.
+        /// </summary>
+        [Fact]
+        public void CollectExchangesAndShowsMagicFindAndWantedBoss()
+        {
+            using (InGame game = new InGame())
+            {
+                OpenLimit(game);
+                ClickChild(Act + "tabs/view/content/tab", 6);
+                Assert.True(game.Until(() => Active(Body + "luckCollect")), "no collect tab");
+                Assert.Equal("收集壕礼", Txt(Body + "nameTxt"));
+                // On the placeholder art the first need text is the row's first child, numTxt
+                // (what is left is written there first, then the need over it).
+                Assert.Contains("3/2", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
+                Assert.Contains("#00FF00", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
+                Assert.Contains("3/5", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
+                Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
+
+                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0(Clone)");
+                Assert.True(game.Until(() => Notices().Contains("数量不足")), "no shortage notice");
+                Assert.Equal(0, game.Count("FETCH TimedCollectionAward"));
+
+                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0");
+                Assert.True(game.Until(() => Collected().awardlist[0].usedNum == 1), "not exchanged");
+                Assert.Equal(1, game.Count("FETCH TimedCollectionAward"));
+                Assert.Equal(0, Collected().awardlist[1].usedNum);
+                Assert.True(Active(Body + "luckCollect"));
+
+                ClickChild(Act + "tabs/view/content/tab", 7);
+                Assert.True(game.Until(() => Active(Body + "mf")), "no magic-find tab");
+                Assert.False(Active(Body + "luckCollect"));
+                Assert.Equal("海战掉落", Txt(Body + "mf/txtGroup/child0"));
+                Assert.Equal("贸易掉落", Txt(Body + "mf/txtGroup/child0(Clone)"));
+                Assert.Equal("items_1001", Sprite(Body + "mf/iconGroup/child0/child0/face"));
+
+                ClickChild(Act + "tabs/view/content/tab", 8);
+                Assert.True(game.Until(() => Active(Body + "wantedboss")), "no wanted-boss tab");
+                Assert.Equal("红胡子", Txt(Body + "wantedboss/bossnameTxt"));
+                Assert.Equal("8000", Txt(Body + "wantedboss/moneyTxt"));
+                Assert.Equal("当前赏金总额", Txt(Body + "wantedboss/t0"));
+
+                ClickChild(Act + "tabs/view/content/tab", 6);
+                Assert.True(game.Until(() => Active(Body + "luckCollect")), "no collect tab again");
+                Assert.Equal(1, game.Count("FETCH TimedCollectionWatch"));
+            }
+        }
+
+        /// <summary>
         /// The show-only tabs: the coming welfare draw (no countdown) and the shop, whose goods
         /// the model keeps after the first reply, so going back to it asks nothing more; its
         /// button goes to the mall.
@@ -354,7 +416,7 @@ namespace tests
                 Assert.Equal("活动规则", Txt(Body + "welfare/t0"));
                 Assert.Equal("items_1001", Sprite(Body + "welfare/awardIcon/face"));
 
-                ClickChild(Act + "tabs/view/content/tab", 6);
+                ClickChild(Act + "tabs/view/content/tab", 9);
                 Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab again");
                 Assert.Equal(1, game.Count("FETCH TimedStarfishWatch"));
                 Assert.Equal("items_1001", Sprite(Body + "mall/iconGroup/child0/face"));
