@@ -395,6 +395,64 @@ namespace tests
             }
         }
 
+        /// <summary>A notice from the server (cid 0) on the game socket's reply queue.</summary>
+        private static void Notice(string cmd, ProtoBuf.IExtensible msg)
+        {
+            const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
+            object gate = socket.GetType().GetField("eventQueueLock", F).GetValue(socket);
+            Queue<service.events.RecvEvent> queue = (Queue<service.events.RecvEvent>)socket.GetType().GetField("eventQueue", F).GetValue(socket);
+            lock (gate)
+            {
+                queue.Enqueue(new service.events.RecvEvent(cmd, msg, 0, 0));
+            }
+        }
+
+        /// <summary>
+        /// The server's notices of states as ActProxy takes them: a weekly event that starts
+        /// refreshes the open weekly panel; with the weekly list emptied and every limited-time
+        /// event ended, the main UI's red dot goes and the menu's two buttons only say that
+        /// nothing is open.
+        /// </summary>
+        [Fact]
+        public void StateNoticesRefreshThePanelAndCloseTheMenu()
+        {
+            using (InGame game = new InGame())
+            {
+                int day = (int)Proxies.date.GetNow().DayOfWeek;
+                if (day == 0) day = 7;
+                managers.data.ActData.GetAct(1).weekday = day;
+                managers.data.ActData.GetAct(2).weekday = day;
+                Proxies.menu.ShowWeekAct();
+                Assert.True(game.Until(() => Active(Body + "boss")), "no weekly panel");
+                Assert.False(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
+                Notice(messages.CMD.ActUpdate, new messages.down.ActUpdate { id = 2, status = 1 });
+                Assert.True(game.Until(() => game.Count("FETCH ActBossWatch") == 2), "panel not refreshed");
+                Assert.True(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
+                game.driver.Execute("click " + Act + "bg/closeBtn");
+                game.driver.Frames(5);
+
+                Assert.True(Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point"));
+                Notice(messages.CMD.ActWeekUpdate, new messages.down.ActWeekUpdate());
+                foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 })
+                {
+                    Notice(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
+                }
+                Assert.True(game.Until(() => Proxies.act.actlist.Count == 0 && !Proxies.act.HasLimitOpenAct()), "notices not taken");
+                Assert.True(game.Until(() => !Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point")), "red dot stays");
+
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
+                Assert.True(game.Until(() => Active(Menu + "btn0")), "no activity menu");
+                Assert.False(Active(Menu + "point0"));
+                game.driver.Execute("click " + Menu + "btn0");
+                Assert.True(game.Until(() => Notices().Contains("目前未开放活动")), "weekly button not closed");
+                game.driver.Execute("click " + Menu + "btn1");
+                game.driver.Frames(10);
+                Assert.Equal(2, Notices().Count(n => n == "目前未开放活动"));
+                Assert.False(Active(Act + "titleTxt"));
+            }
+        }
+
         /// <summary>
         /// The show-only tabs: the coming welfare draw (no countdown) and the shop, whose goods
         /// the model keeps after the first reply, so going back to it asks nothing more; its
