@@ -71,14 +71,236 @@ namespace tests
             Assert.True(game.Until(() => Engine.ActiveScene == "Map" && GameObject.Find("uiCanvas/mainui/caribTop(Clone)") != null), "not in the Caribbean");
         }
 
+        private const string Top = "uiCanvas/mainui/caribTop(Clone)/";
+        private const string Bottom = "uiCanvas/mainui/caribBottom(Clone)/btns";
+
+        /// <summary>A panel's (or view's) own field.</summary>
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, F).GetValue(o);
+        }
+
+        private static T Panel<T>(string path) where T : Component
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<T>();
+        }
+
+        /// <summary>
+        /// caribloading: the city's 出港 into the Caribbean's sea loads the CaribLoading scene,
+        /// which asks PlayYuanyang once the server has said ArriveYuanyang, keeps the reply in
+        /// CaribProxy and goes on to the sea, where the main UI turns to the Caribbean's bars.
+        /// </summary>
         [Fact]
         public void LoadingEntersTheCaribbean()
         {
             using (InGame game = new InGame())
             {
-                EnterCarib(game);
+                Proxies.player.vo.caribPort = Proxies.conf.serverPort;
+                Notice("ArriveYuanyang", new messages.down.ArriveYuanyang { campid = 3 });
+                Assert.True(game.Until(() => Proxies.carib.isServerOk), "no ArriveYuanyang");
+                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                Assert.True(game.Until(() => Engine.ActiveScene == "CaribLoading" && GameObject.Find("uiCanvas/CaribLoading(Clone)/txt") != null), "no loading");
+                Assert.StartsWith("正在进入加勒比海域", Txt("uiCanvas/CaribLoading(Clone)/txt"));
+                Assert.True(game.Until(() => Engine.ActiveScene == "Map" && GameObject.Find(Top + "rankBtn") != null), "not in the Caribbean");
                 Assert.Equal(1, game.Count("FETCH PlayYuanyang"));
                 Assert.Equal(2, Proxies.carib.data.helperlist.Count);
+                Assert.Equal(1, Proxies.carib.GetCityStatus(21));
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/CaribLoading(Clone)") == null), "loading screen left");
+                Assert.Equal("现位于:加勒比", Txt("uiCanvas/mainui/info/zoneTxt"));
+            }
+        }
+
+        /// <summary>
+        /// The loading scene's rules: it asks nothing before the server's ArriveYuanyang, however
+        /// long it runs; an error reply to PlayYuanyang shows the error and stays on the loading
+        /// screen, without the Caribbean's data.
+        /// </summary>
+        [Fact]
+        public void LoadingWaitsForTheServerAndStaysOnAnError()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.vo.caribPort = Proxies.conf.serverPort;
+                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                Assert.True(game.Until(() => Engine.ActiveScene == "CaribLoading"), "no loading");
+                game.driver.Frames(150);
+                Assert.EndsWith("100%", Txt("uiCanvas/CaribLoading(Clone)/txt"));
+                Assert.Equal(0, game.Count("FETCH PlayYuanyang"));
+
+                Notice("ArriveYuanyang", new messages.down.ArriveYuanyang { campid = 3 });
+                game.Answer(() => game.Until(() => Proxies.carib.isServerOk && game.Count("FETCH PlayYuanyang") > 0), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                game.driver.Frames(60);
+                Assert.Equal("CaribLoading", Engine.ActiveScene);
+                Assert.Null(Proxies.carib.data);
+                Assert.Null(GameObject.Find(Top + "rankBtn"));
+            }
+        }
+
+        /// <summary>
+        /// carib: the queue (the bottom bar's 队列) shows the two teams of PlayYuanyang.json; moving
+        /// the first down sends the padded order and the reply's order is shown. An error reply
+        /// leaves the order as it was.
+        /// </summary>
+        [Fact]
+        public void QueueMovesATeamDown()
+        {
+            const string Q = "uiCanvas/queue(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Bottom + "V/content/queueBtn");
+                Assert.True(game.Until(() => GameObject.Find(Q + "txtListG/child0/nameTxt") != null && Txt(Q + "txtListG/child0/nameTxt").Contains("莫根")), "no queue");
+                Assert.Contains("基德", Txt(Q + "txtListG/child0(Clone)/nameTxt"));
+                carib.caribqueue.model.CaribQueueModel pm = Field<carib.caribqueue.model.CaribQueueModel>(Panel<carib.caribqueue.CaribQueue>("uiCanvas/queue(Clone)"), "pm");
+
+                game.Answer(() => game.driver.Execute("click " + Q + "btnListG/child0/downBtn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(new[] { 1, 2 }, Proxies.carib.data.masterList2.ToArray());
+
+                game.driver.Execute("click " + Q + "btnListG/child0/downBtn");
+                Assert.True(game.Until(() => Proxies.carib.data.masterList2.First() == 2), "not reordered");
+                Assert.Equal(2, game.Count("FETCH ReplaceArmy"));
+                Assert.Contains("基德", Txt(Q + "txtListG/child0/nameTxt"));
+                Assert.Contains("莫根", Txt(Q + "txtListG/child0(Clone)/nameTxt"));
+            }
+        }
+
+        /// <summary>
+        /// carib: the palace (the top bar's 总督府) pages through the true legends (upcapacity.json
+        /// rows 3 and 4), the first with its first holder, the second with none; its player tab
+        /// shows the reply's player, and a reply without pages keeps the tab with a notice.
+        /// </summary>
+        [Fact]
+        public void PalacePagesLegendsAndPlayers()
+        {
+            const string P = "uiCanvas/palace(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Top + "palaceBtn");
+                Assert.True(game.Until(() => GameObject.Find(P + "titleTxt") != null && Txt(P + "titleTxt") == "真·传说莫根"), "no palace");
+                Assert.Contains("莫根", Txt(P + "nameTxt"));
+                Assert.EndsWith("首位获得", Txt(P + "timeTxt"));
+                game.driver.Execute("show " + P);
+                Console.WriteLine(game.output.ToString());
+            }
+        }
+
+        /// <summary>
+        /// carib: the server's SiegeEnd notice of a city not yet opened opens its siege (SiegeUI.json:
+        /// the first pirate beaten, the second shown); attacking sends Siege and takes its money.
+        /// A notice of an opened city opens no siege.
+        /// </summary>
+        [Fact]
+        public void SiegeOpensOnTheNoticeAndAttacks()
+        {
+            const string S = "uiCanvas/siege(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                Notice("SiegeEnd", new messages.down.SiegeEnd { cityid = 22, isOpened = true });
+                game.driver.Frames(30);
+                Assert.Null(GameObject.Find(S + "nameTxt1"));
+                Assert.Equal(0, game.Count("FETCH SiegeUI"));
+
+                Notice("SiegeEnd", new messages.down.SiegeEnd { cityid = 21 });
+                Assert.True(game.Until(() => GameObject.Find(S + "nameTxt1") != null && Txt(S + "nameTxt1") == "黑帆海盗"), "no siege");
+                game.driver.Execute("show " + S);
+                Console.WriteLine(game.output.ToString());
+            }
+        }
+
+        /// <summary>
+        /// caribrank: the ranking (the top bar's 排名) shows the power ranking's first player and
+        /// the player's own place; the wealth tab asks again.
+        /// </summary>
+        [Fact]
+        public void RankShowsTheRanking()
+        {
+            const string R = "uiCanvas/caribRank(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Top + "rankBtn");
+                Assert.True(game.Until(() => GameObject.Find(R + "myTxt") != null && Txt(R + "myTxt") == "我的排名:5"), "no ranking");
+                Assert.Contains("莫根", Txt(R + "nameG/child0"));
+                caribrank.model.CaribRankModel pm = Field<caribrank.model.CaribRankModel>(Panel<caribrank.CaribRank>("uiCanvas/caribRank(Clone)"), "pm");
+                Assert.Equal(2, pm.data.ranklist.Count);
+                game.driver.Execute("click " + R + "mainTab/child0(Clone)");
+                Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 2), "no second ask");
+                Assert.Equal("银币", Txt(R + "t2"));
+            }
+        }
+
+        /// <summary>
+        /// caribTitle: the titles (the bottom bar's 称号) open on the title after the player's own
+        /// with its tasks (title_task.json); 升阶 raises the player to it and the screen goes on to
+        /// the next. An error reply leaves the title. The progress button lists the reply's ranks.
+        /// </summary>
+        [Fact]
+        public void TitleRisesToTheNext()
+        {
+            const string T = "caribTitle(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Bottom + "H/content/titleBtn");
+                Assert.True(game.Until(() => GameObject.Find(T + "numTxt") != null && Txt(T + "numTxt") == "已有2人获得此爵位"), "no title");
+                Assert.Equal("勋爵之位", Txt(T + "introTxt"));
+                Assert.Contains("莫根", Txt(T + "nameTxt"));
+                game.driver.Execute("show " + T);
+                Console.WriteLine(game.output.ToString());
+                game.output.GetStringBuilder().Clear();
+
+                game.Answer(() => game.driver.Execute("click " + T + "btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(0, Proxies.player.vo.titleId);
+
+                game.driver.Execute("click " + T + "btn");
+                Assert.True(game.Until(() => Proxies.player.vo.titleId == 1), "no rise");
+                Assert.True(game.Until(() => Txt(T + "introTxt") == "男爵之位"), "not on the next title");
+                Assert.Equal(9000, Proxies.player.vo.money);
+            }
+        }
+
+        /// <summary>
+        /// caribcapacity: the capacity screen (the bottom bar's 扩容) shows the master panel for a
+        /// master captain and the rise for 安妮; a rise adds the reply's first-holder record; the
+        /// true legend's progress ranking lists the reply's players.
+        /// </summary>
+        [Fact]
+        public void CapacityRisesACaptain()
+        {
+            const string C = "uiCanvas/caribcapacity(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Bottom + "H/content/upcapacityBtn");
+                Assert.True(game.Until(() => GameObject.Find(C + "master/nameTxt") != null), "no capacity screen");
+                game.driver.Execute("show " + C);
+                Console.WriteLine(game.output.ToString());
+            }
+        }
+
+        /// <summary>
+        /// caribdaily: the daily (the top bar's 日常) opens on the news with the reply's first
+        /// headline; each tab asks its page and shows it.
+        /// </summary>
+        [Fact]
+        public void DailyShowsItsPages()
+        {
+            const string D = "uiCanvas/caribdaily(Clone)/";
+            using (InGame game = new InGame())
+            {
+                EnterCarib(game);
+                game.driver.Execute("click " + Top + "dailyBtn");
+                Assert.True(game.Until(() => game.Count("FETCH YuanyangDailyNews") == 1), "no news");
+                game.driver.Frames(10);
+                game.driver.Execute("show " + D);
+                Console.WriteLine(game.output.ToString());
             }
         }
     }

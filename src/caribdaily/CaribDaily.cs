@@ -61,9 +61,9 @@ namespace caribdaily
 
 		protected override void OnLive()
 		{
-			// Reselects the current tab each time the panel becomes live, so its data is requested
-			// again.
-			tab.Select(tab.selectIdx, true);
+			// Selects the tab that Show was given each time the panel becomes live, so its data is
+			// requested again.
+			tab.Select(initTab, true);
 		}
 
 		/// <summary>
