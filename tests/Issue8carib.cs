@@ -184,8 +184,23 @@ namespace tests
                 Assert.True(game.Until(() => GameObject.Find(P + "titleTxt") != null && Txt(P + "titleTxt") == "真·传说莫根"), "no palace");
                 Assert.Contains("莫根", Txt(P + "nameTxt"));
                 Assert.EndsWith("首位获得", Txt(P + "timeTxt"));
-                game.driver.Execute("show " + P);
-                Console.WriteLine(game.output.ToString());
+                Assert.Equal("1/2", Txt(P + "pageTxt"));
+                game.driver.Execute("click " + P + "page/nextBtn");
+                Assert.Equal("真·传说基德", Txt(P + "titleTxt"));
+                Assert.Equal("还未有玩家获得", Txt(P + "nameTxt"));
+                Assert.Equal("", Txt(P + "timeTxt"));
+                game.driver.Execute("click " + P + "page/nextBtn");
+                Assert.Equal("真·传说莫根", Txt(P + "titleTxt"));
+
+                game.Answer(() => game.driver.Execute("click " + P + "roleBtn"), 0, new messages.down.PalacePlayer());
+                Assert.True(game.Until(() => Notices().Contains("目前没有玩家进入殿堂")), "no notice");
+                Assert.Equal("真·传说莫根", Txt(P + "titleTxt"));
+
+                game.driver.Execute("click " + P + "roleBtn");
+                Assert.True(game.Until(() => Txt(P + "titleTxt") == "莫根"), "no player page");
+                Assert.Equal("男爵", Txt(P + "nameTxt"));
+                Assert.Equal("1/2", Txt(P + "pageTxt"));
+                Assert.Equal(2, game.Count("FETCH PalacePlayer"));
             }
         }
 
@@ -208,8 +223,16 @@ namespace tests
 
                 Notice("SiegeEnd", new messages.down.SiegeEnd { cityid = 21 });
                 Assert.True(game.Until(() => GameObject.Find(S + "nameTxt1") != null && Txt(S + "nameTxt1") == "黑帆海盗"), "no siege");
-                game.driver.Execute("show " + S);
-                Console.WriteLine(game.output.ToString());
+                Assert.Equal(1, game.Count("FETCH SiegeUI"));
+                Assert.Equal("已有3人胜利", Txt(S + "winNumTxt"));
+                Assert.Equal("10%", Txt(S + "pNumTxt"));
+
+                game.Answer(() => game.driver.Execute("click " + S + "btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(10000, Proxies.player.vo.money);
+                game.driver.Execute("click " + S + "btn");
+                Assert.True(game.Until(() => Proxies.player.vo.money == 9920), "no attack");
+                Assert.Equal(2, game.Count("FETCH Siege "));
             }
         }
 
@@ -254,6 +277,13 @@ namespace tests
                 game.driver.Execute("show " + T);
                 Console.WriteLine(game.output.ToString());
                 game.output.GetStringBuilder().Clear();
+                game.driver.Execute("click " + T + "progressBtn");
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)") != null), "no progress");
+                game.driver.Frames(5);
+                game.driver.Execute("show uiCanvas/caribTitleProgress(Clone)");
+                Console.WriteLine(game.output.ToString());
+                game.output.GetStringBuilder().Clear();
+                framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
 
                 game.Answer(() => game.driver.Execute("click " + T + "btn"), 17);
                 Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
@@ -280,7 +310,28 @@ namespace tests
                 EnterCarib(game);
                 game.driver.Execute("click " + Bottom + "H/content/upcapacityBtn");
                 Assert.True(game.Until(() => GameObject.Find(C + "master/nameTxt") != null), "no capacity screen");
-                game.driver.Execute("show " + C);
+                Assert.Equal("升为勋爵", Txt(C + "introTxt"));
+                game.driver.Execute("click " + C + "captain/view/content/bgGroup/bg(Clone)");
+                Assert.Null(GameObject.Find(C + "master/nameTxt"));
+                Assert.StartsWith("需要先升为", Txt(C + "capacityTipsTxt"));
+                Assert.Contains("真·传说安妮", Txt(C + "legendTrueIntro/nameTxt"));
+                Assert.StartsWith("已有3人获得", Txt(C + "legendTrueIntro/tipsTxt"));
+
+                caribcapacity.Caribcapacity panel = Panel<caribcapacity.Caribcapacity>("uiCanvas/caribcapacity(Clone)");
+                MethodInfo up = typeof(caribcapacity.Caribcapacity).GetMethod("UpCapacity", F);
+                game.Answer(() => up.Invoke(panel, null), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(2, Proxies.carib.data.upCapacitylist.Count);
+                up.Invoke(panel, null);
+                Assert.True(game.Until(() => Proxies.captain.GetCaptain(2).capacity == 3), "no rise");
+                Assert.Equal(3, Proxies.carib.data.upCapacitylist.Count);
+                Assert.True(game.Until(() => GameObject.Find(C + "capacity/itemTxt") != null), "rise not shown");
+                Assert.Contains("船长经验书", Txt(C + "capacity/itemTxt"));
+
+                game.driver.Execute("click " + C + "legendTrueIntro/helpBtn");
+                Assert.True(game.Until(() => game.Count("FETCH UpCapacityProgress") == 1 && GameObject.Find("uiCanvas/caribcapacityRank(Clone)") != null), "no progress ranking");
+                game.driver.Frames(5);
+                game.driver.Execute("show uiCanvas/caribcapacityRank(Clone)");
                 Console.WriteLine(game.output.ToString());
             }
         }
@@ -297,10 +348,29 @@ namespace tests
             {
                 EnterCarib(game);
                 game.driver.Execute("click " + Top + "dailyBtn");
-                Assert.True(game.Until(() => game.Count("FETCH YuanyangDailyNews") == 1), "no news");
-                game.driver.Frames(10);
+                Assert.True(game.Until(() => GameObject.Find(D + "news/titleTxt") != null), "no news");
+                Assert.Equal("荣耀的时刻！2-基德晋升为男爵！", Txt(D + "news/titleTxt"));
+                Transform tabs = GameObject.Find(D + "tab").transform;
+                string[] asks = { "YuanyangDailyGoods", "YuanyangDailyTrade", "YuanyangDailyCompete", "YuanyangDailyReport" };
+                for (int i = 1; i <= 4; i++)
+                {
+                    tabs.GetChild(i).GetComponent<Button>().onClick.Invoke();
+                    Assert.True(game.Until(() => game.Count("FETCH " + asks[i - 1]) == 1), "no " + asks[i - 1]);
+                    game.driver.Frames(5);
+                    Assert.Null(GameObject.Find(D + "news"));
+                }
                 game.driver.Execute("show " + D);
                 Console.WriteLine(game.output.ToString());
+
+                // An empty news reply hides the pages and tells so.
+                game.Answer(() => tabs.GetChild(0).GetComponent<Button>().onClick.Invoke(), 0, new messages.down.YuanyangDailyNews());
+                Assert.True(game.Until(() => Notices().Contains("目前没有加勒比消息")), "no notice");
+                Assert.Null(GameObject.Find(D + "report"));
+
+                // A caller's tab: the Caribbean task's goods link opens on 实时需求.
+                framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
+                Proxies.menu.ShowCaribDaily(1);
+                Assert.True(game.Until(() => game.Count("FETCH YuanyangDailyGoods") == 2), "not opened on the goods");
             }
         }
     }
