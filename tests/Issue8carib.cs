@@ -274,15 +274,13 @@ namespace tests
                 Assert.True(game.Until(() => GameObject.Find(T + "numTxt") != null && Txt(T + "numTxt") == "已有2人获得此爵位"), "no title");
                 Assert.Equal("勋爵之位", Txt(T + "introTxt"));
                 Assert.Contains("莫根", Txt(T + "nameTxt"));
-                game.driver.Execute("show " + T);
-                Console.WriteLine(game.output.ToString());
-                game.output.GetStringBuilder().Clear();
+                Assert.Equal("1/3", Txt(T + "page/txt"));
+                Assert.Equal("在皇家港交易5次", Txt(T + "taskTxtG/child0/renwuTxt"));
+                Assert.Equal("1/5", Txt(T + "taskTxtG/child0/txt"));
                 game.driver.Execute("click " + T + "progressBtn");
-                Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)") != null), "no progress");
-                game.driver.Frames(5);
-                game.driver.Execute("show uiCanvas/caribTitleProgress(Clone)");
-                Console.WriteLine(game.output.ToString());
-                game.output.GetStringBuilder().Clear();
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt") != null), "no progress");
+                Assert.Equal("2/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt"));
+                Assert.Equal("1/2", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
 
                 game.Answer(() => game.driver.Execute("click " + T + "btn"), 17);
@@ -329,10 +327,10 @@ namespace tests
                 Assert.Contains("船长经验书", Txt(C + "capacity/itemTxt"));
 
                 game.driver.Execute("click " + C + "legendTrueIntro/helpBtn");
-                Assert.True(game.Until(() => game.Count("FETCH UpCapacityProgress") == 1 && GameObject.Find("uiCanvas/caribcapacityRank(Clone)") != null), "no progress ranking");
-                game.driver.Frames(5);
-                game.driver.Execute("show uiCanvas/caribcapacityRank(Clone)");
-                Console.WriteLine(game.output.ToString());
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") != null && Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") == "80%"), "no progress ranking");
+                Assert.Equal(1, game.Count("FETCH UpCapacityProgress"));
+                Assert.Contains("莫根", Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child1"));
+                Assert.Equal("80%", Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child2"));
             }
         }
 
@@ -351,16 +349,22 @@ namespace tests
                 Assert.True(game.Until(() => GameObject.Find(D + "news/titleTxt") != null), "no news");
                 Assert.Equal("荣耀的时刻！2-基德晋升为男爵！", Txt(D + "news/titleTxt"));
                 Transform tabs = GameObject.Find(D + "tab").transform;
-                string[] asks = { "YuanyangDailyGoods", "YuanyangDailyTrade", "YuanyangDailyCompete", "YuanyangDailyReport" };
-                for (int i = 1; i <= 4; i++)
-                {
-                    tabs.GetChild(i).GetComponent<Button>().onClick.Invoke();
-                    Assert.True(game.Until(() => game.Count("FETCH " + asks[i - 1]) == 1), "no " + asks[i - 1]);
-                    game.driver.Frames(5);
-                    Assert.Null(GameObject.Find(D + "news"));
-                }
-                game.driver.Execute("show " + D);
-                Console.WriteLine(game.output.ToString());
+                tabs.GetChild(1).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => GameObject.Find(D + "goods/citys/child1") != null), "no goods");
+                Assert.Null(GameObject.Find(D + "news"));
+                Assert.Equal("朗姆酒", Txt(D + "goods/citys/child1"));
+                Assert.Equal("蔗糖", Txt(D + "goods/citys/child1(Clone)"));
+                tabs.GetChild(2).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => GameObject.Find(D + "trade/cityTxt") != null), "no trade");
+                Assert.Equal("皇家港", Txt(D + "trade/cityTxt"));
+                Assert.Equal("1/2", Txt(D + "trade/page/txt"));
+                Assert.Equal("900", Txt(D + "trade/items/child0/child2"));
+                tabs.GetChild(3).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => GameObject.Find(D + "compete/introTxt") != null), "no compete");
+                Assert.Equal("第1场  1-莫根 战胜 2-基德", Txt(D + "compete/introTxt").Trim());
+                tabs.GetChild(4).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => GameObject.Find(D + "report/txt") != null), "no report");
+                Assert.Contains("基德击败了你", Txt(D + "report/txt"));
 
                 // An empty news reply hides the pages and tells so.
                 game.Answer(() => tabs.GetChild(0).GetComponent<Button>().onClick.Invoke(), 0, new messages.down.YuanyangDailyNews());
