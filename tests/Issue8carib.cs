@@ -57,7 +57,8 @@ namespace tests
         /// <summary>
         /// Into the Caribbean from the city: the server's ArriveYuanyang notice, the city's 出港
         /// (replies/LeavePort.json: sea of scene 3), the CaribLoading scene and its PlayYuanyang.
-        /// The Caribbean server is the test's own stand-in (PlayGame.json names the default port).
+        /// The Caribbean server is the test's own stand-in: PlayGame.json names the default port, the
+        /// test's server listens on another.
         /// </summary>
         private static void EnterCarib(InGame game)
         {
