@@ -139,6 +139,19 @@ namespace tests
             return list;
         }
 
+        /// <summary>
+        /// Into the Caribbean as a player gets there: the server opens it (its ArriveYuanyang
+        /// notice), the city's 出港 (replies/LeavePort.json: the sea of scene 3) loads CaribLoading,
+        /// which asks PlayYuanyang, and the main UI turns to the Caribbean's bars.
+        /// </summary>
+        public void EnterCaribbean()
+        {
+            server.Push("ArriveYuanyang");
+            Assert.True(Until(() => Proxies.carib.isServerOk), "no ArriveYuanyang");
+            driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+            Assert.True(Until(() => Engine.ActiveScene == "Map" && GameObject.Find("uiCanvas/mainui/caribTop(Clone)") != null), "not in the Caribbean");
+        }
+
         /// <summary>How many lines of the server's log start with line.</summary>
         public int Count(string line)
         {

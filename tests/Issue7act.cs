@@ -43,22 +43,6 @@ namespace tests
             return go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
         }
 
-        /// <summary>The texts on the animation canvas: floating notices and award lines.</summary>
-        private static List<string> Notices()
-        {
-            List<string> list = new List<string>();
-            Transform ani = framework.Core.aniCanvas.transform;
-            for (int i = 0; i < ani.childCount; i++)
-            {
-                Text t = ani.GetChild(i).GetComponent<Text>();
-                if (t != null && t.text != null)
-                {
-                    list.Add(t.text);
-                }
-            }
-            return list;
-        }
-
         /// <summary>A touch on the i-th child of the object at path (clones share one name).</summary>
         private static void ClickChild(string path, int i)
         {
@@ -127,7 +111,7 @@ namespace tests
                 Assert.False(Active(Body + "award/btnGroup/child0(Clone)"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Active(Body + "award/btnGroup/child0"));
                 Assert.Equal(10000, Proxies.player.vo.money);
 
@@ -138,7 +122,7 @@ namespace tests
                 Assert.False(Active(Body + "award/btnGroup/child0"));
                 Assert.Equal(10500, Proxies.player.vo.money);
                 Assert.Equal(0, Proxies.player.vo.timedLoginStatus);
-                Assert.Contains(Notices(), n => n.Contains("获得500银币"));
+                Assert.Contains(InGame.Notices(), n => n.Contains("获得500银币"));
             }
         }
 
@@ -173,21 +157,21 @@ namespace tests
                 List<Transform> faces = Enumerable.Range(0, ani.childCount).Select(i => ani.GetChild(i)).Where(t => t.name == "face").ToList();
                 Assert.Single(faces);
                 Assert.Equal("items_2001", faces[0].GetComponent<Image>().sprite.name.Replace("(Clone)", ""));
-                Assert.True(game.Until(() => Notices().Any(n => n.Contains("铁炮"))), "no item line");
-                List<string> lines = Notices().Where(n => n.Contains("获得")).ToList();
+                Assert.True(game.Until(() => InGame.Notices().Any(n => n.Contains("铁炮"))), "no item line");
+                List<string> lines = InGame.Notices().Where(n => n.Contains("获得")).ToList();
                 Assert.Equal(3, lines.Count);
                 Assert.Equal("<color=#FFEB64FF>获得5金币</color>", lines[0]);
                 Assert.Equal("获得贸易许可证×2", lines[1]);
                 Assert.Contains("铁炮", lines[2]);
                 Assert.EndsWith("×1", lines[2]);
-                Assert.DoesNotContain(Notices(), n => n.Contains("失去"));
+                Assert.DoesNotContain(InGame.Notices(), n => n.Contains("失去"));
                 Assert.Contains("失去200银币", chat);
                 Assert.Contains(chat, c => c.StartsWith("失去") && c.Contains("船长经验书") && c.EndsWith("×3"));
                 Assert.Contains(chat, c => c.StartsWith("获得") && c.Contains("铁炮"));
 
                 Assert.True(game.Until(() => !Enumerable.Range(0, ani.childCount).Any(i => ani.GetChild(i).name == "face")), "the item did not land");
                 // The lines float away after their 3 s.
-                Assert.True(game.Until(() => !Notices().Any(n => n.Contains("获得"))), "lines stay");
+                Assert.True(game.Until(() => !InGame.Notices().Any(n => n.Contains("获得"))), "lines stay");
                 Assert.Equal(9800, Proxies.player.vo.money);
                 Assert.Equal(102, Proxies.player.vo.snum);
             }
@@ -215,7 +199,7 @@ namespace tests
                 Assert.True(Active(Body + "rebate/btn"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "rebate/btn"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.True(Proxies.player.hint.topupRebate);
                 Assert.Equal("20", Txt(Body + "rebate/mTxt1"));
 
@@ -226,7 +210,7 @@ namespace tests
                 Assert.False(Proxies.player.hint.topupRebate);
                 Assert.False(Active(Act + "tabs/view/content/points/child0(Clone)"));
                 Assert.Equal(10020, Proxies.player.vo.money);
-                Assert.Contains(Notices(), n => n.Contains("获得20银币"));
+                Assert.Contains(InGame.Notices(), n => n.Contains("获得20银币"));
 
                 // The spending rebate (type 25): the same watch, nothing to claim.
                 ClickChild(Act + "tabs/view/content/tab", 2);
@@ -290,7 +274,7 @@ namespace tests
                 Assert.Equal(1, game.Count("FETCH ActBossWatch"));
 
                 game.Answer(() => game.driver.Execute("click " + Act + "tabs/view/content/tab/child0"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal("海盗来袭", Txt(Body + "nameTxt"));
                 Assert.False(Active(Body + "boss"));
                 Assert.False(Active(Body + "business"));
@@ -323,7 +307,7 @@ namespace tests
                 Assert.False(Active(Body + "sales/btn"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "sales/btnGroup/child0/btn1"), 17);
-                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal("可领取", Txt(Body + "sales/txtG/child0/statusTxt"));
                 Assert.True(Proxies.player.hint.topupDay);
 
@@ -332,7 +316,7 @@ namespace tests
                 Assert.False(Active(Body + "sales/btnGroup/child0/btn1"));
                 Assert.Equal(11000, Proxies.player.vo.money);
                 Assert.False(Proxies.player.hint.topupDay);
-                Assert.Contains(Notices(), n => n.Contains("获得1000银币"));
+                Assert.Contains(InGame.Notices(), n => n.Contains("获得1000银币"));
 
                 ClickChild(Act + "tabs/view/content/tab", 5);
                 Assert.True(game.Until(() => Active(Body + "sales") && Txt(Body + "nameTxt") == "充值排行"), "no ranking tab");
@@ -368,7 +352,7 @@ namespace tests
                 Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
 
                 game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0(Clone)");
-                Assert.True(game.Until(() => Notices().Contains("数量不足")), "no shortage notice");
+                Assert.True(game.Until(() => InGame.Notices().Contains("数量不足")), "no shortage notice");
                 Assert.Equal(0, game.Count("FETCH TimedCollectionAward"));
 
                 game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0");
@@ -396,19 +380,6 @@ namespace tests
             }
         }
 
-        /// <summary>A notice from the server (cid 0) on the game socket's reply queue.</summary>
-        private static void Notice(string cmd, ProtoBuf.IExtensible msg)
-        {
-            const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
-            object gate = socket.GetType().GetField("eventQueueLock", F).GetValue(socket);
-            Queue<service.events.RecvEvent> queue = (Queue<service.events.RecvEvent>)socket.GetType().GetField("eventQueue", F).GetValue(socket);
-            lock (gate)
-            {
-                queue.Enqueue(new service.events.RecvEvent(cmd, msg, 0, 0));
-            }
-        }
-
         /// <summary>
         /// The server's notices of states as ActProxy takes them: a weekly event that starts
         /// refreshes the open weekly panel; with the weekly list emptied and every limited-time
@@ -427,17 +398,17 @@ namespace tests
                 Proxies.menu.ShowWeekAct();
                 Assert.True(game.Until(() => Active(Body + "boss")), "no weekly panel");
                 Assert.False(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
-                Notice(messages.CMD.ActUpdate, new messages.down.ActUpdate { id = 2, status = 1 });
+                game.Push(messages.CMD.ActUpdate, new messages.down.ActUpdate { id = 2, status = 1 });
                 Assert.True(game.Until(() => game.Count("FETCH ActBossWatch") == 2), "panel not refreshed");
                 Assert.True(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
                 game.driver.Execute("click " + Act + "bg/closeBtn");
                 game.driver.Frames(5);
 
                 Assert.True(Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point"));
-                Notice(messages.CMD.ActWeekUpdate, new messages.down.ActWeekUpdate());
+                game.Push(messages.CMD.ActWeekUpdate, new messages.down.ActWeekUpdate());
                 foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 })
                 {
-                    Notice(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
+                    game.Push(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
                 }
                 Assert.True(game.Until(() => Proxies.act.actlist.Count == 0 && !Proxies.act.HasLimitOpenAct()), "notices not taken");
                 Assert.True(game.Until(() => !Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point")), "red dot stays");
@@ -446,10 +417,10 @@ namespace tests
                 Assert.True(game.Until(() => Active(Menu + "btn0")), "no activity menu");
                 Assert.False(Active(Menu + "point0"));
                 game.driver.Execute("click " + Menu + "btn0");
-                Assert.True(game.Until(() => Notices().Contains("目前未开放活动")), "weekly button not closed");
+                Assert.True(game.Until(() => InGame.Notices().Contains("目前未开放活动")), "weekly button not closed");
                 game.driver.Execute("click " + Menu + "btn1");
                 game.driver.Frames(10);
-                Assert.Equal(2, Notices().Count(n => n == "目前未开放活动"));
+                Assert.Equal(2, InGame.Notices().Count(n => n == "目前未开放活动"));
                 Assert.False(Active(Act + "titleTxt"));
             }
         }

@@ -148,27 +148,6 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
-
-        /// <summary>
-        /// Into the Caribbean as the program goes there: the server opens it (ArriveYuanyang), the
-        /// player leaves port into sea scene 3 (LeavePort's reply), the loading scene sends
-        /// PlayYuanyang (replies/PlayYuanyang.json) and the main UI turns to the Caribbean's.
-        /// The Caribbean's server is this one (PlayGame's caribHost and caribPort).
-        /// </summary>
-        private static void EnterCarib(InGame game)
-        {
-            Proxies.player.vo.caribHost = Proxies.conf.serverHost;
-            Proxies.player.vo.caribPort = Proxies.conf.serverPort;
-            game.Push("ArriveYuanyang", new messages.down.ArriveYuanyang());
-            game.driver.Frames(2);
-            messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 2, sceneid = 3 } };
-            leave.zone.pos.Add(100);
-            leave.zone.pos.Add(100);
-            game.Answer(() => new city.model.CityModel().LeavePort(), 0, leave);
-            Assert.True(game.Until(() => Proxies.carib.data != null && Active("uiCanvas/mainui/caribBottom(Clone)")), "not in the Caribbean");
-            game.driver.Frames(100);
-        }
-
         private const string A = "uiCanvas/army(Clone)/";
 
         /// <summary>
@@ -182,7 +161,8 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                EnterCarib(game);
+                game.EnterCaribbean();
+                game.driver.Frames(100);
                 game.driver.Execute("click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/armyBtn");
                 Assert.True(game.Until(() => TextOf(A + "txtG/shopTxtG/child1/nameTxt") != null), "no army panel");
                 Assert.Equal("<color=#D9D9D9>海盗水手</color>", TextOf(A + "txtG/shopTxtG/child0/nameTxt"));
@@ -192,8 +172,8 @@ namespace tests
                 Assert.False(Active(A + "btnG/shopBtnGroup/btns/child1"));
                 Assert.False(Active(A + "shopIconGroup/child2/headIcon"));
                 Assert.StartsWith("下次刷新:00:", TextOf(A + "txtG/timeTxt"));
-                Assert.Equal("s1-海鸥", TextOf(A + "txtG/myTxtG/child0/nameTxt"));
-                Assert.Equal("<color=#D9D9D9>海军上尉</color>", TextOf(A + "txtG/myTxtG/child1/nameTxt"));
+                Assert.Equal("1-莫根", TextOf(A + "txtG/myTxtG/child0/nameTxt"));
+                Assert.Equal("1-基德", TextOf(A + "txtG/myTxtG/child1/nameTxt"));
                 Assert.Equal("2", TextOf(A + "txtG/myTxtG/child1/idxTxt"));
                 Assert.False(Active(A + "txtG/myTxtG/child2"));
                 Assert.Equal("<color=#ffdb66>s1</color>-<color=#04d1ff>信天翁</color> 成为了佣兵", TextOf(A + "turnTxt/txt1"));
@@ -203,7 +183,7 @@ namespace tests
                 game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(5);
-                Assert.Equal(new List<int> { 11, 12 }, Proxies.carib.data.masterList2);
+                Assert.Equal(new List<int> { 1, 2 }, Proxies.carib.data.masterList2);
                 Assert.False(Active(A + "txtG/myTxtG/child2"));
 
                 game.driver.Execute("click " + A + "btnG/shopBtnGroup/btns/child0");
@@ -213,7 +193,7 @@ namespace tests
                 Assert.Equal(2, game.Count("FETCH HireNpcArmy"));
                 Assert.Equal("<color=#D9D9D9>海盗水手</color>", TextOf(A + "txtG/myTxtG/child2/nameTxt"));
                 Assert.Equal("3", TextOf(A + "txtG/myTxtG/child2/idxTxt"));
-                Assert.Equal(new List<int> { 11, 12, 21 }, Proxies.carib.data.masterList2);
+                Assert.Equal(new List<int> { 1, 2, 21 }, Proxies.carib.data.masterList2);
                 Assert.Equal("已雇佣", TextOf(A + "txtG/shopTxtG/child0/bianqianTxt"));
                 Assert.False(Active(A + "btnG/shopBtnGroup/btns/child0"));
                 Assert.Empty(Engine.Exceptions);
@@ -231,7 +211,8 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                EnterCarib(game);
+                game.EnterCaribbean();
+                game.driver.Frames(100);
                 game.driver.Execute("click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/armyBtn");
                 Assert.True(game.Until(() => TextOf(A + "txtG/shopTxtG/child1/nameTxt") != null), "no army panel");
                 game.driver.Execute("click " + A + "btnG/tab/child0(Clone)");

@@ -37,6 +37,7 @@ namespace gameserver
 
         /// <summary>Every request's path and query, and every packet's command, as they come.</summary>
         public readonly List<string> log = new List<string>();
+        private readonly List<GameSocket> sockets = new List<GameSocket>();
 
         /// <summary>folder holds version.json, data/ and replies/ (the program's own folder by default).</summary>
         public GameServer(string folder = null)
@@ -97,6 +98,18 @@ namespace gameserver
             }
         }
 
+        /// <summary>Sends cmd as a notice on every open game connection; returns how many.</summary>
+        public int Push(string cmd)
+        {
+            GameSocket[] open;
+            lock (sockets)
+            {
+                open = sockets.ToArray();
+            }
+            Task.WaitAll(Array.ConvertAll(open, s => s.Push(cmd)));
+            return open.Length;
+        }
+
         internal void Log(string line)
         {
             lock (log)
@@ -114,7 +127,16 @@ namespace gameserver
                 if (request.IsWebSocketRequest)
                 {
                     Log("websocket " + request.RawUrl);
-                    await new GameSocket(this, replies, accounts).Run(context, stop.Token);
+                    GameSocket socket = new GameSocket(this, replies, accounts);
+                    lock (sockets)
+                    {
+                        sockets.Add(socket);
+                    }
+                    await socket.Run(context, stop.Token);
+                    lock (sockets)
+                    {
+                        sockets.Remove(socket);
+                    }
                     return;
                 }
                 Log(request.HttpMethod + " " + request.RawUrl);
@@ -187,6 +209,11 @@ namespace gameserver
             if (data.HasRes(name))
             {
                 return data.Bytes;
+            }
+            // A notice of the server's own to every open game connection: /push/CMD.
+            if (path.StartsWith("/push/"))
+            {
+                return "pushed to " + Push(name);
             }
             switch (name)
             {

@@ -19,6 +19,8 @@ namespace gameserver
         private readonly Replies replies;
         private readonly Accounts accounts;
         private readonly BinaryCodec codec = new BinaryCodec();
+        private readonly SemaphoreSlim sending = new SemaphoreSlim(1, 1);
+        private WebSocket ws;
 
         public GameSocket(GameServer server, Replies replies, Accounts accounts)
         {
@@ -29,7 +31,7 @@ namespace gameserver
 
         public async Task Run(HttpListenerContext context, CancellationToken stop)
         {
-            WebSocket ws = (await context.AcceptWebSocketAsync(null)).WebSocket;
+            ws = (await context.AcceptWebSocketAsync(null)).WebSocket;
             byte[] buffer = new byte[64 * 1024];
             try
             {
@@ -50,7 +52,7 @@ namespace gameserver
                     byte[] reply = Answer(message.ToArray());
                     if (reply != null)
                     {
-                        await ws.SendAsync(new ArraySegment<byte>(reply), WebSocketMessageType.Binary, true, stop);
+                        await Send(reply, stop);
                     }
                 }
             }
@@ -58,6 +60,29 @@ namespace gameserver
             {
             }
             server.Log("websocket closed");
+        }
+
+        /// <summary>
+        /// A notice of the server's own (cid 0, answering no request): the reply folder's message
+        /// of cmd, or an empty one of its class.
+        /// </summary>
+        public Task Push(string cmd)
+        {
+            server.Log("PUSH " + cmd);
+            return Send(codec.PackMsg(new RecvEvent(cmd, replies.Get(cmd), 0, 0)), CancellationToken.None);
+        }
+
+        private async Task Send(byte[] data, CancellationToken stop)
+        {
+            await sending.WaitAsync(stop);
+            try
+            {
+                await ws.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, stop);
+            }
+            finally
+            {
+                sending.Release();
+            }
         }
 
         /// <summary>
@@ -99,8 +124,9 @@ namespace gameserver
         }
 
         /// <summary>
-        /// The folder's reply. PlayGame carries the role's own id, name, sex and camp, and the
-        /// server's clock (managers.DateProxy reads serverTimestamp as nanoseconds since 1970).
+        /// The folder's reply. PlayGame carries the role's own id, name, sex and camp, the
+        /// server's clock (managers.DateProxy reads serverTimestamp as nanoseconds since 1970),
+        /// and, where the file names none, this stand-in as the Caribbean's server.
         /// </summary>
         private IExtensible Reply(Packet packet)
         {
@@ -109,6 +135,11 @@ namespace gameserver
             if (play != null)
             {
                 play.serverTimestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() * 1000000L;
+                if (play.caribPort == 0)
+                {
+                    play.caribHost = server.Host;
+                    play.caribPort = server.Port;
+                }
                 Accounts.Role role = accounts.RoleById(packet.roleid);
                 if (role != null)
                 {
