@@ -187,15 +187,15 @@ namespace tests
                 Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt") == "船长,这是本周的补给。"), "first mail not shown again");
                 Assert.Equal(2, game.Count("FETCH ReadMail"));
 
-                // One stack held, one mail to take, one slot: a block of num_stock (5) slots.
-                Proxies.player.vo.stockNum = 1;
+                // The store full, one mail to take: a block of num_stock (5) slots.
+                Proxies.player.vo.stockNum = Proxies.item.GetStockList().Count;
                 game.driver.Execute("click " + M + "btnDelAll");
                 Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "当前仓库格子不足,是否扩充5个格子"), "no slot offer");
                 Assert.Equal(0, game.Count("FETCH GetMailAccessoryAll"));
-                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 0, new messages.down.StockUnlock { stockNum = 6 });
+                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 0, new messages.down.StockUnlock { stockNum = Proxies.player.vo.stockNum + 5 });
                 Assert.True(game.Until(() => game.Count("FETCH GetMailAccessoryAll") == 1), "not taken after the slots");
                 Assert.True(game.Until(() => Active(M + "awardDoneTxt")), "not marked taken");
-                Assert.Equal(6, Proxies.player.vo.stockNum);
+                Assert.Equal(Proxies.item.GetStockList().Count + 5, Proxies.player.vo.stockNum);
                 Assert.Equal(10500, Proxies.player.vo.money);
                 Assert.False(Active(M + "okBtn"));
                 Assert.Equal("批量删除", TextOf(M + "btnDelAllTxt"));
