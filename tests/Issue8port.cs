@@ -386,7 +386,8 @@ namespace tests
                 Assert.True(game.Until(() => !Active(Depot + "resolve")), "resolve panel still open");
                 Assert.Equal(1, Proxies.item.GetItemByStock(2).count);
                 Assert.Equal(5, Proxies.item.GetItemByStock(1).count);
-                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == "1"), "count not updated");
+                // A single one shows no number.
+                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == ""), "count not updated");
                 Assert.Empty(Engine.Exceptions);
             }
         }
@@ -472,7 +473,9 @@ namespace tests
                 // The panel asks as it goes live, a frame after it opens.
                 game.Answer(() => { Proxies.menu.ShowDare(); game.driver.Frames(2); }, 17);
                 Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
-                Assert.False(Active(Dare + "topRoleTxt"));
+                // Shown (scaled up) only by the entry's reply.
+                Assert.Equal(Vector3.zero, GameObject.Find("uiCanvas/dare(Clone)").transform.localScale);
+                Assert.Equal("", Txt(Dare + "topRoleTxt"));
                 game.driver.Execute("click " + Dare + "bg/closeBtn");
                 game.driver.Frames(3);
 
@@ -483,8 +486,7 @@ namespace tests
                 game.Answer(() => dare = Up<messages.up.Dare>(Sent(() => game.driver.Click(Dare + "btnG/child0"))), 64);
                 Assert.Equal(8, dare.rank);
                 Assert.False(dare.isForced);
-                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)")), "no cooldown prompt");
-                Assert.Equal("当前处于挑战冷却时间,是否立即挑战？", Txt("uiCanvas/MoneyAlert(Clone)/txt"));
+                Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "当前处于挑战冷却时间,是否立即挑战？"), "no cooldown prompt");
                 // The forced challenge, answered with an error: its notice, the match stays.
                 List<Packet> forced = null;
                 game.Answer(() => forced = Sent(() => game.driver.Click("uiCanvas/MoneyAlert(Clone)/btn0")), 40);
