@@ -336,6 +336,55 @@ namespace tests
             }
         }
 
+        /// <summary>
+        /// The region's exchange (a carib port's, MenuProxy.ShowCaribExchange as the camp-3 port's
+        /// 交易所 opens it): ExEnterYY for the port (replies/ExEnterYY.json: the wanted goods, the
+        /// port's specialty and the fleet's cargo); selling sends ExSellYY unforced while
+        /// licences and the port's want last, and forced after the gold prompt when the want
+        /// is used up; the reply lowers the want; the profit ranking (ExWatchYY) lists two.
+        /// </summary>
+        [Fact]
+        public void CaribExchangeSellsToThePortsWant()
+        {
+            using (InGame game = new InGame())
+            {
+                // A carib port, which the carib's entry puts the player in.
+                Proxies.player.vo.zone.sceneid = 3;
+                Proxies.player.vo.zone.cityid = 41;
+                string yy = "uiCanvas/caribexchange(Clone)/";
+                Proxies.menu.ShowCaribExchange();
+                Assert.True(game.Until(() => TextOf(yy + "txtG/needNumTxt") == "40"), "no carib market");
+                Assert.Contains("香料", Txt(yy + "txtG/needTxt"));
+                Assert.Equal("威尼斯", Txt(yy + "txtG/needCityTxt"));
+                Assert.Equal("20%", Txt(yy + "txtG/needProfitTxt"));
+                Assert.Contains("兴旺", Txt(yy + "txtG/bizTxt"));
+                Assert.Contains("蔗糖", Txt(yy + "txtG/goodsTxt"));
+                Assert.Equal("拿骚", Txt(yy + "txtG/cityNameTxt"));
+                Assert.Equal("10/100", Txt(yy + "cargoIconTxt/child0"));
+
+                messages.up.ExSellYY sell = Up<messages.up.ExSellYY>(Sent(() => game.driver.Click(yy + "sellBtn")));
+                Assert.False(sell.isForced);
+                Assert.True(game.Until(() => Txt(yy + "txtG/needNumTxt") == "30"), "want not lowered");
+                Assert.Equal("0/100", Txt(yy + "cargoIconTxt/child0"));
+                Assert.Equal(11500, Proxies.player.vo.money);
+                Assert.Contains("城主额外获利60银币", Txt(Chat + "lite/txt"));
+
+                exchange.model.CaribExchangeModel pm = (exchange.model.CaribExchangeModel)typeof(exchange.CaribExchange).GetField("pm", F).GetValue(GameObject.Find("uiCanvas/caribexchange(Clone)").GetComponent<exchange.CaribExchange>());
+                pm.data.needNum = 0;
+                Assert.Empty(Sent(() => game.driver.Click(yy + "sellBtn")));
+                Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "当前城市需求货物数量为0,是否花费" + managers.data.VariableData.CaribSellForced() + "金币强行卖出?"), "no forced prompt");
+                Assert.True(Up<messages.up.ExSellYY>(Sent(() => game.driver.Click("uiCanvas/MoneyAlert(Clone)/btn0"))).isForced);
+
+                game.driver.Execute("click " + yy + "rankBtn");
+                string rank = "uiCanvas/caribexchangerank(Clone)/txtG/";
+                Assert.True(game.Until(() => TextOf(rank + "child0/child2") == "9000"), "no ranking");
+                // The art's rows: this placeholder holds one.
+                Assert.Contains("黑胡子", Txt(rank + "child0/child1"));
+                Assert.Equal("3", Txt(rank + "child0/child3"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
         // ------------------------------------------------------------------ depot
 
         /// <summary>
