@@ -141,15 +141,24 @@ namespace tests
 
         /// <summary>
         /// Into the Caribbean as a player gets there: the server opens it (its ArriveYuanyang
-        /// notice), the city's 出港 (replies/LeavePort.json: the sea of scene 3) loads CaribLoading,
-        /// which asks PlayYuanyang, and the main UI turns to the Caribbean's bars.
+        /// notice), the city's 出港 reaches the sea of scene 3 and loads CaribLoading, which asks
+        /// PlayYuanyang, and the main UI turns to the Caribbean's bars.
         /// </summary>
         public void EnterCaribbean()
         {
             server.Push("ArriveYuanyang");
             Assert.True(Until(() => Proxies.carib.isServerOk), "no ArriveYuanyang");
-            driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+            LeaveForCaribbean();
             Assert.True(Until(() => Engine.ActiveScene == "Map" && GameObject.Find("uiCanvas/mainui/caribTop(Clone)") != null), "not in the Caribbean");
+        }
+
+        /// <summary>The city's 出港, answered with the sea of scene 3 (replies/LeavePort.json has scene 1's).</summary>
+        public void LeaveForCaribbean()
+        {
+            messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 2, sceneid = 3 } };
+            leave.zone.pos.Add(300);
+            leave.zone.pos.Add(200);
+            Answer(() => driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2"), 0, leave);
         }
 
         /// <summary>How many lines of the server's log start with line.</summary>

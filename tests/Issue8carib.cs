@@ -55,7 +55,7 @@ namespace tests
             {
                 game.server.Push("ArriveYuanyang");
                 Assert.True(game.Until(() => Proxies.carib.isServerOk), "no ArriveYuanyang");
-                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                game.LeaveForCaribbean();
                 Assert.True(game.Until(() => Engine.ActiveScene == "CaribLoading" && GameObject.Find("uiCanvas/CaribLoading(Clone)/txt") != null), "no loading");
                 Assert.StartsWith("正在进入加勒比海域", Txt("uiCanvas/CaribLoading(Clone)/txt"));
                 Assert.True(game.Until(() => Engine.ActiveScene == "Map" && GameObject.Find(Top + "rankBtn") != null), "not in the Caribbean");
@@ -77,7 +77,7 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                game.LeaveForCaribbean();
                 Assert.True(game.Until(() => Engine.ActiveScene == "CaribLoading"), "no loading");
                 game.driver.Frames(150);
                 Assert.EndsWith("100%", Txt("uiCanvas/CaribLoading(Clone)/txt"));
