@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using managers;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall, the
+    /// fleet, the sea map and the road, opened as the main UI opens them, against the server
+    /// stand-in's replies (stubs/GameServer/replies) and data rows.
+    /// </summary>
+    [Collection("engine")]
+    public class Issue10sea
+    {
+        private const string Sign = "uiCanvas/signinAward(Clone)/";
+        private const string Snum = "uiCanvas/snumAddPanel(Clone)/";
+        private const string Rank = "uiCanvas/rank(Clone)/";
+        private const string Queue = "uiCanvas/fleet(Clone)/queue/";
+
+        private static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        private static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
+        private static List<string> Notices()
+        {
+            List<string> list = new List<string>();
+            Transform ani = framework.Core.aniCanvas.transform;
+            for (int i = 0; i < ani.childCount; i++)
+            {
+                Text t = ani.GetChild(i).GetComponent<Text>();
+                if (t != null && t.text != null)
+                {
+                    list.Add(t.text);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Sign-in award from the main UI's event menu (PlayGame.json's signlist: day 1
+        /// claimable). A failed claim shows the error and leaves the day claimable; the claim
+        /// (replies/SignAward.json) marks the day done, adds its money and hides the red dot.
+        /// </summary>
+        [Fact]
+        public void SignInAwardClaimsTheDay()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/actMenu(Clone)/point2")), "no event menu with the sign-in dot");
+                game.driver.Execute("click uiCanvas/actMenu(Clone)/btn2");
+                Assert.True(game.Until(() => Active(Sign + "alertPoint")), "no sign-in award");
+                Assert.Equal("第1天", Txt(Sign + "titleG/child0"));
+                Assert.Equal("1000", Txt(Sign + "iconTxtG/child0"));
+                Assert.Equal("ships_1", GameObject.Find(Sign + "image").GetComponent<Image>().sprite.name);
+                Assert.False(Active(Sign + "doneG/child0"));
+
+                game.Answer(() => game.driver.Execute("click " + Sign + "btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(1, Proxies.player.vo.signlist[0].num);
+                Assert.Equal(10000, Proxies.player.vo.money);
+                Assert.True(Active(Sign + "alertPoint"));
+
+                game.driver.Execute("click " + Sign + "btn");
+                Assert.True(game.Until(() => Active(Sign + "doneG/child0")), "day not marked done");
+                Assert.Equal(2, game.Count("FETCH SignAward"));
+                Assert.Equal(2, Proxies.player.vo.signlist[0].num);
+                Assert.Equal(11000, Proxies.player.vo.money);
+                Assert.False(Active(Sign + "alertPoint"));
+                Assert.False(Proxies.player.HasSignAward());
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// Stock numbers from the main UI's licence button: the count against the cap (data
+        /// variable and vip rows) and the price; a failed purchase shows the error and changes
+        /// nothing new; the purchase (replies/ExAddSnum.json) updates the panel and the main UI.
+        /// </summary>
+        [Fact]
+        public void StockNumbersAreBought()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/info/snumBtn");
+                Assert.True(game.Until(() => Active(Snum + "snumTxt") && Txt(Snum + "snumTxt") == "100/100"), "no licence panel");
+                Assert.Equal("20", Txt(Snum + "moneyTxt"));
+                Assert.StartsWith("每小时恢复 6 个贸易许可证，剩余00:", Txt(Snum + "t0"));
+
+                game.driver.Execute("click " + Snum + "btn");
+                Assert.True(game.Until(() => Txt(Snum + "snumTxt") == "110/100"), "panel not refreshed");
+                Assert.Equal(1, game.Count("FETCH ExAddSnum"));
+                Assert.Equal("40", Txt(Snum + "moneyTxt"));
+                Assert.Equal(80, Proxies.player.vo.tongbao);
+                Assert.Equal("110", Txt("uiCanvas/mainui/info/snumTxt"));
+
+                // An error: the notice; the server's own answer that follows it comes as a notice
+                // (PlayerProxy's ExAddSnum listener) with the same counts.
+                game.Answer(() => game.driver.Execute("click " + Snum + "btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                game.driver.Frames(10);
+                Assert.Equal(110, Proxies.player.vo.snum);
+                Assert.Equal("110/100", Txt(Snum + "snumTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// Rankings from the main UI's rank button: the power board (replies/RankList.json) fills
+        /// the row and the pages; the player is not on it, so "look at myself" only tells so; the
+        /// next page is asked for; an error reply keeps the page shown.
+        /// </summary>
+        [Fact]
+        public void RankingsShowThePowerBoard()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/rankBtn");
+                Assert.True(game.Until(() => Active(Rank + "pageTxt") && Txt(Rank + "pageTxt") == "1/3"), "no rankings");
+                Assert.Equal("战力排名", Txt(Rank + "tabTxt/child0"));
+                Assert.Equal("排名", Txt(Rank + "titleG/child0"));
+                Assert.Contains("黑胡子", Txt(Rank + "txtListG/child0/child1"));
+                Assert.Equal("900", Txt(Rank + "txtListG/child0/child2"));
+                Assert.Contains("克拉克", Txt(Rank + "txtListG/child0/child3"));
+                Assert.Equal("北欧", Txt(Rank + "txtListG/child0/child6"));
+                Assert.Equal("私聊", Txt(Rank + "txtListG/child0/btnTxt"));
+
+                game.driver.Execute("click " + Rank + "myBtn");
+                Assert.True(game.Until(() => Notices().Contains("你暂未进入排名")), "no not-ranked notice");
+                Assert.Equal(1, game.Count("FETCH RankList"));
+
+                // The player at rank 3, one row a page: "look at myself" asks for page 3.
+                messages.down.RankList mine = new messages.down.RankList { type = 6, userorder = 3, pagenum = 2, pagecount = 3 };
+                game.Answer(() => game.driver.Execute("click " + Rank + "page/nextBtn"), 0, mine);
+                Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "2/3"), "no next page");
+                Assert.False(Active(Rank + "txtListG/child0"));
+                messages.down.RankList third = new messages.down.RankList { type = 6, userorder = 3, pagenum = 3, pagecount = 3 };
+                game.Answer(() => game.driver.Execute("click " + Rank + "myBtn"), 0, third);
+                Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "3/3"), "no own page");
+
+                game.Answer(() => game.driver.Execute("click " + Rank + "page/prevBtn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("3/3", Txt(Rank + "pageTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The fleet from the main UI's ship button: the deployed row (PlayGame.json's masterList)
+        /// and the shipyard (the other ship). Deploying the yard ship (ReplaceShip) moves it to
+        /// the row; an error reply keeps the fleet; taking a ship off sends the row without it;
+        /// a full row of five refuses at once.
+        /// </summary>
+        [Fact]
+        public void FleetQueueDeploysAndTakesOffShips()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/shipBtn");
+                Assert.True(game.Until(() => Active(Queue + "txtListG/child0/txt0")), "no fleet");
+                Assert.Contains("卡拉维尔", Txt(Queue + "nameTxtG/child0"));
+                Assert.False(Active(Queue + "nameTxtG/child1"));
+                Assert.Contains("克拉克", Txt(Queue + "txtListG/child0/txt0"));
+                Assert.Equal("3", Txt(Queue + "txtListG/child0/txt1"));
+                Assert.Equal("180", Txt(Queue + "txtListG/child0/txt2"));
+                Assert.Equal("1/1", Txt(Queue + "pageTxt"));
+
+                game.Answer(() => game.driver.Execute("click " + Queue + "btnG/child0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(new[] { 101 }, Proxies.ship.masterList.ToArray());
+
+                game.driver.Execute("click " + Queue + "btnG/child0");
+                Assert.True(game.Until(() => Active(Queue + "nameTxtG/child1")), "ship not deployed");
+                Assert.Equal(2, game.Count("FETCH ReplaceShip"));
+                Assert.Equal(new[] { 101, 102 }, Proxies.ship.masterList.ToArray());
+                Assert.Contains("克拉克", Txt(Queue + "nameTxtG/child1"));
+                Assert.False(Active(Queue + "txtListG/child0"));
+
+                game.driver.Execute("click " + Queue + "iconG/child0");
+                Assert.True(game.Until(() => Active(Queue + "txtListG/child0")), "ship not taken off");
+                Assert.Equal(new[] { 102 }, Proxies.ship.masterList.ToArray());
+                Assert.Contains("卡拉维尔", Txt(Queue + "txtListG/child0/txt0"));
+                Assert.Contains("克拉克", Txt(Queue + "nameTxtG/child0"));
+
+                // Five deployed: the yard ship is refused without a request.
+                Proxies.ship.masterList.AddRange(new[] { 201, 202, 203, 204 });
+                game.driver.Execute("click " + Queue + "btnG/child0");
+                Assert.True(game.Until(() => Notices().Contains("出战队列已满,请先卸下出战船只")), "no full-row notice");
+                Assert.Equal(3, game.Count("FETCH ReplaceShip"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+    }
+}
