@@ -21,6 +21,9 @@ namespace tests
         private const string Snum = "uiCanvas/snumAddPanel(Clone)/";
         private const string Rank = "uiCanvas/rank(Clone)/";
         private const string Queue = "uiCanvas/fleet(Clone)/queue/";
+        private const string Mall = "uiCanvas/mall(Clone)/";
+        private const string Charge = "uiCanvas/mall(Clone)/charge/items/view/content/";
+        private const string First = "uiCanvas/firstrecharge(Clone)/";
 
         private static string Txt(string path)
         {
@@ -202,6 +205,104 @@ namespace tests
                 game.driver.Execute("click " + Queue + "btnG/child0");
                 Assert.True(game.Until(() => Notices().Contains("出战队列已满,请先卸下出战船只")), "no full-row notice");
                 Assert.Equal(3, game.Count("FETCH ReplaceShip"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The mall from the main UI's VIP button: the VIP pages (data vip rows, replies VipUI)
+        /// and the bar; the charge tab's packages (replies/PurchaseUI.json, by order); buying one
+        /// goes through the payment choice to the Google order and the billing stand-in, which
+        /// does not pay, so nothing is granted. A failed package list shows the error, is not
+        /// kept, and is asked for again.
+        /// </summary>
+        [Fact]
+        public void MallVipAndChargeGrantNothingUnpaid()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/vipBtn");
+                Assert.True(game.Until(() => Active(Mall + "vip/titleTxt")), "no VIP page");
+                Assert.Equal(1, game.Count("FETCH VipUI"));
+                Assert.Equal("VIP1特权", Txt(Mall + "vip/titleTxt"));
+                Assert.Equal("1/3", Txt(Mall + "vip/page/txt"));
+                Assert.Equal("再购买100金币即可升级到VIP1", Txt(Mall + "barTxt/introTxt"));
+                game.driver.Execute("click " + Mall + "vip/page/nextBtn");
+                Assert.Equal("VIP2特权", Txt(Mall + "vip/titleTxt"));
+                Assert.Equal("2/3", Txt(Mall + "vip/page/txt"));
+
+                // The charge tab: an error first, then the list.
+                game.Answer(() => game.driver.Execute("click " + Mall + "tab/child0(Clone)"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.False(Active(Mall + "charge"));
+                Assert.False(Active(Mall + "vip"));
+                Transform tabs = GameObject.Find(Mall + "tab").transform;
+                tabs.GetChild(3).GetComponent<Button>().onClick.Invoke();
+                Assert.True(Active(Mall + "vip"));
+                tabs.GetChild(1).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => Active(Charge + "txtListGroup/child0(Clone)")), "no packages");
+                Assert.Equal(2, game.Count("FETCH PurchaseUI"));
+                Assert.Equal("60金币", Txt(Charge + "txtListGroup/child0/tongbaoTxt"));
+                Assert.Equal("US$0.99", Txt(Charge + "txtListGroup/child0/priceTxt"));
+                Assert.Equal("600金币", Txt(Charge + "txtListGroup/child0(Clone)/tongbaoTxt"));
+                Assert.Equal("限购2次", Txt(Charge + "txtListGroup/child0(Clone)/tipsTxt"));
+                Assert.True(Active(Charge + "txtListGroup/child0(Clone)/t0"));
+                Assert.False(Active(Charge + "txtListGroup/child0/t0"));
+
+                game.driver.Execute("click " + Charge + "btnG/child0");
+                Assert.True(game.Until(() => Active("uiCanvas/payChooseCn(Clone)/totalTxt")), "no payment choice");
+                Assert.Equal("US$0.99", Txt("uiCanvas/payChooseCn(Clone)/totalTxt"));
+                Assert.Equal("60金币", Txt("uiCanvas/payChooseCn(Clone)/tongbaoTxt"));
+                game.driver.Execute("click uiCanvas/payChooseCn(Clone)/btnWx");
+                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1), "no order");
+                game.driver.Frames(30);
+                Assert.Equal(0, game.Count("FETCH PurchaseGoogle"));
+                Assert.Equal(100, Proxies.player.vo.tongbao);
+                Assert.Equal(0, Proxies.player.vo.vipLevel);
+                Assert.True(Active(Charge + "txtListGroup/child0"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// First top-up from the main UI's button (replies/FirstRechargeUI.json): the rewards and,
+        /// not topped up, the buy button, which opens the mall's charge tab in its place. Once topped up (2)
+        /// the claim button shows; a failed claim keeps the panel, the claim
+        /// (replies/GetFirstRecharge.json) records the state and closes it.
+        /// </summary>
+        [Fact]
+        public void FirstRechargeBuysOrClaims()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/firstBtn");
+                Assert.True(game.Until(() => Active(First + "iconTxtG/child0")), "no first top-up");
+                Assert.Equal("5", Txt(First + "iconTxtG/child0"));
+                Assert.Equal("购买金币", Txt(First + "btn1Txt"));
+                Assert.False(Active(First + "btn0"));
+                game.driver.Execute("click " + First + "btn1");
+                Assert.True(game.Until(() => Active(Charge + "txtListGroup/child0")), "no charge tab");
+                Assert.Null(GameObject.Find("uiCanvas/firstrecharge(Clone)"));
+                game.driver.Execute("click " + Mall + "bg/closeBtn");
+                game.driver.Execute("click uiCanvas/mainui/top/firstBtn");
+                Assert.True(game.Until(() => Active(First + "iconTxtG/child0")), "no first top-up again");
+
+                mall.model.FirstRechargeModel pm = (mall.model.FirstRechargeModel)typeof(mall.FirstRecharge).GetField("pm", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(GameObject.Find("uiCanvas/firstrecharge(Clone)").GetComponent<mall.FirstRecharge>());
+                messages.down.FirstRechargeUI paid = new messages.down.FirstRechargeUI { firstRecharge = 2 };
+                paid.itemlist.Add(new messages.down.IdNum { id = 1001, num = 5 });
+                game.Answer(() => pm.FirstRechargeUI(), 0, paid);
+                Assert.True(game.Until(() => Active(First + "btn0")), "no claim button");
+                Assert.False(Active(First + "btn1"));
+
+                game.Answer(() => game.driver.Execute("click " + First + "btn0"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.True(Active(First + "btn0"));
+
+                game.driver.Execute("click " + First + "btn0");
+                Assert.True(game.Until(() => Proxies.player.vo.firstRecharge == 3), "not claimed");
+                Assert.Equal(2, game.Count("FETCH GetFirstRecharge"));
+                Assert.True(game.Until(() => !Active(First + "btn0")), "panel not closed");
                 Assert.Empty(Engine.Exceptions);
             }
         }
