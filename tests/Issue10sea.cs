@@ -38,6 +38,18 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
+        /// <summary>Hands param to the game socket as a server notice of cmd (cid 0).</summary>
+        private static void Notify(string cmd, ProtoBuf.IExtensible param)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            Type t = socket.GetType();
+            lock (t.GetField("eventQueueLock", flags).GetValue(socket))
+            {
+                ((Queue<service.events.RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket)).Enqueue(new service.events.RecvEvent(cmd, param, 0, 0));
+            }
+        }
+
         /// <summary>The floating notices (uihandler.AlertNotice) on the animation canvas.</summary>
         private static List<string> Notices()
         {
@@ -305,6 +317,72 @@ namespace tests
                 Assert.True(game.Until(() => !Active(First + "btn0")), "panel not closed");
                 Assert.Empty(Engine.Exceptions);
             }
+        }
+
+        /// <summary>
+        /// The sea map: leaving port (replies/LeavePort.json) loads the Map scene, whose SceneDone
+        /// notice (replies/SceneDone.json) builds the player's fleet with its name and power.
+        /// Fleets that come into view (SceneAoi) get theirs (red, of another camp), follow their lines (SceneLineUp) and
+        /// are listed by the nearby-ships panel; one that leaves goes from both, a view of the
+        /// player's own team builds nothing.
+        /// </summary>
+        [Fact]
+        public void SeaMapShowsThePlayerAndNearbyFleets()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                string me = "ship/" + Proxies.player.vo.name + "/shipIntro(Clone)/";
+                Assert.True(game.Until(() => Engine.ActiveScene == "Map" && Active(me + "txt")), "no player fleet at sea");
+                Assert.Equal(1, game.Count("FETCH LeavePort"));
+                Assert.Equal(2, Proxies.player.vo.zone.type);
+                Assert.Equal(Proxies.player.vo.name, Txt(me + "txt"));
+                Assert.Equal("100", GameObject.Find(me + "powerTxt").GetComponent<TMPro.TextMeshPro>().text);
+
+                messages.down.SceneAoi aoi = new messages.down.SceneAoi();
+                aoi.enter.Add(Fleet(1, "我自己", 300));
+                aoi.enter.Add(Fleet(2, "黑胡子", 320));
+                aoi.enter.Add(Fleet(3, "红胡子", 340));
+                Notify("SceneAoi", aoi);
+                Assert.True(game.Until(() => map.Map._instance.roleList.Count == 2), "no fleets in view");
+                Assert.Equal("黑胡子", Txt("ship/黑胡子/shipIntro(Clone)/txt"));
+                Assert.Equal("红胡子", Txt("ship/红胡子/shipIntro(Clone)/txt"));
+                Assert.Null(GameObject.Find("ship/我自己"));
+                // Another camp's names are red; the player's own are not.
+                Assert.Equal(Color.red, GameObject.Find("ship/黑胡子/shipIntro(Clone)/txt").GetComponent<Text>().color);
+                Assert.NotEqual(Color.red, GameObject.Find(me + "txt").GetComponent<Text>().color);
+
+                messages.down.SceneLineUp lines = new messages.down.SceneLineUp();
+                messages.down.SceneLineUp.LineInfo line = new messages.down.SceneLineUp.LineInfo { id = 2 };
+                line.line.Add(new messages.down.Pos { x = 330, y = 200 });
+                line.line.Add(new messages.down.Pos { x = 360, y = 210 });
+                lines.linelist.Add(line);
+                Notify("SceneLineUp", lines);
+                Vector3 before = GameObject.Find("ship/黑胡子").transform.GetChild(0).position;
+                Assert.True(game.Until(() => GameObject.Find("ship/黑胡子").transform.GetChild(0).position != before), "the fleet does not sail its line");
+
+                game.driver.Execute("click uiCanvas/mainui/info/watchBtn");
+                string list = "uiCanvas/nearbyship(Clone)/ship/view/content/nameGroup/";
+                Assert.True(game.Until(() => Active(list + "name(Clone)")), "no nearby list");
+                Assert.Equal("黑胡子", Txt(list + "name"));
+                Assert.Equal("红胡子", Txt(list + "name(Clone)"));
+
+                messages.down.SceneAoi leave = new messages.down.SceneAoi();
+                leave.leave.Add(3);
+                Notify("SceneAoi", leave);
+                Assert.True(game.Until(() => map.Map._instance.roleList.Count == 1), "the fleet did not leave");
+                Assert.True(game.Until(() => GameObject.Find("ship/红胡子") == null), "the fleet is still shown");
+                Assert.True(game.Until(() => !Active(list + "name(Clone)")), "the nearby list keeps it");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>A fleet of one ship (data ship 1) at (x, 200), of camp 2.</summary>
+        private static messages.down.EnterInfo Fleet(int id, string name, int x)
+        {
+            messages.down.EnterInfo e = new messages.down.EnterInfo { id = id, name = name, campid = 2, server = "1", x = x, y = 200, speed = 10, power = 500 };
+            e.teamres.Add(new messages.down.EnterInfo.TeamRes { id = 1, shipid = id * 100 + 1 });
+            return e;
         }
     }
 }
