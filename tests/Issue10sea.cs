@@ -10,9 +10,10 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall, the
-    /// fleet, the sea map and the road, opened as the main UI opens them, against the server
-    /// stand-in's replies (stubs/GameServer/replies) and data rows.
+    /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall's VIP,
+    /// charge and first top-up, the fleet's queue, the sea map and a road, opened as the main UI
+    /// and the city open them, against the server stand-in's replies (stubs/GameServer/replies)
+    /// and data rows; the server's notices are handed to the game socket.
     /// </summary>
     [Collection("engine")]
     public class Issue10sea
@@ -383,6 +384,47 @@ namespace tests
             messages.down.EnterInfo e = new messages.down.EnterInfo { id = id, name = name, campid = 2, server = "1", x = x, y = 200, speed = 10, power = 500 };
             e.teamres.Add(new messages.down.EnterInfo.TeamRes { id = 1, shipid = id * 100 + 1 });
             return e;
+        }
+
+        /// <summary>
+        /// A road: leaving port onto a sea route (the LeavePort reply's road zone) loads the Road
+        /// scene with the route's name and ports; the SceneDone notice (replies/SceneDone.json)
+        /// places the ship and the events on the way; an ended event goes; the Arrive notice at
+        /// the route's end leaves the road for the port.
+        /// </summary>
+        [Fact]
+        public void RoadShowsItsEventsAndLeavesForThePort()
+        {
+            using (InGame game = new InGame())
+            {
+                messages.down.LeavePort leave = new messages.down.LeavePort { zone = Zone(3, 0, 3, 50, 0), id = 1, speed = 10 };
+                game.Answer(() => game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2"), 0, leave);
+                string ui = "uiCanvas/roadUI(Clone)/";
+                Assert.True(game.Until(() => Engine.ActiveScene == "Road" && GameObject.Find("ship/商船") != null), "not on the road");
+                Assert.Equal("威尼斯-里斯本外海", Txt(ui + "nameTxt"));
+                Assert.Equal("威尼斯", Txt(ui + "startTxt"));
+                Assert.Equal("里斯本", Txt(ui + "endTxt"));
+                Assert.Equal(200f, GameObject.Find("ship/海盗船").transform.position.x);
+                Assert.Equal(400f, GameObject.Find("ship/商船").transform.position.x);
+
+                Notify("EventEnd", new messages.down.EventEnd { id = 11 });
+                Assert.True(game.Until(() => GameObject.Find("ship/海盗船") == null), "the ended event stays");
+                Assert.NotNull(GameObject.Find("ship/商船"));
+
+                messages.down.Arrive arrive = new messages.down.Arrive { zone = Zone(1, 3, 0, 120, 220), id = 1 };
+                Notify("Arrive", arrive);
+                Assert.True(game.Until(() => Engine.ActiveScene == "City"), "the road is not left");
+                Assert.Equal(3, Proxies.player.vo.zone.cityid);
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        private static messages.down.Zone Zone(int type, int cityid, int roadid, int x, int y)
+        {
+            messages.down.Zone z = new messages.down.Zone { type = type, sceneid = 1, cityid = cityid, roadid = roadid };
+            z.pos.Add(x);
+            z.pos.Add(y);
+            return z;
         }
     }
 }
