@@ -11,7 +11,7 @@ namespace tests
 {
     /// <summary>
     /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall's VIP,
-    /// charge and first top-up, the fleet's queue, the sea map and a road, opened as the main UI
+    /// charge and first top-up, the fleet's queue and exp cards, the sea map and a road, opened as the main UI
     /// and the city open them, against the server stand-in's replies (stubs/GameServer/replies)
     /// and data rows; the server's notices are handed to the game socket.
     /// </summary>
@@ -425,6 +425,43 @@ namespace tests
             z.pos.Add(x);
             z.pos.Add(y);
             return z;
+        }
+
+        /// <summary>
+        /// Level up with cards, from the captain screen's card button: the captain exp cards of
+        /// the depot (PlayGame.json's itemlist, data item 66 rows) listed by quality, one of each
+        /// chosen; a failed use keeps them; the use (replies/UseCaptainExp.json) spends a card,
+        /// gives the captains their experience and lists the cards anew.
+        /// </summary>
+        [Fact]
+        public void ExpCardsLevelTheCaptains()
+        {
+            using (InGame game = new InGame())
+            {
+                string cards = "uiCanvas/shiplvup(Clone)/cards/view/content/txtListG/";
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/captain(Clone)/cardBtn")), "no captain screen");
+                game.driver.Execute("click uiCanvas/captain(Clone)/cardBtn");
+                Assert.True(game.Until(() => Active(cards + "child0(Clone)/numTxt")), "no exp cards");
+                Assert.Equal("使用后,所有船长都能获得经验", Txt("uiCanvas/shiplvup(Clone)/tips"));
+                Assert.Equal("items_6601", GameObject.Find("uiCanvas/shiplvup(Clone)/cards/view/content/iconGroup/child0/face").GetComponent<Image>().sprite.name);
+                Assert.Equal("3", Txt(cards + "child0/numTxt"));
+                Assert.Equal("1/3", Txt(cards + "child0/txt"));
+                Assert.Equal("2", Txt(cards + "child0(Clone)/numTxt"));
+
+                game.Answer(() => game.driver.Execute("click uiCanvas/shiplvup(Clone)/btn"), 17);
+                Assert.True(game.Until(() => Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("3", Txt(cards + "child0/numTxt"));
+                Assert.Equal(0, Proxies.captain.GetCaptain(1).exp);
+
+                game.driver.Execute("click uiCanvas/shiplvup(Clone)/btn");
+                Assert.True(game.Until(() => Txt(cards + "child0/numTxt") == "2"), "cards not listed anew");
+                Assert.Equal(2, game.Count("FETCH UseCaptainExp"));
+                Assert.Equal("1/2", Txt(cards + "child0/txt"));
+                Assert.Equal(50, Proxies.captain.GetCaptain(1).exp);
+                Assert.Equal(50, Proxies.captain.GetCaptain(2).exp);
+                Assert.Empty(Engine.Exceptions);
+            }
         }
     }
 }
