@@ -11,9 +11,10 @@ namespace tests
 {
     /// <summary>
     /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall's VIP,
-    /// charge and first top-up, the fleet's queue and exp cards, the sea map and a road, opened as the main UI
-    /// and the city open them, against the server stand-in's replies (stubs/GameServer/replies)
-    /// and data rows; the server's notices are handed to the game socket.
+    /// charge and first top-up, the fleet's queue and exp cards, the sea map and a road, opened as
+    /// the main UI and the city open them, against the server stand-in's replies
+    /// (stubs/GameServer/replies) and data rows; the server's notices are handed to the game
+    /// socket.
     /// </summary>
     [Collection("engine")]
     public class Issue10sea
