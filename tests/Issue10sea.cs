@@ -40,18 +40,6 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
-        /// <summary>Hands param to the game socket as a server notice of cmd (cid 0).</summary>
-        private static void Notify(string cmd, ProtoBuf.IExtensible param)
-        {
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            object socket = typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
-            Type t = socket.GetType();
-            lock (t.GetField("eventQueueLock", flags).GetValue(socket))
-            {
-                ((Queue<service.events.RecvEvent>)t.GetField("eventQueue", flags).GetValue(socket)).Enqueue(new service.events.RecvEvent(cmd, param, 0, 0));
-            }
-        }
-
         /// <summary>
         /// Sign-in award from the main UI's event menu (PlayGame.json's signlist: day 1
         /// claimable). A failed claim shows the error and leaves the day claimable; the claim
@@ -329,7 +317,7 @@ namespace tests
                 aoi.enter.Add(Fleet(1, "我自己", 300));
                 aoi.enter.Add(Fleet(2, "黑胡子", 320));
                 aoi.enter.Add(Fleet(3, "红胡子", 340));
-                Notify("SceneAoi", aoi);
+                game.Push("SceneAoi", aoi);
                 Assert.True(game.Until(() => map.Map._instance.roleList.Count == 2), "no fleets in view");
                 Assert.Equal("黑胡子", Txt("ship/黑胡子/shipIntro(Clone)/txt"));
                 Assert.Equal("红胡子", Txt("ship/红胡子/shipIntro(Clone)/txt"));
@@ -343,7 +331,7 @@ namespace tests
                 line.line.Add(new messages.down.Pos { x = 330, y = 200 });
                 line.line.Add(new messages.down.Pos { x = 360, y = 210 });
                 lines.linelist.Add(line);
-                Notify("SceneLineUp", lines);
+                game.Push("SceneLineUp", lines);
                 Vector3 before = GameObject.Find("ship/黑胡子").transform.GetChild(0).position;
                 Assert.True(game.Until(() => GameObject.Find("ship/黑胡子").transform.GetChild(0).position != before), "the fleet does not sail its line");
 
@@ -355,7 +343,7 @@ namespace tests
 
                 messages.down.SceneAoi leave = new messages.down.SceneAoi();
                 leave.leave.Add(3);
-                Notify("SceneAoi", leave);
+                game.Push("SceneAoi", leave);
                 Assert.True(game.Until(() => map.Map._instance.roleList.Count == 1), "the fleet did not leave");
                 Assert.True(game.Until(() => GameObject.Find("ship/红胡子") == null), "the fleet is still shown");
                 Assert.True(game.Until(() => !Active(list + "name(Clone)")), "the nearby list keeps it");
@@ -392,12 +380,12 @@ namespace tests
                 Assert.Equal(200f, GameObject.Find("ship/海盗船").transform.position.x);
                 Assert.Equal(400f, GameObject.Find("ship/商船").transform.position.x);
 
-                Notify("EventEnd", new messages.down.EventEnd { id = 11 });
+                game.Push("EventEnd", new messages.down.EventEnd { id = 11 });
                 Assert.True(game.Until(() => GameObject.Find("ship/海盗船") == null), "the ended event stays");
                 Assert.NotNull(GameObject.Find("ship/商船"));
 
                 messages.down.Arrive arrive = new messages.down.Arrive { zone = Zone(1, 3, 0, 120, 220), id = 1 };
-                Notify("Arrive", arrive);
+                game.Push("Arrive", arrive);
                 Assert.True(game.Until(() => Engine.ActiveScene == "City"), "the road is not left");
                 Assert.Equal(3, Proxies.player.vo.zone.cityid);
                 Assert.Empty(Engine.Exceptions);
