@@ -310,6 +310,8 @@ namespace tests
             using (InGame game = new InGame())
             {
                 string tree = "treeParent/factorytree(Clone)/group/view/content/";
+                // A player who has built the first ship only (PlayGame.json's fleet has both).
+                Proxies.ship.shiplist.RemoveAll(ship => ship.id == 2);
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
                 Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no UpgradeTree");
                 Assert.Equal("卡拉维尔", TextOf(tree + "txtG/child0/ship"));
