@@ -50,12 +50,13 @@ namespace tests
         }
 
         /// <summary>The texts of the active children under path.</summary>
+        /// <summary>The texts shown under path (the placeholder's unfilled template slots hold none).</summary>
         private static List<string> Texts(string path)
         {
             List<string> list = new List<string>();
             foreach (Transform child in GameObject.Find(path).transform)
             {
-                if (child.gameObject.activeSelf)
+                if (child.gameObject.activeSelf && child.GetComponent<Text>().text != "")
                 {
                     list.Add(child.GetComponent<Text>().text);
                 }

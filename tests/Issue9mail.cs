@@ -24,7 +24,7 @@ namespace tests
         private const string M = "uiCanvas/mail(Clone)/";
         private const string Rows = M + "tabs/view/content/";
         /// <summary>The second main tab (the third, whispers, shares its name).</summary>
-        private const string MailTab = M + "mainTab/child0(Clone)";
+        private const string MailTab = M + "mainTab/child1";
 
         private static string TextOf(string path)
         {
@@ -71,7 +71,7 @@ namespace tests
             {
                 // PlayGame: a whisper unread and no mail, so the box opens on whispers.
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
-                Assert.True(game.Until(() => Active(Rows + "tabTxt/child0(Clone)")), "no whispers");
+                Assert.True(game.Until(() => Active(Rows + "tabTxt/child1")), "no whispers");
                 game.Answer(() => game.driver.Execute("click " + MailTab), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
