@@ -110,8 +110,8 @@ namespace tests
                 // The channel list holds the two channels of Europe.
                 game.driver.Execute("click " + Chat + "body/channelBtn");
                 Assert.True(Active(Chat + "body/combo"));
-                Assert.Equal("<color=#FFCC00>势力</color>", Txt(Chat + "body/combo/txts/child0(Clone)"));
-                game.driver.Execute("click " + Chat + "body/combo/btns/child0(Clone)");
+                Assert.Equal("<color=#FFCC00>势力</color>", Txt(Chat + "body/combo/txts/child1"));
+                game.driver.Execute("click " + Chat + "body/combo/btns/child1");
                 Assert.False(Active(Chat + "body/combo"));
                 Assert.Equal("<color=#FFCC00>势力</color>", Txt(Chat + "body/channelTxt"));
                 Thread.Sleep(2100);
