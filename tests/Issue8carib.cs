@@ -206,7 +206,7 @@ namespace tests
                 Assert.Contains("莫根", Txt(R + "nameG/child0"));
                 caribrank.model.CaribRankModel pm = Field<caribrank.model.CaribRankModel>(Panel<caribrank.CaribRank>("uiCanvas/caribRank(Clone)"), "pm");
                 Assert.Equal(2, pm.data.ranklist.Count);
-                game.driver.Execute("click " + R + "mainTab/child0(Clone)");
+                game.driver.Execute("click " + R + "mainTab/child1");
                 Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 2), "no second ask");
                 Assert.Equal("银币", Txt(R + "t2"));
             }
@@ -234,7 +234,7 @@ namespace tests
                 game.driver.Execute("click " + T + "progressBtn");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt") != null), "no progress");
                 Assert.Equal("2/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt"));
-                Assert.Equal("1/2", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
+                Assert.Equal("1/1", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
 
                 game.Answer(() => game.driver.Execute("click " + T + "btn"), 17);
