@@ -138,8 +138,8 @@ namespace tests
                 // kungfulist [2, 1, 2]: the main tab starts at skill 1.
                 Assert.Equal("skill_1", Sprite("uiCanvas/captainInfo(Clone)/icons/child0/face"));
                 Assert.Equal("1阶", Txt("uiCanvas/captainInfo(Clone)/iconsTxt/child0").text);
-                Assert.Equal("副船长技能", Txt("uiCanvas/captainInfo(Clone)/mainTabTxt/child0(Clone)").text);
-                game.driver.Execute("click uiCanvas/captainInfo(Clone)/mainTab/child0(Clone)");
+                Assert.Equal("副船长技能", Txt("uiCanvas/captainInfo(Clone)/mainTabTxt/child1").text);
+                game.driver.Execute("click uiCanvas/captainInfo(Clone)/mainTab/child1");
                 game.driver.Frames(2);
                 Assert.Equal("skill_2", Sprite("uiCanvas/captainInfo(Clone)/icons/child0/face"));
 
