@@ -230,10 +230,10 @@ namespace tests
                 Assert.True(game.Until(() => Active(View + "nameTxt")), "no captain list");
                 Assert.Contains("格蕾丝", Txt(View + "nameTxt"));
                 Assert.Equal("已有12人获得", Txt(View + "getNumTxt"));
-                Assert.Equal("1/2", Txt(View + "pageTxt"));
+                Assert.Equal("1/3", Txt(View + "pageTxt"));
                 // The pages loop.
                 game.driver.Execute("click " + View + "page/prevBtn");
-                Assert.Contains("巴巴罗萨", Txt(View + "nameTxt"));
+                Assert.Contains("基德", Txt(View + "nameTxt"));
                 game.driver.Execute("click " + View + "page/nextBtn");
                 Assert.Contains("格蕾丝", Txt(View + "nameTxt"));
 
@@ -283,9 +283,9 @@ namespace tests
                 Assert.True(game.Until(() => Active("uiCanvas/comboMenu(Clone)/btn0")), "no combo menu");
                 game.driver.Execute("click uiCanvas/comboMenu(Clone)/btn0");
                 Assert.True(game.Until(() => Active(Compose + "depot/nameTxt/child0")), "no compose screen");
-                // Two materials, one depot slot a page (the placeholder art's).
+                // Two materials, on one page of the placeholder art's six depot slots.
                 Assert.Equal("橡木", Txt(Compose + "depot/nameTxt/child0"));
-                Assert.Equal("1/2", Txt(Compose + "pageTxt"));
+                Assert.Equal("1/1", Txt(Compose + "pageTxt"));
 
                 // An empty slot: refused on the client.
                 game.driver.Execute("click " + Compose + "comboBtn");
