@@ -384,12 +384,13 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/depotBtn");
-                Assert.True(game.Until(() => TextOf(Depot + "iconTxtGroup/child0") == "3"), "no depot");
+                Assert.True(game.Until(() => TextOf(Depot + "iconTxtGroup/child2") == "3"), "no depot");
                 Assert.Equal("道具", Txt(Depot + "tabTxtGroup/child0"));
-                Assert.Equal("装备", Txt(Depot + "tabTxtGroup/child0(Clone)"));
+                Assert.Equal("装备", Txt(Depot + "tabTxtGroup/child1"));
                 Assert.False(Active(Depot + "usedBtn"));
 
-                game.driver.Execute("click " + Depot + "iconGroup/child0");
+                // The tab's exp cards by quality, then id: the book is the third.
+                game.driver.Execute("click " + Depot + "iconGroup/child2");
                 Assert.Contains("船长经验书", Txt(Depot + "nameTxt"));
                 Assert.Equal("10银币", Txt(Depot + "info/view/content/recoveryTxt/txt"));
                 Assert.True(Active(Depot + "usedBtn"));
@@ -402,11 +403,11 @@ namespace tests
 
                 messages.up.UseDepot use = Up<messages.up.UseDepot>(Sent(() => game.driver.Click(Depot + "usedBtn")));
                 Assert.Equal(1, use.stockId);
-                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == "2"), "count not updated");
+                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child2") == "2"), "count not updated");
                 Assert.Equal(10000, Proxies.player.vo.money);
 
-                game.driver.Execute("click " + Depot + "tabGroup/child0(Clone)");
-                game.driver.Execute("click " + Depot + "iconGroup/child0");
+                game.driver.Execute("click " + Depot + "tabGroup/child1");
+                game.driver.Execute("click " + Depot + "iconGroup/child1");
                 Assert.Contains("铁炮", Txt(Depot + "nameTxt"));
                 Assert.False(Active(Depot + "usedBtn"));
                 game.driver.Execute("click " + Depot + "resolveBtn");
@@ -414,13 +415,13 @@ namespace tests
                 Assert.Contains("船长经验书", Txt(Depot + "resolve/itemName2"));
                 Assert.Equal("2", Txt(Depot + "resolve/txt1"));
                 messages.up.Resolve resolve = Up<messages.up.Resolve>(Sent(() => game.driver.Click(Depot + "resolve/okBtn")));
-                Assert.Equal(2, resolve.stocklist[0].id);
+                Assert.Equal(7, resolve.stocklist[0].id);
                 Assert.Equal(1, resolve.stocklist[0].num);
                 Assert.True(game.Until(() => !Active(Depot + "resolve")), "resolve panel still open");
                 Assert.Equal(1, Proxies.item.GetItemByStock(7).count);
                 Assert.Equal(5, Proxies.item.GetItemByStock(1).count);
                 // A single one shows no number.
-                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == ""), "count not updated");
+                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child1") == ""), "count not updated");
                 Assert.Empty(Engine.Exceptions);
             }
         }
