@@ -247,7 +247,7 @@ namespace tests
                 Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no confirm");
                 game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
                 Assert.True(game.Until(() => Txt(View + "isGetTxt") == "已获得"), "not exchanged");
-                Assert.Equal("船长收集率：50%", Txt(View + "percentTxt"));
+                Assert.Equal("船长收集率：25%", Txt(View + "percentTxt"));
                 Assert.False(Active(View + "exchangeBtn"));
                 Assert.Equal(0, Proxies.item.GetItemCount(3001));
 

@@ -384,14 +384,13 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/depotBtn");
-                Assert.True(game.Until(() => TextOf(Depot + "iconTxtGroup/child2") == "3"), "no depot");
+                Assert.True(game.Until(() => TextOf(Depot + "iconTxtGroup/child0") == "3"), "no depot");
                 Assert.Equal("道具", Txt(Depot + "tabTxtGroup/child0"));
                 Assert.Equal("装备", Txt(Depot + "tabTxtGroup/child1"));
                 Assert.False(Active(Depot + "usedBtn"));
 
-                // The tab's exp cards by quality, then id: the book is the third.
-                game.driver.Execute("click " + Depot + "iconGroup/child2");
-                Assert.Contains("船长经验书", Txt(Depot + "nameTxt"));
+                game.driver.Execute("click " + Depot + "iconGroup/child0");
+                Assert.Contains("补给箱", Txt(Depot + "nameTxt"));
                 Assert.Equal("10银币", Txt(Depot + "info/view/content/recoveryTxt/txt"));
                 Assert.True(Active(Depot + "usedBtn"));
                 Assert.False(Active(Depot + "recycleBtn"));
@@ -399,11 +398,11 @@ namespace tests
 
                 game.Answer(() => game.driver.Execute("click " + Depot + "usedBtn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.Equal(3, Proxies.item.GetItemByStock(1).count);
+                Assert.Equal(3, Proxies.item.GetItemByStock(23).count);
 
                 messages.up.UseDepot use = Up<messages.up.UseDepot>(Sent(() => game.driver.Click(Depot + "usedBtn")));
-                Assert.Equal(1, use.stockId);
-                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child2") == "2"), "count not updated");
+                Assert.Equal(23, use.stockId);
+                Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == "2"), "count not updated");
                 Assert.Equal(10000, Proxies.player.vo.money);
 
                 game.driver.Execute("click " + Depot + "tabGroup/child1");

@@ -327,9 +327,9 @@ namespace tests
                 Assert.Equal("<color=#04d1ff>海鸥</color>", TextOf("uiCanvas/factorytreerank(Clone)/r12"));
                 Assert.Equal("50%", TextOf("uiCanvas/factorytreerank(Clone)/r23"));
                 Assert.False(Active("uiCanvas/factorytreerank(Clone)/r31"));
-                // The player's own row: second, one of the two ships of the compose table built.
+                // The player's own row: second, one of the four rows of the compose table built.
                 Assert.Equal("2", TextOf("uiCanvas/factorytreerank(Clone)/m1"));
-                Assert.Equal("50%", TextOf("uiCanvas/factorytreerank(Clone)/m3"));
+                Assert.Equal("25%", TextOf("uiCanvas/factorytreerank(Clone)/m3"));
                 Assert.Equal("大航海家<color=#04d1ff>海鸥</color>", TextOf("uiCanvas/factorytreerank(Clone)/role"));
                 Assert.Equal("role_1", Sprite("uiCanvas/factorytreerank(Clone)/icon"));
 
