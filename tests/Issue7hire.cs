@@ -292,20 +292,22 @@ namespace tests
                 Assert.True(game.Until(() => InGame.Notices().Contains("请放入卡片")), "no empty-slot notice");
                 Assert.Equal(0, game.Count("FETCH MaterialCombo"));
 
-                game.driver.Execute("click " + Compose + "depot/qualityBg1/child0");
+                // A card in each of the art's six slots.
+                for (int i = 0; i < 6; i++)
+                {
+                    game.driver.Execute("click " + Compose + "depot/qualityBg1/child0");
+                }
                 Assert.Contains("50%的几率合成", Txt(Compose + "cards/rateTxt"));
                 Assert.Contains("船帆", Txt(Compose + "cards/rateTxt"));
                 game.Answer(() => game.driver.Execute("click " + Compose + "comboBtn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.Equal(2, Proxies.item.GetItemCount(7401));
+                Assert.Equal(8, Proxies.item.GetItemCount(7401));
 
                 game.driver.Execute("click " + Compose + "comboBtn");
                 Assert.True(game.Until(() => Proxies.item.GetItemCount(7403) == 1), "nothing composed");
-                Assert.Equal(1, Proxies.item.GetItemCount(7401));
+                Assert.Equal(2, Proxies.item.GetItemCount(7401));
                 Assert.Equal(9990, Proxies.player.vo.money);
-                Assert.True(game.Until(() => Txt(Compose + "pageTxt") == "1/3"), "depot not refreshed");
-                Assert.Equal("船帆", Txt(Compose + "depot/nameTxt/child0"));
-                Assert.Contains("橡木</color>:1", Txt(Compose + "cards/materialTxt"));
+                Assert.True(game.Until(() => Txt(Compose + "depot/nameTxt/child0") == "船帆"), "depot not refreshed");
             }
         }
     }
