@@ -71,7 +71,7 @@ namespace tests
             {
                 // PlayGame: a whisper unread and no mail, so the box opens on whispers.
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
-                Assert.True(game.Until(() => Active(Rows + "tabTxt/child1")), "no whispers");
+                Assert.True(game.Until(() => !string.IsNullOrEmpty(TextOf(Rows + "tabTxt/child1"))), "no whispers");
                 game.Answer(() => game.driver.Execute("click " + MailTab), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 game.driver.Frames(3);
