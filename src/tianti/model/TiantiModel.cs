@@ -68,7 +68,8 @@ namespace tianti.model
 
 		private void ResultTiantiChange(RecvEvent recv)
 		{
-			// This handler has no Errors.CheckOk check, unlike the other two.
+			if(!Errors.CheckOk(recv,true))
+				return;
 			messages.down.TiantiChange param = recv.param as messages.down.TiantiChange;
 			var awardVo = Proxies.player.UpdateAssets(param);
 			Proxies.ani.ShowAward(awardVo);
