@@ -104,11 +104,11 @@ namespace tests
                 Assert.Equal("七日登录", Txt(Body + "nameTxt"));
                 Assert.Equal("第1天", Txt(Body + "award/txtG/child0/titleTxt"));
                 Assert.Equal("500", Txt(Body + "award/txtG/child0/iconTxt/child0"));
-                Assert.Equal("第2天", Txt(Body + "award/txtG/child0(Clone)/titleTxt"));
-                Assert.Equal("1000", Txt(Body + "award/txtG/child0(Clone)/iconTxt/child0"));
+                Assert.Equal("第2天", Txt(Body + "award/txtG/child1/titleTxt"));
+                Assert.Equal("1000", Txt(Body + "award/txtG/child1/iconTxt/child0"));
                 // Day 1 can be claimed, day 2 not yet.
                 Assert.True(Active(Body + "award/btnGroup/child0"));
-                Assert.False(Active(Body + "award/btnGroup/child0(Clone)"));
+                Assert.False(Active(Body + "award/btnGroup/child1"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
@@ -189,8 +189,8 @@ namespace tests
             {
                 Proxies.player.hint.topupRebate = true;
                 OpenLimit(game);
-                Assert.True(Active(Act + "tabs/view/content/points/child0(Clone)"), "no red dot on the rebate tab");
-                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0(Clone)");
+                Assert.True(Active(Act + "tabs/view/content/points/child1"), "no red dot on the rebate tab");
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child1");
                 Assert.True(game.Until(() => Active(Body + "rebate")), "no rebate tab");
                 Assert.Equal("已充值", Txt(Body + "rebate/t0"));
                 Assert.Equal("200", Txt(Body + "rebate/mTxt0"));
@@ -208,7 +208,7 @@ namespace tests
                 Assert.Equal("0", Txt(Body + "rebate/mTxt0"));
                 Assert.False(Active(Body + "rebate/btn"));
                 Assert.False(Proxies.player.hint.topupRebate);
-                Assert.False(Active(Act + "tabs/view/content/points/child0(Clone)"));
+                Assert.False(Active(Act + "tabs/view/content/points/child1"));
                 Assert.Equal(10020, Proxies.player.vo.money);
                 Assert.Contains(InGame.Notices(), n => n.Contains("获得20银币"));
 
@@ -247,7 +247,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "boss")), "no boss tab");
                 Assert.Equal("活动", Txt(Act + "titleTxt"));
                 Assert.Equal("海盗来袭", Txt(Act + "tabs/view/content/tabTxt/child0"));
-                Assert.Equal("热销商品", Txt(Act + "tabs/view/content/tabTxt/child0(Clone)"));
+                Assert.Equal("热销商品", Txt(Act + "tabs/view/content/tabTxt/child1"));
                 Assert.Equal("正在进行", Txt(Body + "stateTxt"));
                 Assert.Equal("黑胡子3世", Txt(Body + "boss/bossTxt"));
                 Assert.Equal("50.00%", Txt(Body + "boss/lifeTxt"));
@@ -260,7 +260,7 @@ namespace tests
                 Assert.Equal("40.00%", Txt(Body + "boss/pTxtG/child0"));
                 Assert.Equal("2", Txt(Body + "boss/rankTxtG/child0"));
 
-                game.driver.Execute("click " + Act + "tabs/view/content/tab/child0(Clone)");
+                game.driver.Execute("click " + Act + "tabs/view/content/tab/child1");
                 Assert.True(game.Until(() => Active(Body + "business")), "no hot-goods tab");
                 Assert.False(Active(Body + "boss"));
                 Assert.Equal("热销商品", Txt(Body + "nameTxt"));
@@ -300,10 +300,10 @@ namespace tests
                 Assert.Equal("每日充值", Txt(Body + "nameTxt"));
                 Assert.Equal("可领取", Txt(Body + "sales/txtG/child0/statusTxt"));
                 Assert.True(Active(Body + "sales/btnGroup/child0/btn1"));
-                Assert.Contains("200", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
-                Assert.StartsWith("今日再充值", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
-                Assert.False(Active(Body + "sales/btnGroup/child0(Clone)/btn1"));
-                Assert.True(Active(Body + "sales/btnGroup/child0(Clone)/btn0"));
+                Assert.Contains("200", Txt(Body + "sales/txtG/child1/statusTxt"));
+                Assert.StartsWith("今日再充值", Txt(Body + "sales/txtG/child1/statusTxt"));
+                Assert.False(Active(Body + "sales/btnGroup/child1/btn1"));
+                Assert.True(Active(Body + "sales/btnGroup/child1/btn0"));
                 Assert.False(Active(Body + "sales/btn"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "sales/btnGroup/child0/btn1"), 17);
@@ -322,8 +322,8 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "sales") && Txt(Body + "nameTxt") == "充值排行"), "no ranking tab");
                 Assert.StartsWith("当前第1名", Txt(Body + "sales/txtG/child0/statusTxt"));
                 Assert.Contains("船长甲", Txt(Body + "sales/txtG/child0/statusTxt"));
-                Assert.StartsWith("当前第2名", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
-                Assert.Contains("船长乙", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.StartsWith("当前第2名", Txt(Body + "sales/txtG/child1/statusTxt"));
+                Assert.Contains("船长乙", Txt(Body + "sales/txtG/child1/statusTxt"));
                 Assert.False(Active(Body + "sales/btnGroup/child0/btn1"));
                 Assert.True(Active(Body + "sales/btn"));
             }
@@ -348,10 +348,10 @@ namespace tests
                 // (what is left is written there first, then the need over it).
                 Assert.Contains("3/2", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
                 Assert.Contains("#00FF00", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
-                Assert.Contains("3/5", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
-                Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
+                Assert.Contains("3/5", Txt(Body + "luckCollect/txtGroup/child1/numTxt"));
+                Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child1/numTxt"));
 
-                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0(Clone)");
+                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child1");
                 Assert.True(game.Until(() => InGame.Notices().Contains("数量不足")), "no shortage notice");
                 Assert.Equal(0, game.Count("FETCH TimedCollectionAward"));
 
@@ -365,7 +365,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "mf")), "no magic-find tab");
                 Assert.False(Active(Body + "luckCollect"));
                 Assert.Equal("海战掉落", Txt(Body + "mf/txtGroup/child0"));
-                Assert.Equal("贸易掉落", Txt(Body + "mf/txtGroup/child0(Clone)"));
+                Assert.Equal("贸易掉落", Txt(Body + "mf/txtGroup/child1"));
                 Assert.Equal("items_1001", Sprite(Body + "mf/iconGroup/child0/child0/face"));
 
                 ClickChild(Act + "tabs/view/content/tab", 8);
