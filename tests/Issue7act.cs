@@ -148,7 +148,7 @@ namespace tests
                 reply.roleLevel = 1;
                 reply.snum = 102;
                 reply.fbnum = 5;
-                reply.updateItem.Add(new messages.down.UpdateItem { stockId = 2, itemsn = 2001, count = 1 });
+                reply.updateItem.Add(new messages.down.UpdateItem { stockId = 30, itemsn = 2001, count = 1 });
                 reply.updateItem.Add(new messages.down.UpdateItem { stockId = 1, itemsn = 1001, count = 0 });
                 game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 0, reply);
                 // The gained item's face (one: nothing flies for the lost one).
@@ -411,6 +411,8 @@ namespace tests
                     game.Push(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
                 }
                 Assert.True(game.Until(() => Proxies.act.actlist.Count == 0 && !Proxies.act.HasLimitOpenAct()), "notices not taken");
+                // The day's sign-in award (PlayGame.json) taken: nothing else keeps the dot.
+                Proxies.player.vo.signlist.Clear();
                 Assert.True(game.Until(() => !Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point")), "red dot stays");
 
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
