@@ -391,6 +391,8 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
+                // The day's sign-in award (PlayGame.json) taken: nothing else keeps the dot.
+                Proxies.player.vo.signlist.Clear();
                 int day = (int)Proxies.date.GetNow().DayOfWeek;
                 if (day == 0) day = 7;
                 managers.data.ActData.GetAct(1).weekday = day;
@@ -411,8 +413,6 @@ namespace tests
                     game.Push(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
                 }
                 Assert.True(game.Until(() => Proxies.act.actlist.Count == 0 && !Proxies.act.HasLimitOpenAct()), "notices not taken");
-                // The day's sign-in award (PlayGame.json) taken: nothing else keeps the dot.
-                Proxies.player.vo.signlist.Clear();
                 Assert.True(game.Until(() => !Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point")), "red dot stays");
 
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/actBtn");
