@@ -168,5 +168,63 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+    
+        /// <summary>
+        /// The shipyard's ship screen, from the tree (the main UI's treeBtn) for ship 1: its six
+        /// star rows (half a star each), the materials of data/compose.json's row 1 against the
+        /// depot, the price, the owners and history (replies/Boatyard.json). Two ships lack a
+        /// material: the cost dialog opens; three pass the cap: a notice. A failed build keeps
+        /// the ships; the build (replies/Compose.json) adds the new ship and closes the screen.
+        /// </summary>
+        [Fact]
+        public void ShipyardBuildsAShip()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
+                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no tree");
+                game.driver.Execute("click treeParent/factorytree(Clone)/group/view/content/items/shiptreeitem0/btn");
+                Assert.True(game.Until(() => Active(Yard + "historyTxt/view/content/txt")
+                    && Txt(Yard + "historyTxt/view/content/txt").Contains("<color=#04d1ff>海鸥</color> 建造了卡拉维尔")), "no ship screen");
+                Assert.Equal("<color=#D9D9D9>卡拉维尔</color>", Txt(Yard + "name"));
+                Assert.Equal("耐久", Txt(Yard + "starTxt/child0"));
+                Assert.Equal("航速", Txt(Yard + "starTxt/child5"));
+                for (int row = 0; row < 6; row++)
+                {
+                    Assert.True(Active(Yard + "starGroup/child" + row + "/child0"), "no half star in row " + row);
+                    Assert.False(Active(Yard + "starGroup/child" + row + "/child1"));
+                }
+                Assert.Equal("<color=#00FF00>3/2</color>", Txt(Yard + "iconTxt/child1"));
+                Assert.Equal("<color=#00FF00>2/1</color>", Txt(Yard + "iconTxt/child2"));
+                Assert.Equal("最多拥有3艘卡拉维尔", Txt(Yard + "shipMaxTxt"));
+                Assert.Equal("1000", Txt(Yard + "moneyTxt"));
+                game.driver.Execute("click " + Yard + "tabG2/child0");
+                Assert.Equal("<color=#04d1ff>信天翁</color>", Txt(Yard + "rankGroup/r1/nameTxt"));
+
+                game.driver.Execute("click " + Yard + "page/nextBtn");
+                Assert.Equal("<color=#FF0000>3/4</color>", Txt(Yard + "iconTxt/child1"));
+                game.driver.Execute("click " + Yard + "btn");
+                Assert.True(game.Until(() => Active("uiCanvas/factoryshipcost(Clone)/btn")), "no cost dialog");
+                Assert.Equal("<color=#FF0000>数量不足:3/4</color>", Txt("uiCanvas/factoryshipcost(Clone)/group/view/content/txtG/child0(Clone)/txt"));
+                game.driver.Execute("click uiCanvas/factoryshipcost(Clone)/bg/closeBtn");
+                game.driver.Execute("click " + Yard + "page/nextBtn");
+                game.driver.Execute("click " + Yard + "btn");
+                Assert.True(game.Until(() => InGame.Notices().Contains("造船后数量超过上限，无法合成")), "no cap notice");
+
+                game.driver.Execute("click " + Yard + "page/prevBtn");
+                game.driver.Execute("click " + Yard + "page/prevBtn");
+                game.Answer(() => game.driver.Execute("click " + Yard + "btn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(2, Proxies.ship.shiplist.Count);
+                Assert.True(Active(Yard + "btn"));
+
+                game.driver.Execute("click " + Yard + "btn");
+                Assert.True(game.Until(() => Proxies.ship.GetShip(103) != null), "no new ship");
+                Assert.Equal(2, game.Count("FETCH Compose"));
+                Assert.Equal(2, Proxies.ship.GetShipBySn(1).Count);
+                Assert.True(game.Until(() => !Active(Yard + "btn")), "ship screen still open");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
