@@ -109,6 +109,7 @@ namespace tests
         }
 
         /// <summary>
+        /// Unlock: a locked Caribbean good of the port's market opens the ports that unlock it.
         /// From the status tab: the ship exp cards (PlayGame.json's stocks 24 and 25, data item 65
         /// rows) listed by quality, one of each chosen; a failed use keeps them; the use
         /// (replies/UseShipExp.json) raises the ships and lists the cards anew. Carrying
@@ -117,10 +118,34 @@ namespace tests
         /// ship asks first to take her off.
         /// </summary>
         [Fact]
-        public void ExpCardsRaiseTheShipsAndCaptainsAreCarried()
+        public void UnlockPortsExpCardsAndCarriedCaptains()
         {
             using (InGame game = new InGame())
             {
+                // Unlock: a locked Caribbean good in the port's market names the ports that
+                // unlock it (data/yuanyang_gcity.json: 42 and 43 for good 61); one unlocked
+                // nowhere (62) gives the table's error notice.
+                string ex = "uiCanvas/exchange(Clone)/";
+                messages.down.ExEnter enter = new messages.down.ExEnter();
+                enter.buyList.Add(new messages.down.BuyInfo { goodsid = 1, num = 5, price = 100, isOpen = true, currency = 1 });
+                enter.buyList.Add(new messages.down.BuyInfo { goodsid = 61, num = 0, price = 900, isOpen = false, currency = 1 });
+                enter.buyList.Add(new messages.down.BuyInfo { goodsid = 62, num = 0, price = 900, isOpen = false, currency = 1 });
+                game.Answer(() => { game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn1"); game.driver.Frames(1); }, 0, enter);
+                Assert.True(game.Until(() => Active(ex + "btnTxt/child2") && Txt(ex + "btnTxt/child2") == "解锁"), "no market");
+                game.driver.Execute("click " + ex + "btnG/child1");
+                Assert.True(game.Until(() => Active("uiCanvas/UnlockExplain(Clone)/text2")), "no unlock ports");
+                Assert.Equal("圣多明各", Txt("uiCanvas/UnlockExplain(Clone)/text1"));
+                Assert.Equal("卡塔赫纳", Txt("uiCanvas/UnlockExplain(Clone)/text2"));
+                Assert.True(Active("uiCanvas/UnlockExplain(Clone)/bg2"));
+                Assert.False(Active("uiCanvas/UnlockExplain(Clone)/bg3"));
+                game.driver.Execute("click uiCanvas/UnlockExplain(Clone)/btn");
+                game.driver.Execute("click " + ex + "btnG/child2");
+                Assert.True(game.Until(() => InGame.Notices().Contains("出错，城市超过3个")), "no notice for a good unlocked nowhere");
+                Assert.Equal(0, game.Count("FETCH ExUnlock"));
+                game.driver.Execute("click uiCanvas/UnlockExplain(Clone)/btn");
+                game.driver.Execute("click " + ex + "bg/closeBtn");
+                game.driver.Frames(5);
+
                 string cards = Lvup + "cards/view/content/";
                 OpenStatus(game);
                 game.driver.Execute("click " + Info + "btn");
