@@ -398,10 +398,10 @@ namespace tests
 
                 game.Answer(() => game.driver.Execute("click " + Depot + "usedBtn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.Equal(3, Proxies.item.GetItemByStock(23).count);
+                Assert.Equal(3, Proxies.item.GetItemByStock(26).count);
 
                 messages.up.UseDepot use = Up<messages.up.UseDepot>(Sent(() => game.driver.Click(Depot + "usedBtn")));
-                Assert.Equal(23, use.stockId);
+                Assert.Equal(26, use.stockId);
                 Assert.True(game.Until(() => Txt(Depot + "iconTxtGroup/child0") == "2"), "count not updated");
                 Assert.Equal(10000, Proxies.player.vo.money);
 
