@@ -551,8 +551,8 @@ namespace UnityEngine
         private bool namedPart;
 
         /// <summary>
-        /// A placeholder's art holds at least one child (the template that lists clone): a
-        /// childless placeholder makes one, once.
+        /// A placeholder's art holds a few children (the slots and templates that lists fill and
+        /// clone): a childless placeholder makes them, once.
         /// </summary>
         public int childCount
         {
@@ -561,7 +561,10 @@ namespace UnityEngine
                 if (children.Count == 0 && gameObject.placeholder && !templateMade)
                 {
                     templateMade = true;
-                    Placeholder.SceneObject("child0", this);
+                    for (int i = 0; i < Placeholder.Children; i++)
+                    {
+                        Placeholder.SceneObject("child" + i, this);
+                    }
                 }
                 return children.Count(c => !c.namedPart);
             }

@@ -9,6 +9,9 @@ namespace UnityEngine.StandIn
 {
     public static class Placeholder
     {
+        /// <summary>How many children a childless placeholder's art holds when they are counted.</summary>
+        public const int Children = 6;
+
         /// <summary>
         /// A prefab asset outside the scene: its Transform.Find makes missing children and its
         /// GetComponent adds missing components. Instantiate puts a copy into the scene.
