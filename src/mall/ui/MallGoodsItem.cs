@@ -100,7 +100,7 @@ namespace mall.ui
             }
 
             // Reloading the tag sprite is skipped when the right one is already set.
-            if (officon.sprite.name != officonImg)
+            if (officon.sprite == null || officon.sprite.name != officonImg)
             {
                 officon.sprite = managers.Proxies.res.LoadSprite("UI/标签", officonImg);
             }

@@ -1,0 +1,88 @@
+using managers;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 10 (route): the mall's shop tab, the boss and the dungeon on a road and leaving it,
+    /// and the player's own voyage on the sea map, opened as the main UI and the city open them,
+    /// against the server stand-in's replies (stubs/GameServer/replies) and its notices.
+    /// </summary>
+    [Collection("engine")]
+    public class Issue10route
+    {
+        private const string Shop = "uiCanvas/mall(Clone)/mall/";
+        private const string Goods = Shop + "goods/view/content/";
+
+        private static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        private static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        /// <summary>
+        /// The shop from the main UI's mall button (replies/ShopEnter.json): its tabs, the first
+        /// tab's goods by order with the discount tag, the other tab's goods. A failed purchase
+        /// shows the error and changes nothing; the purchase (replies/ShopBuy.json) updates the
+        /// assets, the depot and the goods, now sold out, which a second buy refuses unasked.
+        /// </summary>
+        [Fact]
+        public void ShopSellsByTabAndLimit()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/mallBtn");
+                Assert.True(game.Until(() => Active(Goods + "txtG/child0(Clone)/txt")), "no shop goods");
+                Assert.Equal(1, game.Count("FETCH ShopEnter"));
+                Assert.Equal("道具", Txt(Shop + "tabTxt/child0"));
+                Assert.Equal("材料", Txt(Shop + "tabTxt/child1"));
+                Assert.Equal("<color=#D9D9D9>强化石</color>", Txt(Goods + "txtG/child0/txt"));
+                Assert.Equal("20", Txt(Goods + "txtG/child0/moneyTxt"));
+                Assert.False(Active(Goods + "txtG/child0/offTxt"));
+                Assert.Equal("<color=#00FF00>精炼石</color>", Txt(Goods + "txtG/child0(Clone)/txt"));
+                Assert.Equal("40", Txt(Goods + "txtG/child0(Clone)/moneyTxt"));
+                Assert.Equal("8折", Txt(Goods + "txtG/child0(Clone)/offTxt"));
+                Assert.Equal("100", Txt(Shop + "moneyTxt"));
+                // The pointers of the shop tab: no sub-shop has a hint.
+                Assert.False(Active("uiCanvas/mall(Clone)/pointers/child0"));
+
+                game.driver.Execute("click " + Goods + "bgGroup/child0(Clone)");
+                Assert.Equal("每日限购:5", Txt(Shop + "info/limitTxt"));
+                Assert.Equal("40", Txt(Shop + "info/moneyTxt"));
+                game.Answer(() => game.driver.Execute("click " + Shop + "info/btn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(100, Proxies.player.vo.tongbao);
+                Assert.Equal("每日限购:5", Txt(Shop + "info/limitTxt"));
+
+                game.driver.Execute("click " + Goods + "bgGroup/child0");
+                Assert.Equal("每日限购:1", Txt(Shop + "info/limitTxt"));
+                game.driver.Execute("click " + Shop + "info/btn");
+                Assert.True(game.Until(() => Txt(Shop + "info/limitTxt") == "每日限购:0"), "goods not updated");
+                Assert.Equal(2, game.Count("FETCH ShopBuy"));
+                Assert.Equal(80, Proxies.player.vo.tongbao);
+                Assert.Equal(3, Proxies.item.GetItemCount(2201));
+                Assert.Equal("80", Txt(Shop + "moneyTxt"));
+
+                game.driver.Execute("click " + Shop + "info/btn");
+                Assert.True(game.Until(() => InGame.Notices().Contains("该商品已达到购买上限")), "no limit notice");
+                Assert.Equal(2, game.Count("FETCH ShopBuy"));
+
+                game.driver.Execute("click " + Shop + "tab/child1");
+                Assert.Equal("<color=#00FF00>橡木</color>", Txt(Goods + "txtG/child0/txt"));
+                Assert.False(Active(Goods + "txtG/child0(Clone)"));
+                Assert.Equal("10000", Txt(Shop + "moneyTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+    }
+}
