@@ -84,5 +84,63 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+            /// <summary>
+        /// The player's own voyage: at sea (replies/LeavePort.json) the main UI's map button lists
+        /// the sea's ports; 航行前往 to one sends the route (SceneLine) and the fleet sails it. A
+        /// route the server refuses halts the fleet and reports the stop (SceneStop), whose reply
+        /// (replies/SceneStop.json) puts the fleet where the server has it; a port the fleet is at
+        /// is entered at once (replies/ArrivePort.json) and the city opens.
+        /// </summary>
+        [Fact]
+        public void SeaVoyageSailsStopsAndArrives()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                string me = "ship/" + Proxies.player.vo.name + "/shipIntro(Clone)/";
+                Assert.True(game.Until(() => Engine.ActiveScene == "Map" && Active(me + "txt")), "not at sea");
+                string cities = "uiCanvas/minimap(Clone)/map/cityGroup/";
+                game.driver.Execute("click uiCanvas/mainui/top/mapBtn");
+                Assert.True(game.Until(() => Active(cities + "child0(Clone)")), "no map");
+                Assert.Equal("威尼斯", Txt(cities + "child0/txt"));
+                Assert.Equal("里斯本", Txt(cities + "child0(Clone)/txt"));
+                Assert.Equal("当前位置:海上(300,200)", Txt("uiCanvas/minimap(Clone)/posTxt"));
+
+                game.driver.Execute("click " + cities + "child0(Clone)");
+                Assert.True(game.Until(() => Active("uiCanvas/cityGoAlert(Clone)/btn0")), "no voyage choice");
+                game.driver.Execute("click uiCanvas/cityGoAlert(Clone)/btn0");
+                Assert.Equal(1, game.Count("FETCH SceneLine"));
+                Assert.True(game.Until(() => Proxies.map.lx <= 297), "the fleet does not sail");
+                Assert.True(game.Count("INFO Pos") > 0);
+                Assert.Equal(0, game.Count("FETCH SceneStop"));
+
+                // Back to Venice: the server refuses the route; the fleet halts and the stop's
+                // reply puts it outside the port.
+                game.driver.Execute("click uiCanvas/mainui/top/mapBtn");
+                Assert.True(game.Until(() => Active(cities + "child0")), "no map again");
+                game.driver.Execute("click " + cities + "child0");
+                Assert.True(game.Until(() => Active("uiCanvas/cityGoAlert(Clone)/btn0")), "no voyage choice again");
+                game.Answer(() => game.driver.Execute("click uiCanvas/cityGoAlert(Clone)/btn0"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.True(game.Until(() => game.Count("FETCH SceneStop") == 1), "no stop");
+                Assert.True(game.Until(() => Proxies.map.lx == 300 && Proxies.map.ly == 200), "the fleet is not put back");
+                game.driver.Frames(30);
+                Assert.Equal(300, Proxies.map.lx);
+                Assert.Equal(0, game.Count("FETCH ArrivePort"));
+
+                // At Venice's gate the voyage there is an arrival.
+                game.driver.Execute("click uiCanvas/mainui/top/mapBtn");
+                Assert.True(game.Until(() => Active(cities + "child0")), "no map at the gate");
+                game.driver.Execute("click " + cities + "child0");
+                Assert.True(game.Until(() => Active("uiCanvas/cityGoAlert(Clone)/btn0")), "no voyage choice at the gate");
+                game.driver.Execute("click uiCanvas/cityGoAlert(Clone)/btn0");
+                Assert.True(game.Until(() => Engine.ActiveScene == "City"), "not in port");
+                Assert.Equal(1, game.Count("FETCH ArrivePort"));
+                Assert.Equal(2, game.Count("FETCH SceneLine"));
+                Assert.Equal(2, Proxies.player.vo.zone.cityid);
+                Assert.Equal(1, Proxies.player.vo.zone.type);
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
