@@ -142,5 +142,97 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+            /// <summary>
+        /// A boss on the way: on a sea road (the LeavePort reply's road zone) the server's
+        /// ActBossUpdate notice (replies/ActBossUpdate.json) shows the boss panel: the event's
+        /// name and state, the boss's life, bounty and refresh countdown, which runs down. A later
+        /// update of the same event keeps its title; an error notice changes nothing.
+        /// </summary>
+        [Fact]
+        public void RoadShowsTheBossOnTheWay()
+        {
+            using (InGame game = new InGame())
+            {
+                messages.down.LeavePort leave = new messages.down.LeavePort { zone = new messages.down.Zone { type = 3, sceneid = 1, roadid = 1 }, id = 1, speed = 10 };
+                leave.zone.pos.Add(50);
+                leave.zone.pos.Add(0);
+                game.Answer(() => game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2"), 0, leave);
+                string boss = "uiCanvas/roadUI(Clone)/boss/";
+                Assert.True(game.Until(() => Engine.ActiveScene == "Road" && GameObject.Find("ship/商船") != null), "not on the road");
+                Assert.False(Active(boss + "hp"));
+
+                game.server.Push("ActBossUpdate");
+                Assert.True(game.Until(() => Active(boss + "hp")), "no boss panel");
+                Assert.Equal("海盗来袭进行中", Txt(boss + "titleTxt"));
+                Assert.Equal("25.00%", Txt(boss + "lifeTxt"));
+                Assert.Equal("赏金总额:5000银币", Txt(boss + "moneyTxt"));
+                Assert.Equal(455 * 0.25f, GameObject.Find(boss + "hp").GetComponent<RectTransform>().sizeDelta.x, 2);
+                Assert.Equal("30秒后刷新", Txt(boss + "bossTxt"));
+                Assert.StartsWith("剩余时间", Txt(boss + "timeTxt"));
+                Assert.True(game.Until(() => Txt(boss + "bossTxt") == "28秒后刷新"), "no countdown");
+
+                game.Push("ActBossUpdate", new messages.down.ActBossUpdate { id = 1, name = "海盗来袭", status = 0, fooId = 2, num = 4, life = 10000, lifemax = 10000, money = 6000, currency = 3 }, 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("25.00%", Txt(boss + "lifeTxt"));
+
+                game.Push("ActBossUpdate", new messages.down.ActBossUpdate { id = 1, name = "海盗来袭", status = 0, fooId = 2, num = 4, life = 10000, lifemax = 10000, money = 6000, currency = 3 });
+                Assert.True(game.Until(() => Txt(boss + "lifeTxt") == "100.00%"), "boss not updated");
+                Assert.Equal("红胡子4世", Txt(boss + "bossTxt"));
+                Assert.Equal("赏金总额:6000金币", Txt(boss + "moneyTxt"));
+                Assert.Equal("海盗来袭进行中", Txt(boss + "titleTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// A dungeon (entered from the main UI's dungeon list, replies/GoFuben.json): its loot
+        /// strip (SceneDone.json's rawTreasure); quick completion asks the price and completes
+        /// (replies/CompleteFuben.json: the next price); leaving asks first, a cancel sails on, an
+        /// error keeps the player in; LeaveRoad, then the server's Arrive notice
+        /// (replies/Arrive.json) opens the port.
+        /// </summary>
+        [Fact]
+        public void DungeonCompletesAndIsLeft()
+        {
+            using (InGame game = new InGame())
+            {
+                string list = "uiCanvas/fuben(Clone)/items/view/content/";
+                string ui = "uiCanvas/fubenUI(Clone)/";
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+                Assert.True(game.Until(() => Active(list + "txtListGroup/child0/txt1/nameTxt") && Txt(list + "txtListGroup/child0/txt1/nameTxt") == "海盗湾"), "no dungeon list");
+                game.driver.Execute("click " + list + "bgGroup/child0");
+                Assert.True(game.Until(() => Active("uiCanvas/fubenAlert(Clone)/btn")), "no entry window");
+                game.driver.Execute("click uiCanvas/fubenAlert(Clone)/btn");
+                Assert.True(game.Until(() => Active(ui + "body/view/content/iconGroup/child0(Clone)/face")), "no loot strip");
+                Assert.Equal("items_1001", GameObject.Find(ui + "body/view/content/iconGroup/child0/face").GetComponent<Image>().sprite.name);
+                Assert.Equal("items_2201", GameObject.Find(ui + "body/view/content/iconGroup/child0(Clone)/face").GetComponent<Image>().sprite.name);
+
+                game.driver.Execute("click " + ui + "btn0");
+                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/btn0")), "no price");
+                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
+                Assert.True(game.Until(() => Proxies.player.vo.cmpfbTongbao == 20), "not completed");
+                Assert.Equal(1, game.Count("FETCH CompleteFuben"));
+                Assert.Equal(5, Proxies.item.GetItemCount(1001));
+
+                game.driver.Execute("click " + ui + "btn1");
+                Assert.True(game.Until(() => Txt("uiCanvas/Alert(Clone)/txt") == "确定退出当前副本吗"), "no question");
+                game.driver.Execute("click uiCanvas/Alert(Clone)/cancelBtn");
+                game.driver.Execute("click " + ui + "btn1");
+                Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no question again");
+                game.Answer(() => game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("Road", Engine.ActiveScene);
+
+                game.driver.Execute("click " + ui + "btn1");
+                Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no question at last");
+                game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
+                Assert.True(game.Until(() => game.Count("FETCH LeaveRoad") == 2), "no LeaveRoad");
+                game.server.Push("Arrive");
+                Assert.True(game.Until(() => Engine.ActiveScene == "City"), "the dungeon is not left");
+                Assert.Equal(3, Proxies.player.vo.zone.cityid);
+                Assert.Null(GameObject.Find("uiCanvas/fubenUI(Clone)"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
