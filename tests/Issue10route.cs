@@ -85,6 +85,46 @@ namespace tests
             }
         }
             /// <summary>
+        /// A VIP gift on the mall's VIP page (the main UI's VIP button): VIP1's gift (data/vip.json)
+        /// can't be claimed at VIP0; a payment settled at the server (its PurchaseCardOK notice,
+        /// replies/PurchaseCardOK.json) makes the player VIP1; a failed claim keeps the button,
+        /// the claim (replies/GetVipGift.json) adds the items and marks the gift taken.
+        /// </summary>
+        [Fact]
+        public void VipGiftIsClaimedOnceReached()
+        {
+            using (InGame game = new InGame())
+            {
+                string vip = "uiCanvas/mall(Clone)/vip/";
+                game.driver.Execute("click uiCanvas/mainui/top/vipBtn");
+                Assert.True(game.Until(() => Active(vip + "getBtn")), "no VIP gift");
+                Assert.Equal("VIP1特权", Txt(vip + "titleTxt"));
+                Assert.Equal("items_1001", GameObject.Find(vip + "iconG/child0/face").GetComponent<Image>().sprite.name);
+                Assert.Equal("items_2201", GameObject.Find(vip + "iconG/child1/face").GetComponent<Image>().sprite.name);
+                Assert.False(Active(vip + "iconG/child2"));
+                Assert.Equal("领取", Txt(vip + "getBtnTxt"));
+                Assert.False(GameObject.Find(vip + "getBtn").GetComponent<Button>().interactable);
+
+                game.server.Push("PurchaseCardOK");
+                Assert.True(game.Until(() => Proxies.player.vo.vipLevel == 1), "not VIP1");
+                Assert.True(GameObject.Find(vip + "getBtn").GetComponent<Button>().interactable);
+                Assert.Equal("再购买100金币即可升级到VIP2", Txt("uiCanvas/mall(Clone)/barTxt/introTxt"));
+
+                game.Answer(() => game.driver.Execute("click " + vip + "getBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("领取", Txt(vip + "getBtnTxt"));
+                Assert.Equal(3, Proxies.item.GetItemCount(1001));
+
+                game.driver.Execute("click " + vip + "getBtn");
+                Assert.True(game.Until(() => Txt(vip + "getBtnTxt") == "已领取"), "gift not marked");
+                Assert.Equal(2, game.Count("FETCH GetVipGift"));
+                Assert.Equal(5, Proxies.item.GetItemCount(1001));
+                Assert.False(GameObject.Find(vip + "getBtn").GetComponent<Button>().interactable);
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
         /// The player's own voyage: at sea (replies/LeavePort.json) the main UI's map button lists
         /// the sea's ports; 航行前往 to one sends the route (SceneLine) and the fleet sails it. A
         /// route the server refuses halts the fleet and reports the stop (SceneStop), whose reply
