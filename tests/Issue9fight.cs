@@ -8,6 +8,17 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Issue 9, jobs fight (with fightend), fightyy, fuben and factory (its tree and ranks). A
+    /// battle starts with the server's push (Pk, PkYY, PkEnd), which the server stand-in does not
+    /// send: Push queues it on the game socket as it would arrive.
+    /// </summary>
+    [Collection("engine")]
+    public class Issue9fight
+    {
         private static string TextOf(string path)
         {
             GameObject go = GameObject.Find(path);
