@@ -13,8 +13,8 @@ namespace tests
 {
     /// <summary>
     /// Issue 9, jobs fight (with fightend), fightyy, fuben and factory (its tree and ranks). A
-    /// battle starts with the server's push (Pk, PkYY, PkEnd), which the server stand-in does not
-    /// send: Push queues it on the game socket as it would arrive.
+    /// battle starts with the server's push (Pk, PkYY, PkEnd), which tests hand to the game
+    /// socket (InGame.Push) as it would arrive.
     /// </summary>
     [Collection("engine")]
     public class Issue9fight
@@ -50,12 +50,13 @@ namespace tests
         }
 
         /// <summary>The texts of the active children under path.</summary>
+        /// <summary>The texts shown under path (the placeholder's unfilled template slots hold none).</summary>
         private static List<string> Texts(string path)
         {
             List<string> list = new List<string>();
             foreach (Transform child in GameObject.Find(path).transform)
             {
-                if (child.gameObject.activeSelf)
+                if (child.gameObject.activeSelf && child.GetComponent<Text>().text != "")
                 {
                     list.Add(child.GetComponent<Text>().text);
                 }
@@ -310,6 +311,8 @@ namespace tests
             using (InGame game = new InGame())
             {
                 string tree = "treeParent/factorytree(Clone)/group/view/content/";
+                // A player who has built the first ship only (PlayGame.json's fleet has both).
+                Proxies.ship.shiplist.RemoveAll(ship => ship.id == 2);
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
                 Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no UpgradeTree");
                 Assert.Equal("卡拉维尔", TextOf(tree + "txtG/child0/ship"));
