@@ -62,12 +62,13 @@ namespace tests
         }
 
         /// <summary>
-        /// The bottom bar's 争霸 opens the contest on the player's group (A, replies/ZhengbaEnter.json):
-        /// its own row has no dare, the rows above it dare, group B offers 换位 on the same rank
-        /// only, the top eight shows its names; 查看奖励 lists zhengba_group and zhengba_final. A
-        /// dare on the first of A asks for the 争霸令's tongbao (none in the hold), sends
-        /// ZhengbaDare with that role and leaves the contest (ZhengbaLeave); the reply's tongbao is
-        /// taken and the fight's end opens the contest again. The close button leaves it.
+        /// The bottom bar's 争霸 opens the contest on the player's group (A,
+        /// replies/ZhengbaEnter.json): its own row has no dare, the rows above it dare, the art's
+        /// rows past the list are closed; group B offers 换位 on the same rank only; the top eight
+        /// shows its names; 查看奖励 lists zhengba_group and zhengba_final. A dare on the first of A
+        /// asks for the 争霸令's tongbao (none in the hold), sends ZhengbaDare with that role and
+        /// leaves the contest (ZhengbaLeave); the reply's tongbao is taken and the fight's end
+        /// opens the contest again. The close button leaves it.
         /// </summary>
         [Fact]
         public void EntersDaresAndLeaves()
@@ -82,6 +83,7 @@ namespace tests
                 Assert.Contains("黑胡子", TextOf(A + "nameGroup/child0"));
                 Assert.True(Active(A + "fightBtnGroup/child1"));
                 Assert.False(Active(A + "fightBtnGroup/child2"));
+                Assert.False(Active(A + "nameGroup/child3"));
 
                 // 查看奖励: the group stage's awards by rank.
                 game.driver.Execute("click " + Z + "GroupA/ABtn");
@@ -106,7 +108,7 @@ namespace tests
                 Assert.Equal("八强赛每周六20:30自动开战", TextOf(Z + "matchTxt"));
                 game.driver.Execute("click " + Z + "Top8/CBtn");
                 Assert.True(game.Until(() => TextOf("uiCanvas/zhengbaAwardTop8(Clone)/award/view/content/txtGroup/child0/child0") == "20K"), "no top-eight awards");
-                Assert.Equal(3, GameObject.Find("uiCanvas/zhengbaAwardTop8(Clone)/award/view/content/bgGroup").transform.childCount);
+                Assert.Equal("10000", TextOf("uiCanvas/zhengbaAwardTop8(Clone)/award/view/content/txtGroup/child0(Clone)/child0"));
                 game.driver.Execute("click uiCanvas/zhengbaAwardTop8(Clone)/bg/closeBtn");
 
                 // A dare within the group, on the first of A (the page before the top eight).

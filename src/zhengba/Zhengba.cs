@@ -722,8 +722,9 @@ namespace zhengba
 
             // Reuses the existing scene rows from index 1 up. GetChild throws once i passes the
             // child count, and the catch then clones the row at index 0 so the list can grow past
-            // the rows built into the prefab.
-            for (int i = itemList.Count; i < n; i++)
+            // the rows built into the prefab. Every row already there gets its item, so that the
+            // loop below can close the rows past the list.
+            for (int i = itemList.Count; i < Mathf.Max(n, bgGroup.childCount); i++)
             {
                 try
                 {
@@ -796,8 +797,8 @@ namespace zhengba
             }
 
             // Loops over bgGroup.childCount, not list.Count, so rows left over from a larger
-            // earlier list are closed rather than left showing stale players. This relies on
-            // itemList holding at least as many entries as bgGroup has children.
+            // earlier list are closed rather than left showing stale players. itemList holds an
+            // entry for each child of bgGroup.
             for (int i = 0; i < bgGroup.childCount; i++)
             {
                 ZhengbaRoleItem roleItem = itemList[i];
