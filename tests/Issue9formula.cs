@@ -141,5 +141,112 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        private const string B = "uiCanvas/fubenBooty(Clone)/";
+        private const string Raw = B + "draw/view/content/";
+
+        /// <summary>
+        /// Job fuben: the booty screen that MainUI.Booty opens for a login with raw drops (the
+        /// PlayGame fields treasure and rawTreasure, set here as PlayGame carries them: the main
+        /// UI's first login runs once a process): a drop picked stacks on the hold's pearl
+        /// (replies/TreasureChoose.json; its error shows the notice), and goes back
+        /// (replies/TreasureUndo.json); 传送 sends the rest to the depot (replies/TreasureTransfer.json);
+        /// closing ends the run (replies/TreasureEnd.json), and a player past the newbie levels
+        /// gets the end screen of 海盗湾, a perfect clear.
+        /// </summary>
+        [Fact]
+        public void FubenBootyPicksTransfersAndEnds()
+        {
+            using (InGame game = new InGame())
+            {
+                messages.down.PlayGame vo = Proxies.player.vo;
+                vo.treasure.Add(new messages.down.Booty { id = 1, itemsn = 9001, count = 1 });
+                vo.rawTreasure.Add(new messages.down.Booty { id = 11, itemsn = 9001, count = 2 });
+                vo.rawTreasure.Add(new messages.down.Booty { id = 12, itemsn = 2201, count = 3 });
+                vo.rawTreasure.Add(new messages.down.Booty { id = 13, itemsn = 9002, count = 1 });
+                vo.treasureNum = 3;
+                vo.roleLevel = 5;
+                // As MainUI.Booty opens it at the first login.
+                fuben.FubenBooty.Show(vo.treasure, vo.rawTreasure);
+                Assert.True(game.Until(() => Sprite(Raw + "iconGroup/child0/face") == "items_9001"), "no booty screen");
+                Assert.Equal("这是本次副本掉落的贵重物品", TextOf(B + "t0"));
+                Assert.Equal("2", TextOf(Raw + "txtGroup/child0"));
+                Assert.Equal("items_9001", Sprite(B + "iconGroup1/child0/face"));
+                Assert.Equal("1", TextOf(B + "txtGroup1/child0"));
+
+                game.Answer(() => game.driver.Execute("click " + Raw + "iconGroup/child0"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("2", TextOf(Raw + "txtGroup/child0"));
+                game.driver.Execute("click " + Raw + "iconGroup/child0");
+                Assert.True(game.Until(() => TextOf(B + "txtGroup1/child0") == "3"), "no TreasureChoose");
+                Assert.Null(Sprite(Raw + "iconGroup/child0/face"));
+                game.driver.Execute("click " + B + "iconGroup1/child0");
+                Assert.True(game.Until(() => TextOf(B + "txtGroup1/child0") == "1"), "no TreasureUndo");
+                Assert.Equal("items_9001", Sprite(Raw + "iconGroup/child0/face"));
+
+                game.driver.Execute("click " + B + "btn1");
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/MoneyAlert(Clone)/btn0") != null), "no transfer price");
+                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
+                Assert.True(game.Until(() => Proxies.item.GetItemCount(2201) == 5), "no TreasureTransfer");
+                Assert.Equal(1, Proxies.item.GetItemCount(9002));
+
+                game.driver.Execute("click " + B + "bg/closeBtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/fubenEnd(Clone)/perfectTxt1") == "3"), "no end screen");
+                Assert.Equal(1, game.Count("FETCH TreasureEnd"));
+                Assert.Equal("2", TextOf("uiCanvas/fubenEnd(Clone)/perfectTxt0"));
+                Assert.Equal("2", TextOf("uiCanvas/fubenEnd(Clone)/bossTxt0"));
+                // Three clears of three bosses: the last boss, not none.
+                Assert.Equal("3", TextOf("uiCanvas/fubenEnd(Clone)/bossTxt1"));
+                Assert.Equal("你战胜了副本内所有敌人!", TextOf("uiCanvas/fubenEnd(Clone)/introTxt"));
+                Assert.NotNull(GameObject.Find("uiCanvas/fubenEnd(Clone)/okBtn"));
+                Assert.Null(GameObject.Find("uiCanvas/fubenEnd(Clone)/btn0"));
+                Assert.Empty(vo.rawTreasure);
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The booty's rules: a full hold refuses a drop of a new kind without asking the server;
+        /// closing with drops left asks first; a newbie's TreasureEnd closes the screens without the
+        /// end screen, and a run with bosses left shows the loss layout (build ships, strengthen).
+        /// </summary>
+        [Fact]
+        public void FubenBootyRefusesAFullHoldAndEndsByTheResult()
+        {
+            using (InGame game = new InGame())
+            {
+                messages.down.PlayGame vo = Proxies.player.vo;
+                vo.treasureNum = 1;
+                vo.treasure.Add(new messages.down.Booty { id = 1, itemsn = 9001, count = 1 });
+                vo.rawTreasure.Add(new messages.down.Booty { id = 12, itemsn = 2201, count = 3 });
+                fuben.FubenBooty.Show(vo.treasure, vo.rawTreasure);
+                Assert.True(game.Until(() => Sprite(Raw + "iconGroup/child0/face") == "items_2201"), "no booty screen");
+                game.driver.Execute("click " + Raw + "iconGroup/child0");
+                Assert.True(game.Until(() => InGame.Notices().Contains("宝物舱已满,无法拾取更多战利品")), "no full-hold notice");
+                Assert.Equal(0, game.Count("FETCH TreasureChoose"));
+
+                game.driver.Execute("click " + B + "bg/closeBtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/Alert(Clone)/txt") == "还有未拾取的战利品，确定要丢弃它们吗？"), "no discard alert");
+                game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
+                Assert.True(game.Until(() => game.Count("FETCH TreasureEnd") == 1), "no TreasureEnd");
+                game.driver.Frames(10);
+                Assert.Null(GameObject.Find(B));
+                Assert.Null(GameObject.Find("uiCanvas/fubenEnd(Clone)"));
+
+                vo.roleLevel = 5;
+                vo.rawTreasure.Add(new messages.down.Booty { id = 12, itemsn = 2201, count = 3 });
+                fuben.FubenBooty.Show(vo.treasure, vo.rawTreasure);
+                Assert.True(game.Until(() => GameObject.Find(B + "bg/closeBtn") != null), "no booty screen");
+                game.driver.Execute("click " + B + "bg/closeBtn");
+                messages.down.TreasureEnd lost = new messages.down.TreasureEnd { fubenid = 1, leftBoss = 2, oldPassNum = 0, passNum = 0 };
+                game.Answer(() => game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn"), 0, lost);
+                Assert.True(game.Until(() => TextOf("uiCanvas/fubenEnd(Clone)/bossTxt1") == "0"), "no end screen");
+                Assert.Equal("制造舰船", TextOf("uiCanvas/fubenEnd(Clone)/btn0Txt"));
+                Assert.Equal("强化装备", TextOf("uiCanvas/fubenEnd(Clone)/btn1Txt"));
+                Assert.Null(GameObject.Find("uiCanvas/fubenEnd(Clone)/okBtn"));
+                Assert.Null(GameObject.Find("uiCanvas/fubenEnd(Clone)/introTxt"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }
