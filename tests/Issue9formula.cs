@@ -28,6 +28,20 @@ namespace tests
             return go == null || go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
         }
 
+        /// <summary>
+        /// The goods cards (item type 70) a player holds in PlayGame's itemlist (stocks 40..42),
+        /// set in the test: other tests' depots start without them.
+        /// </summary>
+        private static void GoodsCards()
+        {
+            Proxies.item.UpdateItems(new System.Collections.Generic.List<messages.down.UpdateItem>
+            {
+                new messages.down.UpdateItem { stockId = 40, itemsn = 7001, count = 3 },
+                new messages.down.UpdateItem { stockId = 41, itemsn = 7002, count = 2 },
+                new messages.down.UpdateItem { stockId = 42, itemsn = 7003, count = 2 },
+            });
+        }
+
         /// <summary>Clicks child idx of a tab group (its clones share one name).</summary>
         private static void ClickTab(InGame game, string path, int idx)
         {
@@ -48,6 +62,7 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
+                GoodsCards();
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/comboBtn");
                 Assert.True(game.Until(() => TextOf(F + "depot/nameTxt/child0") == "香料卡"), "no depot");
                 Assert.Equal("2", TextOf(F + "depot/numTxt/child0"));
@@ -106,6 +121,7 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
+                GoodsCards();
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/comboBtn");
                 Assert.True(game.Until(() => GameObject.Find(F + "tab") != null), "no formula screen");
                 ClickTab(game, F + "tab", 1);
