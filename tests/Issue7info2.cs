@@ -46,8 +46,8 @@ namespace tests
         /// <summary>
         /// The rank list's ship board (tab 3) views a listed ship (replies/ShipBrief.json): the
         /// status tab shows its level and base stats and, a slot kind a row, the count against the
-        /// ship's equip_num, the cannon row with the stronger of its two cannons; the equipment
-        /// tab lists both. An error reply shows its notice and opens nothing.
+        /// ship's equip_num, the cannon row with the stronger of its two cannons; the second tab
+        /// turns to the equipment body. An error reply shows its notice and opens nothing.
         /// </summary>
         [Fact]
         public void ShipInfoShowsARankedShipAndItsEquipment()
@@ -90,9 +90,9 @@ namespace tests
 
         /// <summary>
         /// The main UI's business button with no cargo opens the buying tab on the player's camp
-        /// (replies/EpCity.json): an unlocked good with its profit, a locked one with no icon and
-        /// the locked frame, the rest of the rows closed; another city of an error reply keeps the
-        /// rows; the other camp's tab asks its first city; 前往 offers the sailing.
+        /// (replies/EpCity.json): an unlocked good with its icon, a locked one without, the rest of
+        /// the rows closed; another city of an error reply keeps the rows; the other camp's tab
+        /// asks its first city; 前往 offers the sailing there.
         /// </summary>
         [Fact]
         public void BusinessBuyingTabListsTheCitysGoods()
