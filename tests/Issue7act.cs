@@ -104,11 +104,11 @@ namespace tests
                 Assert.Equal("七日登录", Txt(Body + "nameTxt"));
                 Assert.Equal("第1天", Txt(Body + "award/txtG/child0/titleTxt"));
                 Assert.Equal("500", Txt(Body + "award/txtG/child0/iconTxt/child0"));
-                Assert.Equal("第2天", Txt(Body + "award/txtG/child1/titleTxt"));
-                Assert.Equal("1000", Txt(Body + "award/txtG/child1/iconTxt/child0"));
+                Assert.Equal("第2天", Txt(Body + "award/txtG/child0(Clone)/titleTxt"));
+                Assert.Equal("1000", Txt(Body + "award/txtG/child0(Clone)/iconTxt/child0"));
                 // Day 1 can be claimed, day 2 not yet.
                 Assert.True(Active(Body + "award/btnGroup/child0"));
-                Assert.False(Active(Body + "award/btnGroup/child1"));
+                Assert.False(Active(Body + "award/btnGroup/child0(Clone)"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "award/btnGroup/child0"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
@@ -226,8 +226,8 @@ namespace tests
         /// <summary>
         /// The weekly panel (the menu's first button) on today's tab with the two events of
         /// stubs/GameServer/data/activity.json (set to today here: a day without events leaves
-        /// the panel nothing to select): the running boss with its bounty and damage ranking (one
-        /// row a page on the placeholder art; an error reply shows no boss) and the coming
+        /// the panel nothing to select): the running boss with its bounty and damage ranking (six
+        /// rows a page on the placeholder art; an error reply shows no boss) and the coming
         /// hot-goods event with the goods and factors of PlayGame.json's actlist.
         /// </summary>
         [Fact]
@@ -254,11 +254,13 @@ namespace tests
                 Assert.Equal("5000", Txt(Body + "boss/moneyTxt"));
                 Assert.Equal("船长甲", Txt(Body + "boss/roleTxtG/child0"));
                 Assert.Equal("60.00%", Txt(Body + "boss/pTxtG/child0"));
-                Assert.Equal("1/2", Txt(Body + "boss/pageTxt"));
-                game.driver.Execute("click " + Body + "boss/page/nextBtn");
-                Assert.Equal("船长乙", Txt(Body + "boss/roleTxtG/child0"));
-                Assert.Equal("40.00%", Txt(Body + "boss/pTxtG/child0"));
-                Assert.Equal("2", Txt(Body + "boss/rankTxtG/child0"));
+                // Six rows a page on the placeholder art: both places on the one page.
+                Assert.Equal("1/1", Txt(Body + "boss/pageTxt"));
+                Assert.Equal("1", Txt(Body + "boss/rankTxtG/child0"));
+                Assert.Equal("船长乙", Txt(Body + "boss/roleTxtG/child1"));
+                Assert.Equal("40.00%", Txt(Body + "boss/pTxtG/child1"));
+                Assert.Equal("2", Txt(Body + "boss/rankTxtG/child1"));
+                Assert.False(Active(Body + "boss/roleTxtG/child2"));
 
                 game.driver.Execute("click " + Act + "tabs/view/content/tab/child1");
                 Assert.True(game.Until(() => Active(Body + "business")), "no hot-goods tab");
@@ -300,10 +302,10 @@ namespace tests
                 Assert.Equal("每日充值", Txt(Body + "nameTxt"));
                 Assert.Equal("可领取", Txt(Body + "sales/txtG/child0/statusTxt"));
                 Assert.True(Active(Body + "sales/btnGroup/child0/btn1"));
-                Assert.Contains("200", Txt(Body + "sales/txtG/child1/statusTxt"));
-                Assert.StartsWith("今日再充值", Txt(Body + "sales/txtG/child1/statusTxt"));
-                Assert.False(Active(Body + "sales/btnGroup/child1/btn1"));
-                Assert.True(Active(Body + "sales/btnGroup/child1/btn0"));
+                Assert.Contains("200", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.StartsWith("今日再充值", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.False(Active(Body + "sales/btnGroup/child0(Clone)/btn1"));
+                Assert.True(Active(Body + "sales/btnGroup/child0(Clone)/btn0"));
                 Assert.False(Active(Body + "sales/btn"));
 
                 game.Answer(() => game.driver.Execute("click " + Body + "sales/btnGroup/child0/btn1"), 17);
@@ -322,8 +324,8 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "sales") && Txt(Body + "nameTxt") == "充值排行"), "no ranking tab");
                 Assert.StartsWith("当前第1名", Txt(Body + "sales/txtG/child0/statusTxt"));
                 Assert.Contains("船长甲", Txt(Body + "sales/txtG/child0/statusTxt"));
-                Assert.StartsWith("当前第2名", Txt(Body + "sales/txtG/child1/statusTxt"));
-                Assert.Contains("船长乙", Txt(Body + "sales/txtG/child1/statusTxt"));
+                Assert.StartsWith("当前第2名", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
+                Assert.Contains("船长乙", Txt(Body + "sales/txtG/child0(Clone)/statusTxt"));
                 Assert.False(Active(Body + "sales/btnGroup/child0/btn1"));
                 Assert.True(Active(Body + "sales/btn"));
             }
@@ -348,10 +350,10 @@ namespace tests
                 // (what is left is written there first, then the need over it).
                 Assert.Contains("3/2", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
                 Assert.Contains("#00FF00", Txt(Body + "luckCollect/txtGroup/child0/numTxt"));
-                Assert.Contains("3/5", Txt(Body + "luckCollect/txtGroup/child1/numTxt"));
-                Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child1/numTxt"));
+                Assert.Contains("3/5", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
+                Assert.Contains("#FF0000", Txt(Body + "luckCollect/txtGroup/child0(Clone)/numTxt"));
 
-                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child1");
+                game.driver.Execute("click " + Body + "luckCollect/btnGroup/child0(Clone)");
                 Assert.True(game.Until(() => InGame.Notices().Contains("数量不足")), "no shortage notice");
                 Assert.Equal(0, game.Count("FETCH TimedCollectionAward"));
 
@@ -365,7 +367,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "mf")), "no magic-find tab");
                 Assert.False(Active(Body + "luckCollect"));
                 Assert.Equal("海战掉落", Txt(Body + "mf/txtGroup/child0"));
-                Assert.Equal("贸易掉落", Txt(Body + "mf/txtGroup/child1"));
+                Assert.Equal("贸易掉落", Txt(Body + "mf/txtGroup/child0(Clone)"));
                 Assert.Equal("items_1001", Sprite(Body + "mf/iconGroup/child0/child0/face"));
 
                 ClickChild(Act + "tabs/view/content/tab", 8);
