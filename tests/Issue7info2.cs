@@ -187,7 +187,7 @@ namespace tests
                 game.driver.Execute("click uiCanvas/comboMenu(Clone)/btn1");
                 Assert.True(game.Until(() => Active(Jewel + "pageTxt")), "no jewellery");
                 Assert.Equal("1/2", Txt(Jewel + "pageTxt"));
-                Assert.Equal("黄金罗盘", Txt(Jewel + "items/nameTxt/child0"));
+                Assert.Equal("红宝石项链", Txt(Jewel + "items/nameTxt/child0"));
                 Assert.Equal("珍珠", Txt(Jewel + "items/nameTxt/child1"));
                 Assert.Empty(Engine.Exceptions);
             }
