@@ -40,6 +40,26 @@ namespace tests
             return go != null && go.activeInHierarchy;
         }
 
+        /// <summary>Row i of a cloned list: the template child0, then its clones in order (after the art's slots).</summary>
+        private static Transform Row(string group, int i)
+        {
+            GameObject go = GameObject.Find(group);
+            Assert.True(go != null, "no " + group);
+            List<Transform> rows = new List<Transform>();
+            for (int k = 0; k < go.transform.childCount; k++)
+            {
+                Transform c = go.transform.GetChild(k);
+                if (c.name == "child0" || c.name == "child0(Clone)") rows.Add(c);
+            }
+            Assert.True(i < rows.Count, "no row " + i + " in " + group);
+            return rows[i];
+        }
+
+        private static string RowTxt(string group, int i, string part)
+        {
+            return Row(group.TrimEnd('/'), i).Find(part).GetComponent<Text>().text;
+        }
+
         /// <summary>
         /// Sign-in award from the main UI's event menu (PlayGame.json's signlist: day 1
         /// claimable). A failed claim shows the error and leaves the day claimable; the claim
@@ -218,7 +238,7 @@ namespace tests
                 Assert.Equal("2/3", Txt(Mall + "vip/page/txt"));
 
                 // The charge tab: an error first, then the list.
-                game.Answer(() => game.driver.Execute("click " + Mall + "tab/child0(Clone)"), 17);
+                game.Answer(() => game.driver.Execute("click " + Mall + "tab/child1"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.False(Active(Mall + "charge"));
                 Assert.False(Active(Mall + "vip"));
@@ -411,26 +431,31 @@ namespace tests
         {
             using (InGame game = new InGame())
             {
-                string cards = "uiCanvas/shiplvup(Clone)/cards/view/content/txtListG/";
+                string content = "uiCanvas/shiplvup(Clone)/cards/view/content/";
+                string cards = content + "txtListG/";
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
                 Assert.True(game.Until(() => Active("uiCanvas/captain(Clone)/cardBtn")), "no captain screen");
                 game.driver.Execute("click uiCanvas/captain(Clone)/cardBtn");
                 Assert.True(game.Until(() => Active(cards + "child0(Clone)/numTxt")), "no exp cards");
                 Assert.Equal("使用后,所有船长都能获得经验", Txt("uiCanvas/shiplvup(Clone)/tips"));
-                Assert.Equal("items_6601", GameObject.Find("uiCanvas/shiplvup(Clone)/cards/view/content/iconGroup/child0/face").GetComponent<Image>().sprite.name);
-                Assert.Equal("3", Txt(cards + "child0/numTxt"));
-                Assert.Equal("1/3", Txt(cards + "child0/txt"));
-                Assert.Equal("2", Txt(cards + "child0(Clone)/numTxt"));
+                // Three captain cards (type 66) in the depot: 1001 and 6601 (quality 1), 6602
+                // (quality 2), by quality; row 0 is the template, the next rows its clones.
+                Assert.Equal("items_1001", Row(content + "iconGroup", 0).Find("face").GetComponent<Image>().sprite.name);
+                Assert.Equal("items_6601", Row(content + "iconGroup", 1).Find("face").GetComponent<Image>().sprite.name);
+                Assert.Equal("items_6602", Row(content + "iconGroup", 2).Find("face").GetComponent<Image>().sprite.name);
+                Assert.Equal("3", RowTxt(cards, 1, "numTxt"));
+                Assert.Equal("1/3", RowTxt(cards, 1, "txt"));
+                Assert.Equal("2", RowTxt(cards, 2, "numTxt"));
 
                 game.Answer(() => game.driver.Execute("click uiCanvas/shiplvup(Clone)/btn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.Equal("3", Txt(cards + "child0/numTxt"));
+                Assert.Equal("3", RowTxt(cards, 1, "numTxt"));
                 Assert.Equal(0, Proxies.captain.GetCaptain(1).exp);
 
                 game.driver.Execute("click uiCanvas/shiplvup(Clone)/btn");
-                Assert.True(game.Until(() => Txt(cards + "child0/numTxt") == "2"), "cards not listed anew");
+                Assert.True(game.Until(() => RowTxt(cards, 1, "numTxt") == "2"), "cards not listed anew");
                 Assert.Equal(2, game.Count("FETCH UseCaptainExp"));
-                Assert.Equal("1/2", Txt(cards + "child0/txt"));
+                Assert.Equal("1/2", RowTxt(cards, 1, "txt"));
                 Assert.Equal(50, Proxies.captain.GetCaptain(1).exp);
                 Assert.Equal(50, Proxies.captain.GetCaptain(2).exp);
                 Assert.Empty(Engine.Exceptions);

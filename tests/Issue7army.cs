@@ -215,7 +215,7 @@ namespace tests
                 game.driver.Frames(100);
                 game.driver.Execute("click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/armyBtn");
                 Assert.True(game.Until(() => TextOf(A + "txtG/shopTxtG/child1/nameTxt") != null), "no army panel");
-                game.driver.Execute("click " + A + "btnG/tab/child0(Clone)");
+                game.driver.Execute("click " + A + "btnG/tab/child1");
                 Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "成为佣兵"), "no player tab");
                 Assert.Equal("s1-鲣鸟", TextOf(A + "txtG/shopTxtG/child0/nameTxt"));
                 Assert.Equal("s1-军舰鸟", TextOf(A + "txtG/shopTxtG/child1/nameTxt"));

@@ -259,7 +259,8 @@ namespace tests
                 Transform numbers = GameObject.Find(content + "numberGroup").transform;
                 Transform effects = GameObject.Find(content + "effectGroup").transform;
                 Assert.Equal("海盗双雄", names.GetChild(0).GetComponent<Text>().text);
-                Assert.Equal("传奇之海", names.GetChild(1).GetComponent<Text>().text);
+                // Row 0 is each group's template, the next rows its clones (after the art's slots).
+                Assert.Equal("传奇之海", names.Find("child0(Clone)").GetComponent<Text>().text);
                 Assert.Equal("<color=#00FF00>2/2</color>", numbers.GetChild(0).GetComponent<Text>().text);
                 Assert.Equal("耐久+10 攻击+5", effects.GetChild(0).GetComponent<Text>().text);
                 // The highest effect: two members reach the tier of 0.5 (data/captain_combo_add.json).
