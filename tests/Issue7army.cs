@@ -176,7 +176,8 @@ namespace tests
                 Assert.Equal("1-基德", TextOf(A + "txtG/myTxtG/child1/nameTxt"));
                 Assert.Equal("2", TextOf(A + "txtG/myTxtG/child1/idxTxt"));
                 Assert.False(Active(A + "txtG/myTxtG/child2"));
-                Assert.Equal("<color=#ffdb66>s1</color>-<color=#04d1ff>信天翁</color> 成为了佣兵", TextOf(A + "turnTxt/txt1"));
+                // The hiring news comes with its own reply (GetArmyText).
+                Assert.True(game.Until(() => TextOf(A + "turnTxt/txt1") == "<color=#ffdb66>s1</color>-<color=#04d1ff>信天翁</color> 成为了佣兵"), "no hiring news");
 
                 game.driver.Execute("click " + A + "btnG/shopBtnGroup/btns/child0");
                 Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/btn0")), "no hire alert");
