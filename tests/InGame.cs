@@ -94,11 +94,12 @@ namespace tests
             List<CallBackItem> calls = SocketField<List<CallBackItem>>("callBackList");
             lock (SocketField<object>("eventQueueLock"))
             {
-                int before = calls.Count;
+                // By cid: an older request may be answered meanwhile and leave the list.
+                List<CallBackItem> before = calls.ToList();
                 send();
-                for (int i = before; i < calls.Count; i++)
+                foreach (CallBackItem call in calls.Except(before).ToList())
                 {
-                    queue.Enqueue(new RecvEvent(calls[i].cmd, reply, status, calls[i].cid));
+                    queue.Enqueue(new RecvEvent(call.cmd, reply, status, call.cid));
                 }
             }
         }

@@ -25,13 +25,13 @@ namespace tests
                 Assert.NotNull(d1.GetComponent<scene.D1>());
 
                 // The trade-war win under the scene's canvas; an open-city animation for each
-                // entry city (four in data/city.json) on the animation canvas.
+                // entry city of data/city.json on the animation canvas.
                 d1.贸易战胜利();
                 Assert.NotNull(GameObject.Find("Canvas/贸易战(Clone)/img"));
                 Transform ani = framework.Core.aniCanvas.transform;
                 int before = Enumerable.Range(0, ani.childCount).Count(i => ani.GetChild(i).name == "开拓城市(Clone)");
                 d1.开拓城市();
-                Assert.Equal(before + 4, Enumerable.Range(0, ani.childCount).Count(i => ani.GetChild(i).name == "开拓城市(Clone)"));
+                Assert.Equal(before + managers.data.CityData.cityList.Count(c => c.is_entry == 1), Enumerable.Range(0, ani.childCount).Count(i => ani.GetChild(i).name == "开拓城市(Clone)"));
 
                 // Canvas and showcase stay across a scene load.
                 SceneManager.LoadScene("SceneClear");

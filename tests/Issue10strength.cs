@@ -82,8 +82,8 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/strengthBtn");
-                Assert.True(game.Until(() => Active("uiCanvas/strength(Clone)/tab/child0(Clone)")), "no strengthen panel");
-                game.driver.Execute("click uiCanvas/strength(Clone)/tab/child0(Clone)");
+                Assert.True(game.Until(() => Active("uiCanvas/strength(Clone)/tab/child1")), "no strengthen panel");
+                game.driver.Execute("click uiCanvas/strength(Clone)/tab/child1");
                 Assert.True(Active(Fuse + "items"));
                 Assert.False(Active(Equip + "btn1"));
 
