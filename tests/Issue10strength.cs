@@ -98,8 +98,9 @@ namespace tests
                 game.driver.Execute("click " + Fuse + "btn1");
                 Assert.True(game.Until(() => Proxies.item.GetItemByStock(14) != null), "not fused");
                 Assert.Equal(9500, Proxies.player.vo.money);
-                // The recipe shown again with the stock after the fuse.
-                Assert.Equal("1", Txt(Fuse + "numTxt"));
+                // The recipe shown again with the stock after the fuse: the new 重炮 beside the one
+                // that ship 101 carries (PlayGame.json).
+                Assert.Equal("2", Txt(Fuse + "numTxt"));
                 Assert.Contains("0/1", Txt(Fuse + "iconTxt/txt0"));
             }
         }
