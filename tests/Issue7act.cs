@@ -80,7 +80,7 @@ namespace tests
                 OpenLimit(game);
                 Assert.Equal("限时活动", Txt(Act + "titleTxt"));
                 Transform names = GameObject.Find(Act + "tabs/view/content/tabTxt").transform;
-                Assert.Equal(10, names.childCount);
+                Assert.Equal(11, names.childCount);
                 Assert.Equal("七日登录", names.GetChild(0).GetComponent<Text>().text);
                 Assert.Equal("充值返利", names.GetChild(1).GetComponent<Text>().text);
                 Assert.Equal("消费返利", names.GetChild(2).GetComponent<Text>().text);
@@ -92,6 +92,7 @@ namespace tests
                 Assert.Equal("鸳鸯宝盒", names.GetChild(7).GetComponent<Text>().text);
                 Assert.Equal("全民Boss", names.GetChild(8).GetComponent<Text>().text);
                 Assert.Equal("限时商店", names.GetChild(9).GetComponent<Text>().text);
+                Assert.StartsWith("限时副本" + Environment.NewLine, names.GetChild(10).GetComponent<Text>().text);
                 // Opens on the last running event, the shop: its goods from the reply.
                 Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
                 Assert.Equal("限时商店", Txt(Body + "nameTxt"));
@@ -456,6 +457,107 @@ namespace tests
                 Assert.Equal("items_1001", Sprite(Body + "mall/iconGroup/child0/face"));
                 game.driver.Execute("click " + Body + "mall/btn");
                 Assert.True(game.Until(() => Active("uiCanvas/mall(Clone)")), "no mall");
+            }
+        }
+
+        /// <summary>
+        /// The dungeon tab (type 2, its dungeon the event's value): coming, it shows the
+        /// dungeon's drops and record with no way in; the server's notice starts it, and the tab
+        /// shown again offers the entry (replies/FubenWatch.json: the first is free). An error
+        /// reply to the entry keeps the player in port; a good one sails into the dungeon.
+        /// </summary>
+        [Fact]
+        public void FubenTabShowsTheDungeonAndGoesIntoIt()
+        {
+            using (InGame game = new InGame())
+            {
+                OpenLimit(game);
+                ClickChild(Act + "tabs/view/content/tab", 10);
+                Assert.True(game.Until(() => Active(Body + "fuben")), "no dungeon tab");
+                Assert.Equal("限时副本", Txt(Body + "nameTxt"));
+                Assert.Equal("即将开始", Txt(Body + "stateTxt"));
+                Assert.Equal("活动即将开始", Txt(Body + "fuben/statusTxt"));
+                Assert.False(Active(Body + "fuben/enterBtn"));
+                Assert.Equal("2", Txt(Body + "fuben/txt0"));
+                Assert.Equal("2", Txt(Body + "fuben/txt1"));
+                // The dungeon's two drops; only the second has a boss number.
+                Assert.Equal("items_1001", Sprite(Body + "fuben/iconGroup/child0/face"));
+                Assert.False(Active(Body + "fuben/bossTxt/child0"));
+                Assert.Equal("items_2001", Sprite(Body + "fuben/iconGroup/child1/face"));
+                Assert.Equal("1", Txt(Body + "fuben/bossTxt/child1"));
+                Assert.False(Active(Body + "fuben/bossTxt/child2"));
+
+                game.server.Push("TimedActUpdate");
+                Assert.True(game.Until(() => Proxies.act.timedActData.actlist.Exists(a => a.id == 11 && a.status == 1)), "notice not taken");
+                ClickChild(Act + "tabs/view/content/tab", 9);
+                Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
+                ClickChild(Act + "tabs/view/content/tab", 10);
+                Assert.True(game.Until(() => Active(Body + "fuben/enterBtn")), "no entry");
+                Assert.Equal(2, game.Count("FETCH FubenWatch"));
+                Assert.Equal("正在进行", Txt(Body + "stateTxt"));
+                Assert.False(Active(Body + "fuben/statusTxt"));
+                Assert.Equal("首次进入免费", Txt(Body + "fuben/tipsTxt"));
+
+                game.Answer(() => game.driver.Execute("click " + Body + "fuben/enterBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(1, Proxies.player.vo.zone.type);
+
+                game.driver.Execute("click " + Body + "fuben/enterBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/fubenUI(Clone)/btn1")), "not in the dungeon");
+                Assert.Equal(2, game.Count("FETCH GoFuben"));
+                Assert.Equal(4, Proxies.player.vo.zone.type);
+            }
+        }
+
+        /// <summary>
+        /// The running dungeon tab's entry as its watch reply gives it: free VIP entries say how
+        /// many; a currency entry shows its price and, with no entries left today, asks first;
+        /// an item entry names the item and, with none in stock, offers to buy it and go in.
+        /// </summary>
+        [Fact]
+        public void FubenTabEntryFollowsTheWatchReply()
+        {
+            using (InGame game = new InGame())
+            {
+                OpenLimit(game);
+                game.server.Push("TimedActUpdate");
+                Assert.True(game.Until(() => Proxies.act.timedActData.actlist.Exists(a => a.id == 11 && a.status == 1)), "notice not taken");
+                Action<messages.down.FubenWatch> watch = reply =>
+                {
+                    ClickChild(Act + "tabs/view/content/tab", 9);
+                    Assert.True(game.Until(() => Active(Body + "mall")), "no shop tab");
+                    game.Answer(() => ClickChild(Act + "tabs/view/content/tab", 10), 0, reply);
+                    Assert.True(game.Until(() => Active(Body + "fuben/enterBtn")), "no entry");
+                };
+
+                watch(new messages.down.FubenWatch { passNum = 1, freenum = 2, currency = 3, cost = 20 });
+                Assert.Equal("VIP0可免费进入<color=#00FF00>2</color>次", Txt(Body + "fuben/tipsTxt"));
+                Assert.False(Active(Body + "fuben/cost"));
+
+                watch(new messages.down.FubenWatch { passNum = 1, currency = 3, cost = 20 });
+                Assert.False(Active(Body + "fuben/tipsTxt"));
+                Assert.True(Active(Body + "fuben/cost"));
+                Assert.Equal("20", Txt(Body + "fuben/costTxt"));
+                Proxies.player.vo.fbnum = 0;
+                game.driver.Execute("click " + Body + "fuben/enterBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/txt")), "no alert");
+                Assert.Equal("今日进入次数已用尽", Txt("uiCanvas/MoneyAlert(Clone)/txt"));
+                Assert.Equal(0, game.Count("FETCH GoFuben"));
+                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/bg/closeBtn");
+                Assert.True(game.Until(() => !Active("uiCanvas/MoneyAlert(Clone)/txt")), "alert stays");
+
+                watch(new messages.down.FubenWatch { passNum = 1, fbitemsn = 2001 });
+                Assert.Contains("铁炮", Txt(Body + "fuben/tipsTxt"));
+                Assert.EndsWith("(1/0)", Txt(Body + "fuben/tipsTxt"));
+                game.driver.Execute("click " + Body + "fuben/enterBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/MoneyAlert(Clone)/txt")), "no buy alert");
+                Assert.Contains("铁炮", Txt("uiCanvas/MoneyAlert(Clone)/txt"));
+                Assert.EndsWith("不足，是否立即购买并进入？", Txt("uiCanvas/MoneyAlert(Clone)/txt"));
+                Assert.Equal(0, game.Count("FETCH GoFuben"));
+                game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(1, game.Count("FETCH GoFuben"));
+                Assert.Equal(1, Proxies.player.vo.zone.type);
             }
         }
     }
