@@ -411,7 +411,7 @@ namespace tests
 
                 Assert.True(Active("uiCanvas/mainui/bottom/btnsV/content/actBtn/point"));
                 game.Push(messages.CMD.ActWeekUpdate, new messages.down.ActWeekUpdate());
-                foreach (int id in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 })
+                foreach (int id in new[] { 11, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 })
                 {
                     game.Push(messages.CMD.TimedActUpdate, new messages.down.TimedActUpdate { id = id, status = 2 });
                 }
