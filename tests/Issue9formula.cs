@@ -29,130 +29,124 @@ namespace tests
         }
 
         /// <summary>
-        /// The goods cards (item type 70) a player holds in PlayGame's itemlist (stocks 40..42),
-        /// set in the test: other tests' depots start without them.
-        /// </summary>
-        private static void GoodsCards()
-        {
-            Proxies.item.UpdateItems(new System.Collections.Generic.List<messages.down.UpdateItem>
-            {
-                new messages.down.UpdateItem { stockId = 40, itemsn = 7001, count = 3 },
-                new messages.down.UpdateItem { stockId = 41, itemsn = 7002, count = 2 },
-                new messages.down.UpdateItem { stockId = 42, itemsn = 7003, count = 2 },
-            });
-        }
-
-        /// <summary>Clicks child idx of a tab group (its clones share one name).</summary>
-        private static void ClickTab(InGame game, string path, int idx)
-        {
-            GameObject.Find(path).transform.GetChild(idx).GetComponent<Button>().onClick.Invoke();
-            game.driver.Frames(5);
-        }
-
-        /// <summary>
-        /// Job formula, the card tab: the depot lists the green goods cards of PlayGame.json a
-        /// page each; a click puts one in the slot, whose fee shows; an empty slot asks for a card;
+        /// Job formula, the card tab: 获得卡片 lists the packs, and one bought (replies/OpenCardBag.json)
+        /// takes the tongbao and fills the depot, which lists the green goods cards on one page of
+        /// six slots; an empty slot asks for a card; six clicks fill the six slots, whose fee shows;
         /// the combine (replies/FreeCombo.json) takes the fee and refreshes the depot, its error
         /// shows the notice; 一键合成 asks with its price and (replies/OneKeyCombo.json) turns the
-        /// depot to the purple tab; 获得卡片 lists the packs, and one bought (replies/OpenCardBag.json)
-        /// takes the tongbao.
+        /// depot to the purple tab.
         /// </summary>
         [Fact]
         public void FormulaCombinesCardsAndBuysPacks()
         {
             using (InGame game = new InGame())
             {
-                GoodsCards();
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/comboBtn");
-                Assert.True(game.Until(() => TextOf(F + "depot/nameTxt/child0") == "香料卡"), "no depot");
-                Assert.Equal("2", TextOf(F + "depot/numTxt/child0"));
-                Assert.Equal("1/2", TextOf(F + "pageTxt"));
-                Assert.Equal("放入三张卡片", TextOf(F + "cards/ruleT/txt0"));
-                game.driver.Execute("click " + F + "page/nextBtn");
-                Assert.Equal("丝绸卡", TextOf(F + "depot/nameTxt/child0"));
-
-                game.driver.Execute("click " + F + "comboBtn");
-                Assert.True(game.Until(() => InGame.Notices().Contains("请放入卡片")), "no empty-slot notice");
-                game.driver.Execute("click " + F + "depot/qualityBg1/child0");
-                Assert.Equal("items_7001", Sprite(F + "cards/iconGroup/child0/face"));
-                Assert.Equal("2", TextOf(F + "depot/numTxt/child0"));
-                Assert.Equal("10", TextOf(F + "moneyTxt"));
-                game.Answer(() => game.driver.Execute("click " + F + "comboBtn"), 17);
-                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.Equal(10000, Proxies.player.vo.money);
-
-                game.driver.Execute("click " + F + "comboBtn");
-                Assert.True(game.Until(() => Proxies.player.vo.money == 9990), "no FreeCombo");
-                // The server logs the request that Answer answered ahead of it too.
-                Assert.Equal(2, game.Count("FETCH FreeCombo"));
-                Assert.True(game.Until(() => TextOf(F + "depot/numTxt/child0") == "2" && Sprite(F + "cards/iconGroup/child0/face") == null), "slot not reset");
-                Assert.Equal(1, Proxies.item.GetItemCount(7004));
-
-                // A tab not opened yet opens on the page shown, so back to the first.
-                game.driver.Execute("click " + F + "page/prevBtn");
-                game.driver.Execute("click " + F + "cards/btn");
-                Assert.True(game.Until(() => GameObject.Find("uiCanvas/MoneyAlert(Clone)/btn0") != null), "no price");
-                Assert.Equal("0", TextOf("uiCanvas/MoneyAlert(Clone)/money/txt"));
-                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
-                Assert.True(game.Until(() => TextOf(F + "depot/nameTxt/child0") == "蔗糖卡" && TextOf(F + "depot/numTxt/child0") == "2"), "no purple tab");
-                Assert.Equal(1, game.Count("FETCH OneKeyCombo"));
-                Assert.Equal(0, Proxies.item.GetItemCount(7001));
-
+                Assert.True(game.Until(() => GameObject.Find(F + "getBtn") != null), "no formula screen");
                 game.driver.Execute("click " + F + "getBtn");
                 Assert.Equal("铜卡包", TextOf(F + "buy/nameTxt1"));
                 Assert.Equal("金卡包", TextOf(F + "buy/nameTxt3"));
                 Assert.Equal("30", TextOf(F + "buy/moneyTxt3"));
                 game.driver.Execute("click " + F + "buy/getBtn1");
                 Assert.True(game.Until(() => Proxies.player.vo.tongbao == 90), "no OpenCardBag");
-                Assert.Equal(3, Proxies.item.GetItemCount(7002));
+                game.driver.Execute("click " + F + "tab/child0");
+                Assert.Equal("香料卡", TextOf(F + "depot/nameTxt/child0"));
+                Assert.Equal("2", TextOf(F + "depot/numTxt/child0"));
+                Assert.Equal("丝绸卡", TextOf(F + "depot/nameTxt/child1"));
+                Assert.Equal("1/1", TextOf(F + "pageTxt"));
+                Assert.Equal("放入三张卡片", TextOf(F + "cards/ruleT/txt0"));
+
+                game.driver.Execute("click " + F + "comboBtn");
+                Assert.True(game.Until(() => InGame.Notices().Contains("请放入卡片")), "no empty-slot notice");
+                for (int i = 0; i < 6; i++)
+                {
+                    game.driver.Execute("click " + F + "depot/qualityBg1/child1");
+                }
+                Assert.Equal("items_7001", Sprite(F + "cards/iconGroup/child5/face"));
+                Assert.Equal("1", TextOf(F + "depot/numTxt/child1"));
+                Assert.Equal("60", TextOf(F + "moneyTxt"));
+                game.Answer(() => game.driver.Execute("click " + F + "comboBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal(10000, Proxies.player.vo.money);
+
+                game.driver.Execute("click " + F + "comboBtn");
+                Assert.True(game.Until(() => Proxies.player.vo.money == 9940), "no FreeCombo");
+                // The server logs the request that Answer answered ahead of it too.
+                Assert.Equal(2, game.Count("FETCH FreeCombo"));
+                Assert.True(game.Until(() => TextOf(F + "depot/numTxt/child1") == "1" && Sprite(F + "cards/iconGroup/child0/face") == null), "slots not reset");
+                Assert.Equal(6, Proxies.item.GetItemCount(7004));
+
+                game.driver.Execute("click " + F + "cards/btn");
+                Assert.True(game.Until(() => GameObject.Find("uiCanvas/MoneyAlert(Clone)/btn0") != null), "no price");
+                Assert.Equal("0", TextOf("uiCanvas/MoneyAlert(Clone)/money/txt"));
+                game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
+                Assert.True(game.Until(() => TextOf(F + "depot/nameTxt/child0") == "蔗糖卡" && TextOf(F + "depot/numTxt/child0") == "8"), "no purple tab");
+                Assert.Equal(1, game.Count("FETCH OneKeyCombo"));
+                Assert.Equal(0, Proxies.item.GetItemCount(7001));
                 Assert.Empty(Engine.Exceptions);
             }
         }
 
         /// <summary>
         /// Job formula, the unlock tabs: 货物解锁 shows formula 1 with the goods its first combine
-        /// unlocks, and formula 2 locked behind five goods; the combine asks the sets tried
-        /// (replies/FormulaTryWatch.json), combines (replies/FormulaCombo.json: goods 3 and the
-        /// formula open), and the same set again asks first. 解锁详情 lists each formula's first
-        /// unlocker and the player's place (replies/FormulaWatch.json), 无 where there is none.
+        /// unlocks, and formula 2 locked behind five goods; with the cards of a pack, a set tried
+        /// before (replies/FormulaTryWatch.json) asks first, and cancelled sends nothing; the recipe
+        /// (five 蔗糖卡) combines without asking for the sets again (replies/FormulaCombo.json: goods 3 and the formula open). 解锁详情 lists
+        /// each formula's first unlocker and the player's place (replies/FormulaWatch.json), 无
+        /// where there is none.
         /// </summary>
         [Fact]
         public void FormulaUnlocksGoodsAndShowsTheUnlockers()
         {
             using (InGame game = new InGame())
             {
-                GoodsCards();
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsV/content/comboBtn");
-                Assert.True(game.Until(() => GameObject.Find(F + "tab") != null), "no formula screen");
-                ClickTab(game, F + "tab", 1);
+                Assert.True(game.Until(() => GameObject.Find(F + "getBtn") != null), "no formula screen");
+                game.driver.Execute("click " + F + "getBtn");
+                game.driver.Execute("click " + F + "buy/getBtn1");
+                Assert.True(game.Until(() => Proxies.item.GetItemCount(7004) == 5), "no cards");
+                game.driver.Execute("click " + F + "tab/child1");
                 Assert.Equal("朗姆酒卡", TextOf(F + "formula/nameTxt"));
                 Assert.Equal("首次合成可解锁货物 <color=#D9D9D9>朗姆酒</color>", TextOf(F + "formula/introTxt"));
-                Assert.Equal("朗姆酒卡", TextOf(F + "depot/nameTxt/child0"));
+                Assert.Equal("蔗糖卡", TextOf(F + "depot/nameTxt/child0"));
+                Assert.Equal("朗姆酒卡", TextOf(F + "depot/nameTxt/child1"));
                 game.driver.Execute("click " + F + "formula/page/nextBtn");
                 Assert.Equal("累计解锁<color=#00FF00>5</color>个货物后开放\n\r（现已解锁<color=#00FF00>2</color>个）", TextOf(F + "formula/alertTxt"));
                 Assert.Null(GameObject.Find(F + "formula/introTxt"));
                 game.driver.Execute("click " + F + "formula/page/prevBtn");
 
+                // A 朗姆酒卡 and four 蔗糖卡 in the five material slots (iconGroup's child0 is the product).
+                game.driver.Execute("click " + F + "depot/qualityBg1/child1");
+                for (int i = 0; i < 4; i++)
+                {
+                    game.driver.Execute("click " + F + "depot/qualityBg1/child0");
+                }
+                Assert.Equal("items_7003", Sprite(F + "formula/iconGroup/child1/face"));
+                Assert.Equal("items_7004", Sprite(F + "formula/iconGroup/child5/face"));
+                Assert.Equal("1000", TextOf(F + "moneyTxt"));
+                game.driver.Execute("click " + F + "comboBtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/Alert(Clone)/txt") == "你已经尝试过这个错误的组合了,确定要继续合成吗?"), "no tried-set alert");
+                game.driver.Execute("click uiCanvas/Alert(Clone)/cancelBtn");
+                game.driver.Execute("click " + F + "formula/iconGroup/child1");
+                game.driver.Execute("click " + F + "depot/qualityBg1/child0");
+                Assert.Equal("items_7004", Sprite(F + "formula/iconGroup/child1/face"));
                 game.driver.Execute("click " + F + "comboBtn");
                 Assert.True(game.Until(() => Proxies.goods.IsFormulaOpen(1)), "no FormulaCombo");
                 Assert.Equal(1, game.Count("FETCH FormulaTryWatch"));
-                Assert.Equal(3, Proxies.player.vo.openGoods.Count);
-                Assert.Equal("", TextOf(F + "formula/introTxt"));
-                game.driver.Execute("click " + F + "comboBtn");
-                Assert.True(game.Until(() => TextOf("uiCanvas/Alert(Clone)/txt") == "你已经尝试过这个错误的组合了,确定要继续合成吗?"), "no tried-set alert");
-                Assert.Equal(1, game.Count("FETCH FormulaTryWatch"));
                 Assert.Equal(1, game.Count("FETCH FormulaCombo"));
-                game.driver.Execute("click uiCanvas/Alert(Clone)/cancelBtn");
+                Assert.Equal(3, Proxies.player.vo.openGoods.Count);
+                Assert.Equal(9000, Proxies.player.vo.money);
+                Assert.Equal("", TextOf(F + "formula/introTxt"));
 
-                ClickTab(game, F + "tab", 2);
+                game.driver.Execute("click " + F + "tab/child2");
                 Assert.True(game.Until(() => TextOf(F + "intro/rankG/child0/child1") != null), "no unlockers");
                 Assert.Equal("<color=#D9D9D9>朗姆酒</color>", TextOf(F + "intro/rankG/child0/child0"));
                 Assert.Equal("<color=#ffdb66>1</color>-<color=#04d1ff>海鸥</color>", TextOf(F + "intro/rankG/child0/child1"));
                 Assert.Equal("3", TextOf(F + "intro/rankG/child0/child2"));
                 Assert.Equal("2", TextOf(F + "intro/rankG/child0/child3"));
-                game.driver.Execute("click " + F + "intro/page/nextBtn");
-                Assert.Equal("无", TextOf(F + "intro/rankG/child0/child1"));
-                Assert.Equal("无", TextOf(F + "intro/rankG/child0/child3"));
+                Assert.Equal("无", TextOf(F + "intro/rankG/child1/child1"));
+                Assert.Equal("无", TextOf(F + "intro/rankG/child1/child3"));
+                Assert.Null(GameObject.Find(F + "intro/rankG/child2"));
                 Assert.Equal(1, game.Count("FETCH FormulaWatch"));
                 Assert.Empty(Engine.Exceptions);
             }
