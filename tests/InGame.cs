@@ -11,6 +11,7 @@ using service.events;
 using service.websocket;
 using start;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
@@ -179,6 +180,89 @@ namespace tests
                 driver.Frames(1);
             }
             return done();
+        }
+
+        /// <summary>The text at path, asserting that an object is there.</summary>
+        internal static string Txt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        /// <summary>The text at path, asserting that an active object is there.</summary>
+        internal static string ActiveTxt(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null && go.activeInHierarchy, "no " + path);
+            return go.GetComponent<Text>().text;
+        }
+
+        /// <summary>The text at path, null while there is no active object there.</summary>
+        internal static string TextOf(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
+        }
+
+        /// <summary>Whether an active object is at path.</summary>
+        internal static bool Active(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        /// <summary>The name of the image's sprite at path (null without one), asserting that an object is there.</summary>
+        internal static string Sprite(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            Assert.True(go != null, "no " + path);
+            return go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
+        }
+
+        /// <summary>Invokes the button of the i-th child of path (the children share one name).</summary>
+        internal static void ClickChild(string path, int i)
+        {
+            GameObject.Find(path).transform.GetChild(i).GetComponent<Button>().onClick.Invoke();
+        }
+
+        /// <summary>A touch on an object that no path names alone (clones of one template).</summary>
+        internal static void Tap(Transform t)
+        {
+            GameObject go = t.gameObject;
+            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current) { pointerPress = go }, ExecuteEvents.pointerClickHandler);
+        }
+
+        /// <summary>The packets that send makes, held in the client socket's send buffer while send runs, then sent on.</summary>
+        internal static List<Packet> Sent(Action send)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            SocketService socket = (SocketService)typeof(service.Connection).GetField("current", flags).GetValue(framework.mvc.Model.conn);
+            FieldInfo connected = typeof(SocketService).GetField("wsConnected", flags);
+            connected.SetValue(socket, false);
+            int before = socket.sendBuffer.Count;
+            send();
+            List<Packet> list = socket.sendBuffer.Skip(before).ToList();
+            connected.SetValue(socket, true);
+            typeof(SocketService).GetMethod("Emit", flags).Invoke(socket, null);
+            return list;
+        }
+
+        /// <summary>The one packet sent, asserted to be a T.</summary>
+        internal static T Up<T>(List<Packet> sent) where T : class
+        {
+            Assert.Single(sent);
+            return Assert.IsType<T>(sent[0].msg);
+        }
+
+        /// <summary>Opens the captain screen from the main UI and picks 安妮 (captain 2 of PlayGame.json).</summary>
+        internal static void OpenAnne(InGame game)
+        {
+            const string Cap = "uiCanvas/captain(Clone)/";
+            game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
+            Assert.True(game.Until(() => GameObject.Find(Cap + "numTxt") != null && Txt(Cap + "numTxt").Contains("2/5")), "no captain list");
+            game.driver.Execute("click " + Cap + "captain/view/content/bgGroup/bg(Clone)");
+            Assert.Contains("安妮", Txt(Cap + "nameTxt"));
         }
 
         public void Dispose()

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -22,25 +23,6 @@ namespace tests
         private const string Lvup = "uiCanvas/shiplvup(Clone)/";
         private const string Carry = "uiCanvas/captainCarry(Clone)/";
         private const string Yard = "uiCanvas/factoryship(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        private static string Sprite(string path)
-        {
-            Image image = GameObject.Find(path).GetComponent<Image>();
-            return image.sprite != null ? image.sprite.name : null;
-        }
 
         private static void OpenStatus(InGame game)
         {

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -16,19 +17,6 @@ namespace tests
     {
         private const string Shop = "uiCanvas/mall(Clone)/mall/";
         private const string Goods = Shop + "goods/view/content/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
 
         /// <summary>
         /// The shop from the main UI's mall button (replies/ShopEnter.json): its tabs, the first

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -26,19 +27,6 @@ namespace tests
         private const string Mall = "uiCanvas/mall(Clone)/";
         private const string Charge = "uiCanvas/mall(Clone)/charge/items/view/content/";
         private const string First = "uiCanvas/firstrecharge(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
 
         /// <summary>Row i of a cloned list: the template child0, then its clones in order (after the art's slots).</summary>
         private static Transform Row(string group, int i)

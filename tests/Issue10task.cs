@@ -4,6 +4,7 @@ using messages.down;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -17,19 +18,6 @@ namespace tests
     public class Issue10task
     {
         private const string Panel = "uiCanvas/task(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
 
         [Fact]
         public void TaskPanelClaimsDailyMainAndWantedTasks()

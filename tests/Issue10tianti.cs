@@ -4,6 +4,7 @@ using messages.down;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -22,22 +23,15 @@ namespace tests
         private const string A = "uiCanvas/tiantiAwardNew(Clone)/";
         private const string End = "uiCanvas/tiantiDareEnd(Clone)/";
 
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
+        /// <summary>The texts here are read from active objects only (InGame.ActiveTxt).</summary>
         private static string Txt(string path)
         {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null && go.activeInHierarchy, "no " + path);
-            return go.GetComponent<Text>().text;
+            return ActiveTxt(path);
         }
 
         private static void Click(string path, int child)
         {
-            GameObject.Find(path).transform.GetChild(child).GetComponent<Button>().onClick.Invoke();
+            ClickChild(path, child);
         }
 
         /// <summary>A TiantiUI reply of an opponent with one team.</summary>

@@ -2,6 +2,7 @@ using managers;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -16,17 +17,10 @@ namespace tests
     {
         private const string Hunt = "xunbao(Clone)/";
 
+        /// <summary>The texts here are read from active objects only (InGame.ActiveTxt).</summary>
         private static string Txt(string path)
         {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null && go.activeInHierarchy, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
+            return ActiveTxt(path);
         }
 
         [Fact]

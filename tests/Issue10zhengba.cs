@@ -8,6 +8,7 @@ using service.websocket;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -19,42 +20,11 @@ namespace tests
     [Collection("engine")]
     public class Issue10zhengba
     {
-        private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
         private const string Open = "click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/fightBtn";
         private const string Z = "zhengba(Clone)/";
         private const string A = Z + "GroupA/A队/view/content/";
         private const string B = Z + "GroupB/B队/view/content/";
         private const string C = Z + "Top8/八强/view/content/";
-
-        /// <summary>The text at path, null while there is no active object there.</summary>
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        /// <summary>
-        /// The packets that send makes, as the client's socket builds them: held in its send
-        /// buffer while send runs, then sent on to the server.
-        /// </summary>
-        private static List<Packet> Sent(Action send)
-        {
-            SocketService socket = (SocketService)typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
-            FieldInfo connected = typeof(SocketService).GetField("wsConnected", F);
-            connected.SetValue(socket, false);
-            int before = socket.sendBuffer.Count;
-            send();
-            List<Packet> list = socket.sendBuffer.Skip(before).ToList();
-            connected.SetValue(socket, true);
-            typeof(SocketService).GetMethod("Emit", F).Invoke(socket, null);
-            return list;
-        }
 
         private static ZhengbaEnter.RankInfo Row(int rank, string name, string roleid)
         {

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -23,31 +24,10 @@ namespace tests
         private const string Act = "uiCanvas/actWeek(Clone)/";
         private const string Body = Act + "body/view/content/";
 
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        private static string Sprite(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
-        }
-
         /// <summary>A touch on the i-th child of the object at path (clones share one name).</summary>
         private static void ClickChild(string path, int i)
         {
-            GameObject go = GameObject.Find(path).transform.GetChild(i).gameObject;
-            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current) { pointerPress = go }, ExecuteEvents.pointerClickHandler);
+            Tap(GameObject.Find(path).transform.GetChild(i));
         }
 
         /// <summary>The collect event's list as the panel's model keeps it.</summary>

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -19,18 +20,6 @@ namespace tests
     [Collection("engine")]
     public class Issue7army
     {
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
         private static int Posts(InGame game, string path)
         {
             lock (game.server.log)

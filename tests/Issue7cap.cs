@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -22,22 +23,6 @@ namespace tests
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
         private const string Cap = "uiCanvas/captain(Clone)/";
         private const string LvUp = "uiCanvas/captainlvup(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        /// <summary>Opens the captain screen from the main UI and picks the second captain, 安妮.</summary>
-        private static void OpenAnne(InGame game)
-        {
-            game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
-            Assert.True(game.Until(() => GameObject.Find(Cap + "numTxt") != null && Txt(Cap + "numTxt").Contains("2/5")), "no captain list");
-            game.driver.Execute("click " + Cap + "captain/view/content/bgGroup/bg(Clone)");
-            Assert.Contains("安妮", Txt(Cap + "nameTxt"));
-        }
 
         /// <summary>The captain screen's own model (its level-up panel's model too).</summary>
         private static captain.model.CaptainModel Model()

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -26,38 +27,10 @@ namespace tests
         private const string Star = "uiCanvas/captainqualityup(Clone)/";
         private const string Compose = "uiCanvas/caribcompose(Clone)/";
 
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        /// <summary>A touch on an object that no path names alone (clones of one template).</summary>
-        private static void Click(Transform t)
-        {
-            ExecuteEvents.Execute(t.gameObject, new PointerEventData(EventSystem.current) { pointerPress = t.gameObject }, ExecuteEvents.pointerClickHandler);
-        }
-
         private static void OpenPub(InGame game)
         {
             game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/hireBtn");
             Assert.True(game.Until(() => Active(Pub + "numTxt") && Txt(Pub + "numTxt") == "已有船长:2/5"), "no pub");
-        }
-
-        /// <summary>Opens the captain screen and picks 安妮 (captain 2 of PlayGame.json).</summary>
-        private static void OpenAnne(InGame game)
-        {
-            game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/heroBtn");
-            Assert.True(game.Until(() => GameObject.Find(Cap + "numTxt") != null && Txt(Cap + "numTxt").Contains("2/5")), "no captain list");
-            game.driver.Execute("click " + Cap + "captain/view/content/bgGroup/bg(Clone)");
-            Assert.Contains("安妮", Txt(Cap + "nameTxt"));
         }
 
         [Fact]
@@ -226,7 +199,7 @@ namespace tests
             {
                 OpenPub(game);
                 Transform tabs = GameObject.Find("uiCanvas/hire(Clone)/TabGroup").transform;
-                Click(tabs.GetChild(1));
+                Tap(tabs.GetChild(1));
                 Assert.True(game.Until(() => Active(View + "nameTxt")), "no captain list");
                 Assert.Contains("格蕾丝", Txt(View + "nameTxt"));
                 Assert.Equal("已有12人获得", Txt(View + "getNumTxt"));
@@ -252,7 +225,7 @@ namespace tests
                 Assert.Equal(0, Proxies.item.GetItemCount(3001));
 
                 // The combos, in their table order, with the members owned.
-                Click(tabs.GetChild(2));
+                Tap(tabs.GetChild(2));
                 string content = "uiCanvas/hire(Clone)/combo/items/view/content/";
                 Assert.True(game.Until(() => Active(content + "teamnameGroup")), "no combo list");
                 Transform names = GameObject.Find(content + "teamnameGroup").transform;

@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -26,26 +27,6 @@ namespace tests
             GameObject go = GameObject.Find(path);
             Assert.True(go != null, "no " + path);
             return go.GetComponent<Text>();
-        }
-
-        /// <summary>The text at path, null while there is no active object there.</summary>
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        private static string Sprite(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -21,27 +22,6 @@ namespace tests
         private const string Ep = "uiCanvas/business(Clone)/ep/";
         private const string Compose = "uiCanvas/caribcompose(Clone)/";
         private const string Jewel = "uiCanvas/jewellery(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        private static string Sprite(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            Sprite s = go.GetComponent<Image>().sprite;
-            return s == null ? null : s.name;
-        }
 
         /// <summary>
         /// The rank list's ship board (tab 3) views a listed ship (replies/ShipBrief.json): the

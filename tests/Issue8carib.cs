@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -19,13 +20,6 @@ namespace tests
     public class Issue8carib
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
 
         private const string Top = "uiCanvas/mainui/caribTop(Clone)/";
         private const string Bottom = "uiCanvas/mainui/caribBottom(Clone)/btns";

@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -30,50 +31,6 @@ namespace tests
         private const string Depot = "uiCanvas/depot(Clone)/";
         private const string Dare = "uiCanvas/dare(Clone)/";
         private const string Fish = "diaobaoParent/diaobao(Clone)/";
-
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
-        /// <summary>The text at path, null while there is no active object there.</summary>
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        /// <summary>
-        /// The packets that send makes, as the client's socket builds them: held in its send
-        /// buffer while send runs, then sent on to the server.
-        /// </summary>
-        private static List<Packet> Sent(Action send)
-        {
-            SocketService socket = (SocketService)typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
-            FieldInfo connected = typeof(SocketService).GetField("wsConnected", F);
-            connected.SetValue(socket, false);
-            int before = socket.sendBuffer.Count;
-            send();
-            List<Packet> list = socket.sendBuffer.Skip(before).ToList();
-            connected.SetValue(socket, true);
-            typeof(SocketService).GetMethod("Emit", F).Invoke(socket, null);
-            return list;
-        }
-
-        private static T Up<T>(List<Packet> sent) where T : class
-        {
-            Assert.Single(sent);
-            Assert.IsType<T>(sent[0].msg);
-            return (T)sent[0].msg;
-        }
 
         // ------------------------------------------------------------------ chat
 

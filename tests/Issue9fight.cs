@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -35,18 +36,6 @@ namespace tests
                 }
             }
             return go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
-        private static string Sprite(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || go.GetComponent<Image>().sprite == null ? null : go.GetComponent<Image>().sprite.name;
         }
 
         /// <summary>The texts of the active children under path.</summary>

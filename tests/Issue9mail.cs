@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -26,18 +27,6 @@ namespace tests
         /// <summary>The second main tab (the third, whispers, shares its name).</summary>
         private const string MailTab = M + "mainTab/child1";
 
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null || !go.activeInHierarchy ? null : go.GetComponent<Text>().text;
-        }
-
-        private static bool Active(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
-
         /// <summary>The texts of the active children under path.</summary>
         private static List<string> Texts(string path)
         {
@@ -51,12 +40,6 @@ namespace tests
                 }
             }
             return list;
-        }
-
-        /// <summary>Clicks the i-th child of path (the tab rows' children share one name).</summary>
-        private static void ClickChild(string path, int i)
-        {
-            GameObject.Find(path).transform.GetChild(i).GetComponent<Button>().onClick.Invoke();
         }
 
         /// <summary>

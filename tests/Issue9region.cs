@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -22,44 +23,10 @@ namespace tests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static string Txt(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            Assert.True(go != null, "no " + path);
-            return go.GetComponent<Text>().text;
-        }
-
         private static string TextOf(string path)
         {
             GameObject go = GameObject.Find(path);
             return go == null ? null : go.GetComponent<Text>().text;
-        }
-
-        /// <summary>A touch on one of several objects of the same name (cloned rows).</summary>
-        private static void Tap(Transform t)
-        {
-            GameObject go = t.gameObject;
-            ExecuteEvents.Execute(go, new PointerEventData(EventSystem.current) { pointerPress = go }, ExecuteEvents.pointerClickHandler);
-        }
-
-        /// <summary>The requests that send makes, held back from the socket until it returns.</summary>
-        private static List<Packet> Sent(Action send)
-        {
-            SocketService socket = (SocketService)typeof(service.Connection).GetField("current", F).GetValue(framework.mvc.Model.conn);
-            FieldInfo connected = typeof(SocketService).GetField("wsConnected", F);
-            connected.SetValue(socket, false);
-            int before = socket.sendBuffer.Count;
-            send();
-            List<Packet> list = socket.sendBuffer.Skip(before).ToList();
-            connected.SetValue(socket, true);
-            typeof(SocketService).GetMethod("Emit", F).Invoke(socket, null);
-            return list;
-        }
-
-        private static T Up<T>(List<Packet> sent) where T : class
-        {
-            Assert.Single(sent);
-            return Assert.IsType<T>(sent[0].msg);
         }
 
         /// <summary>
