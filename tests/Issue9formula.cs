@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
+using static tests.InGame;
 
 namespace tests
 {
@@ -15,12 +16,6 @@ namespace tests
     public class Issue9formula
     {
         private const string F = "uiCanvas/formula(Clone)/";
-
-        private static string TextOf(string path)
-        {
-            GameObject go = GameObject.Find(path);
-            return go == null ? null : go.GetComponent<Text>().text;
-        }
 
         private static string Sprite(string path)
         {
