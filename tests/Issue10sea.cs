@@ -62,8 +62,9 @@ namespace tests
 
         /// <summary>
         /// Sign-in award from the main UI's event menu (PlayGame.json's signlist: day 1
-        /// claimable). A failed claim shows the error and leaves the day claimable; the claim
-        /// (replies/SignAward.json) marks the day done, adds its money and hides the red dot.
+        /// claimable, day 2 to come). A failed claim shows the error and leaves the day claimable;
+        /// the claim (replies/SignAward.json) marks day 1 done, adds its money, hides the red dot
+        /// and takes the large image from day 2, the first day not yet taken.
         /// </summary>
         [Fact]
         public void SignInAwardClaimsTheDay()
@@ -76,8 +77,12 @@ namespace tests
                 Assert.True(game.Until(() => Active(Sign + "alertPoint")), "no sign-in award");
                 Assert.Equal("第1天", Txt(Sign + "titleG/child0"));
                 Assert.Equal("1000", Txt(Sign + "iconTxtG/child0"));
+                Assert.Equal("第2天", Txt(Sign + "titleG/child1"));
+                Assert.Equal("10", Txt(Sign + "iconTxtG/child1"));
+                Assert.Equal("贸易经验", Txt(Sign + "iconNameG/child1"));
                 Assert.Equal("ships_1", GameObject.Find(Sign + "image").GetComponent<Image>().sprite.name);
                 Assert.False(Active(Sign + "doneG/child0"));
+                Assert.False(Active(Sign + "doneG/child1"));
 
                 game.Answer(() => game.driver.Execute("click " + Sign + "btn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
@@ -91,6 +96,8 @@ namespace tests
                 Assert.Equal(2, Proxies.player.vo.signlist[0].num);
                 Assert.Equal(11000, Proxies.player.vo.money);
                 Assert.False(Active(Sign + "alertPoint"));
+                Assert.False(Active(Sign + "doneG/child1"));
+                Assert.Equal("ships_2", GameObject.Find(Sign + "image").GetComponent<Image>().sprite.name);
                 Assert.False(Proxies.player.HasSignAward());
                 Assert.Empty(Engine.Exceptions);
             }
