@@ -99,6 +99,10 @@ namespace tests
                 Assert.Equal("未装备", Txt("uiCanvas/equipChange(Clone)/currTxt"));
                 Assert.Equal("items_2002", Sprite("uiCanvas/equipChange(Clone)/iconG/child0/face"));
                 Assert.Equal("items_2001", Sprite("uiCanvas/equipChange(Clone)/iconG/child1/face"));
+                game.Answer(() => game.driver.Execute("click uiCanvas/equipChange(Clone)/equipBtn"), 303);
+                Assert.True(game.Until(() => InGame.Notices().Contains("错误码:303")), "no equip error notice");
+                Assert.True(Active("uiCanvas/equipChange(Clone)/equipBtn"));
+                Assert.Equal(0, Proxies.item.GetItemByStock(11).shipid);
                 game.driver.Execute("click uiCanvas/equipChange(Clone)/equipBtn");
                 Assert.True(game.Until(() => Active(Equip + "iconGroup1/child0(Clone)/face")), "cannon not put on");
                 Assert.Equal("items_2002", Sprite(Equip + "iconGroup1/child0(Clone)/face"));
@@ -176,6 +180,11 @@ namespace tests
                 Assert.Equal("第2阶船开放", Txt(Carry + "captainR/view/content/bgGroup/bgR(Clone)/txt0"));
                 Assert.Equal("安妮", Txt(Carry + "captain/view/content/txtGroup/txt"));
 
+                game.Answer(() => game.driver.Execute("click " + Carry + "captain/view/content/bgGroup/bg"), 304);
+                Assert.True(game.Until(() => InGame.Notices().Contains("错误码:304")), "no carry error notice");
+                Assert.Equal("可搭载船长", Txt(Carry + "captainR/view/content/bgGroup/bgR/txt0"));
+                Assert.Equal(0, Proxies.captain.GetCaptain(2).shipid);
+
                 messages.down.Equip carried = new messages.down.Equip();
                 carried.updateShip = ProtoBuf.Serializer.DeepClone(Proxies.ship.GetShip(101));
                 carried.updateShip.staff.Add(2);
@@ -189,7 +198,7 @@ namespace tests
                 // her off first, and nothing is sent.
                 game.driver.Execute("click " + Carry + "captain/view/content/bgGroup/bg(Clone)");
                 Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no take-off question");
-                Assert.Equal(1, game.Count("FETCH Equip"));
+                Assert.Equal(2, game.Count("FETCH Equip"));
                 Assert.Empty(Engine.Exceptions);
             }
         }

@@ -155,6 +155,9 @@ namespace tests
                 Assert.Contains("克拉克", Txt(Rank + "txtListG/child0/child3"));
                 Assert.Equal("北欧", Txt(Rank + "txtListG/child0/child6"));
                 Assert.Equal("私聊", Txt(Rank + "txtListG/child0/btnTxt"));
+                Assert.Contains("红胡子", Txt(Rank + "txtListG/child1/child1"));
+                Assert.Equal("800", Txt(Rank + "txtListG/child1/child2"));
+                Assert.False(Active(Rank + "txtListG/child2"));
 
                 game.driver.Execute("click " + Rank + "myBtn");
                 Assert.True(game.Until(() => InGame.Notices().Contains("你暂未进入排名")), "no not-ranked notice");
@@ -291,6 +294,8 @@ namespace tests
                 game.driver.Execute("click uiCanvas/mainui/top/firstBtn");
                 Assert.True(game.Until(() => Active(First + "iconTxtG/child0")), "no first top-up");
                 Assert.Equal("5", Txt(First + "iconTxtG/child0"));
+                Assert.Equal("1", Txt(First + "iconTxtG/child1"));
+                Assert.False(Active(First + "iconGroup/child2"));
                 Assert.Equal("购买金币", Txt(First + "btn1Txt"));
                 Assert.False(Active(First + "btn0"));
                 game.driver.Execute("click " + First + "btn1");

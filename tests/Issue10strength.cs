@@ -42,6 +42,10 @@ namespace tests
                 // The picker lists the storage's equipment; the cannon is chosen.
                 game.driver.Execute("click " + Equip + "icon");
                 Assert.True(game.Until(() => Active("uiCanvas/chooseEquip(Clone)/iconGroup/child0")), "no picker");
+                // The store's two free cannons; the one on ship 101 is not listed.
+                Assert.Equal("items_2002", GameObject.Find("uiCanvas/chooseEquip(Clone)/iconGroup/child0/face").GetComponent<Image>().sprite.name);
+                Assert.Equal("items_2001", GameObject.Find("uiCanvas/chooseEquip(Clone)/iconGroup/child1/face").GetComponent<Image>().sprite.name);
+                Assert.False(Active("uiCanvas/chooseEquip(Clone)/iconGroup/child2"));
                 game.driver.Execute("click uiCanvas/chooseEquip(Clone)/iconGroup/child0");
                 Assert.True(game.Until(() => Active(Equip + "btn1")), "nothing chosen");
                 Assert.Contains("长炮", Txt(Equip + "nameTxt"));
@@ -87,6 +91,14 @@ namespace tests
                 Assert.True(Active(Fuse + "items"));
                 Assert.False(Active(Equip + "btn1"));
 
+                // The tab's two recipes; the 神炮 asks trade level 10: only the warning shows.
+                Assert.Equal("重炮", Txt(Fuse + "items/nameTxt/child0"));
+                Assert.Equal("神炮", Txt(Fuse + "items/nameTxt/child1"));
+                Assert.False(Active(Fuse + "items/nameTxt/child2"));
+                game.driver.Execute("click " + Fuse + "items/bg1/child1");
+                Assert.Equal("10级可融合", Txt(Fuse + "warnTxt"));
+                Assert.False(Active(Fuse + "btn1"));
+
                 // The tab's first recipe: the 重炮 from the cannon and two 精炼石, both held.
                 game.driver.Execute("click " + Fuse + "items/bg1/child0");
                 Assert.Contains("重炮", Txt(Fuse + "nameTxt"));
@@ -95,11 +107,20 @@ namespace tests
                 Assert.Contains("2/2", Txt(Fuse + "iconTxt/txt1"));
                 Assert.False(Active(Fuse + "iconTxt/txt2"));
 
+                Assert.False(Active(Fuse + "warnTxt"));
+
+                // An error reply shows the code's text and fuses nothing.
+                game.Answer(() => game.driver.Execute("click " + Fuse + "btn1"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Null(Proxies.item.GetItemByStock(14));
+                Assert.Equal(10000, Proxies.player.vo.money);
+
                 game.driver.Execute("click " + Fuse + "btn1");
                 Assert.True(game.Until(() => Proxies.item.GetItemByStock(14) != null), "not fused");
                 Assert.Equal(9500, Proxies.player.vo.money);
-                // The recipe shown again with the stock after the fuse.
-                Assert.Equal("1", Txt(Fuse + "numTxt"));
+                // The recipe shown again with the stock after the fuse (the new 重炮 and the one
+                // on ship 101, stock 23).
+                Assert.Equal("2", Txt(Fuse + "numTxt"));
                 Assert.Contains("0/1", Txt(Fuse + "iconTxt/txt0"));
             }
         }

@@ -45,6 +45,12 @@ namespace tests
                 Assert.True(Active(Panel + "day/btnOk1"));
                 Assert.True(Active(Panel + "alertPoint"));
 
+                // An error reply keeps both rows.
+                game.Answer(() => game.driver.Execute("click " + Panel + "day/btnOk1"), 301);
+                Assert.True(game.Until(() => InGame.Notices().Contains("错误码:301")), "no daily error notice");
+                Assert.Equal(2, Proxies.task.dailyTask.Count);
+                Assert.True(Active(Panel + "day/btnOk1"));
+
                 game.driver.Execute("click " + Panel + "day/btnOk1");
                 Assert.True(game.Until(() => Proxies.task.dailyTask.Count == 1), "daily task not claimed");
                 Assert.Equal(101, Proxies.task.dailyTask[0].id);
@@ -82,6 +88,11 @@ namespace tests
                 Assert.Contains("悬赏海盗", Txt(Panel + "wanted/nameTxt"));
                 game.driver.Execute("click " + Panel + "page/nextBtn");
                 Assert.Contains("悬赏商队", Txt(Panel + "wanted/nameTxt"));
+                game.Answer(() => game.driver.Execute("click " + Panel + "wanted/btn1"), 302);
+                Assert.True(game.Until(() => InGame.Notices().Contains("错误码:302")), "no wanted error notice");
+                Assert.Equal(2, Proxies.task.rewardTask.Count);
+                Assert.Contains("悬赏商队", Txt(Panel + "wanted/nameTxt"));
+
                 game.driver.Execute("click " + Panel + "wanted/btn1");
                 Assert.True(game.Until(() => Proxies.task.rewardTask.Count == 1), "wanted task not claimed");
                 Assert.Equal(10500, Proxies.player.vo.money);
