@@ -64,6 +64,8 @@ namespace tests
                 Assert.Contains("莫根", Txt(L + "leftTxtG/child0"));
                 // The opponent's first team by objMasterList2 is the mercenary 501, named from data.
                 Assert.Equal("<color=#00FF00>海盗水手</color>", Txt(L + "rightTxtG/child0"));
+                Assert.Equal("<color=#ffdb66>2</color>-<color=#04d1ff>安妮</color>", Txt(L + "rightTxtG/child1"));
+                Assert.False(Active(L + "rightTxtG/child2"));
                 Assert.Equal("免费次数:2", Txt(L + "fightCostTxt"));
                 Assert.False(Active(L + "money"));
                 Assert.Equal("上场对手：<color=#ffdb66>1</color>-<color=#04d1ff>基德</color>(胜利)", Txt(L + "matchTxt"));
