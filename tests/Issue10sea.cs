@@ -163,12 +163,12 @@ namespace tests
                 Assert.True(game.Until(() => InGame.Notices().Contains("你暂未进入排名")), "no not-ranked notice");
                 Assert.Equal(1, game.Count("FETCH RankList"));
 
-                // The player at rank 3, one row a page: "look at myself" asks for page 3.
-                messages.down.RankList mine = new messages.down.RankList { type = 6, userorder = 3, pagenum = 2, pagecount = 3 };
+                // The player at rank 13, six rows a page: "look at myself" asks for page 3.
+                messages.down.RankList mine = new messages.down.RankList { type = 6, userorder = 13, pagenum = 2, pagecount = 3 };
                 game.Answer(() => game.driver.Execute("click " + Rank + "page/nextBtn"), 0, mine);
                 Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "2/3"), "no next page");
                 Assert.False(Active(Rank + "txtListG/child0"));
-                messages.down.RankList third = new messages.down.RankList { type = 6, userorder = 3, pagenum = 3, pagecount = 3 };
+                messages.down.RankList third = new messages.down.RankList { type = 6, userorder = 13, pagenum = 3, pagecount = 3 };
                 game.Answer(() => game.driver.Execute("click " + Rank + "myBtn"), 0, third);
                 Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "3/3"), "no own page");
 
