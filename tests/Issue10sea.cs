@@ -182,8 +182,8 @@ namespace tests
         /// <summary>
         /// The fleet from the main UI's ship button: the deployed row (PlayGame.json's masterList)
         /// and the shipyard (the other ship). Deploying the yard ship (ReplaceShip) moves it to
-        /// the row; an error reply keeps the fleet; taking a ship off sends the row without it;
-        /// a full row of five refuses at once.
+        /// the row; an error reply keeps the fleet; taking a ship off sends the row without it
+        /// (both off: two yard rows); a full row of five refuses at once.
         /// </summary>
         [Fact]
         public void FleetQueueDeploysAndTakesOffShips()
@@ -216,11 +216,19 @@ namespace tests
                 Assert.Contains("卡拉维尔", Txt(Queue + "txtListG/child0/txt0"));
                 Assert.Contains("克拉克", Txt(Queue + "nameTxtG/child0"));
 
+                // The last ship taken off too (the client lets it go): both ships in the yard.
+                game.driver.Execute("click " + Queue + "iconG/child0");
+                Assert.True(game.Until(() => Active(Queue + "txtListG/child1")), "no second yard ship");
+                Assert.Empty(Proxies.ship.masterList);
+                Assert.Contains("卡拉维尔", Txt(Queue + "txtListG/child0/txt0"));
+                Assert.Contains("克拉克", Txt(Queue + "txtListG/child1/txt0"));
+                Assert.False(Active(Queue + "nameTxtG/child0"));
+
                 // Five deployed: the yard ship is refused without a request.
-                Proxies.ship.masterList.AddRange(new[] { 201, 202, 203, 204 });
+                Proxies.ship.masterList.AddRange(new[] { 201, 202, 203, 204, 205 });
                 game.driver.Execute("click " + Queue + "btnG/child0");
                 Assert.True(game.Until(() => InGame.Notices().Contains("出战队列已满,请先卸下出战船只")), "no full-row notice");
-                Assert.Equal(3, game.Count("FETCH ReplaceShip"));
+                Assert.Equal(4, game.Count("FETCH ReplaceShip"));
                 Assert.Empty(Engine.Exceptions);
             }
         }
