@@ -52,6 +52,12 @@ namespace tests
                 Assert.Equal("你找到一个宝箱!快打开看看吧!(此城市内还有10个宝箱和3个秘宝)", Txt(Hunt + "tipsTxt"));
                 Assert.False(Active(Hunt + "gou"));
 
+                // An error reply to the opening keeps the chest shut.
+                game.Answer(() => game.driver.Execute("click " + Hunt + "buyBtn"), 305);
+                Assert.True(game.Until(() => InGame.Notices().Contains("错误码:305")), "no chest error notice");
+                Assert.True(Active(Hunt + "buyBtn"));
+                Assert.False(Active(Hunt + "gou"));
+
                 game.driver.Execute("click " + Hunt + "buyBtn");
                 Assert.True(game.Until(() => Active(Hunt + "gou")), "chest not opened");
                 Assert.False(Active(Hunt + "buyBtn"));
