@@ -50,8 +50,9 @@ namespace tests
 
         /// <summary>
         /// Sign-in award from the main UI's event menu (PlayGame.json's signlist: day 1
-        /// claimable). A failed claim shows the error and leaves the day claimable; the claim
-        /// (replies/SignAward.json) marks the day done, adds its money and hides the red dot.
+        /// claimable, day 2 to come). A failed claim shows the error and leaves the day claimable;
+        /// the claim (replies/SignAward.json) marks day 1 done, adds its money, hides the red dot
+        /// and takes the large image from day 2, the first day not yet taken.
         /// </summary>
         [Fact]
         public void SignInAwardClaimsTheDay()
@@ -64,8 +65,12 @@ namespace tests
                 Assert.True(game.Until(() => Active(Sign + "alertPoint")), "no sign-in award");
                 Assert.Equal("第1天", Txt(Sign + "titleG/child0"));
                 Assert.Equal("1000", Txt(Sign + "iconTxtG/child0"));
+                Assert.Equal("第2天", Txt(Sign + "titleG/child1"));
+                Assert.Equal("10", Txt(Sign + "iconTxtG/child1"));
+                Assert.Equal("贸易经验", Txt(Sign + "iconNameG/child1"));
                 Assert.Equal("ships_1", GameObject.Find(Sign + "image").GetComponent<Image>().sprite.name);
                 Assert.False(Active(Sign + "doneG/child0"));
+                Assert.False(Active(Sign + "doneG/child1"));
 
                 game.Answer(() => game.driver.Execute("click " + Sign + "btn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
@@ -79,6 +84,8 @@ namespace tests
                 Assert.Equal(2, Proxies.player.vo.signlist[0].num);
                 Assert.Equal(11000, Proxies.player.vo.money);
                 Assert.False(Active(Sign + "alertPoint"));
+                Assert.False(Active(Sign + "doneG/child1"));
+                Assert.Equal("ships_2", GameObject.Find(Sign + "image").GetComponent<Image>().sprite.name);
                 Assert.False(Proxies.player.HasSignAward());
                 Assert.Empty(Engine.Exceptions);
             }
@@ -136,17 +143,20 @@ namespace tests
                 Assert.Contains("克拉克", Txt(Rank + "txtListG/child0/child3"));
                 Assert.Equal("北欧", Txt(Rank + "txtListG/child0/child6"));
                 Assert.Equal("私聊", Txt(Rank + "txtListG/child0/btnTxt"));
+                Assert.Contains("红胡子", Txt(Rank + "txtListG/child1/child1"));
+                Assert.Equal("800", Txt(Rank + "txtListG/child1/child2"));
+                Assert.False(Active(Rank + "txtListG/child2"));
 
                 game.driver.Execute("click " + Rank + "myBtn");
                 Assert.True(game.Until(() => InGame.Notices().Contains("你暂未进入排名")), "no not-ranked notice");
                 Assert.Equal(1, game.Count("FETCH RankList"));
 
-                // The player at rank 3, one row a page: "look at myself" asks for page 3.
-                messages.down.RankList mine = new messages.down.RankList { type = 6, userorder = 3, pagenum = 2, pagecount = 3 };
+                // The player at rank 13, six rows a page: "look at myself" asks for page 3.
+                messages.down.RankList mine = new messages.down.RankList { type = 6, userorder = 13, pagenum = 2, pagecount = 3 };
                 game.Answer(() => game.driver.Execute("click " + Rank + "page/nextBtn"), 0, mine);
                 Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "2/3"), "no next page");
                 Assert.False(Active(Rank + "txtListG/child0"));
-                messages.down.RankList third = new messages.down.RankList { type = 6, userorder = 3, pagenum = 3, pagecount = 3 };
+                messages.down.RankList third = new messages.down.RankList { type = 6, userorder = 13, pagenum = 3, pagecount = 3 };
                 game.Answer(() => game.driver.Execute("click " + Rank + "myBtn"), 0, third);
                 Assert.True(game.Until(() => Txt(Rank + "pageTxt") == "3/3"), "no own page");
 
@@ -160,8 +170,8 @@ namespace tests
         /// <summary>
         /// The fleet from the main UI's ship button: the deployed row (PlayGame.json's masterList)
         /// and the shipyard (the other ship). Deploying the yard ship (ReplaceShip) moves it to
-        /// the row; an error reply keeps the fleet; taking a ship off sends the row without it;
-        /// a full row of five refuses at once.
+        /// the row; an error reply keeps the fleet; taking a ship off sends the row without it
+        /// (both off: two yard rows); a full row of five refuses at once.
         /// </summary>
         [Fact]
         public void FleetQueueDeploysAndTakesOffShips()
@@ -194,11 +204,19 @@ namespace tests
                 Assert.Contains("卡拉维尔", Txt(Queue + "txtListG/child0/txt0"));
                 Assert.Contains("克拉克", Txt(Queue + "nameTxtG/child0"));
 
+                // The last ship taken off too (the client lets it go): both ships in the yard.
+                game.driver.Execute("click " + Queue + "iconG/child0");
+                Assert.True(game.Until(() => Active(Queue + "txtListG/child1")), "no second yard ship");
+                Assert.Empty(Proxies.ship.masterList);
+                Assert.Contains("卡拉维尔", Txt(Queue + "txtListG/child0/txt0"));
+                Assert.Contains("克拉克", Txt(Queue + "txtListG/child1/txt0"));
+                Assert.False(Active(Queue + "nameTxtG/child0"));
+
                 // Five deployed: the yard ship is refused without a request.
-                Proxies.ship.masterList.AddRange(new[] { 201, 202, 203, 204 });
+                Proxies.ship.masterList.AddRange(new[] { 201, 202, 203, 204, 205 });
                 game.driver.Execute("click " + Queue + "btnG/child0");
                 Assert.True(game.Until(() => InGame.Notices().Contains("出战队列已满,请先卸下出战船只")), "no full-row notice");
-                Assert.Equal(3, game.Count("FETCH ReplaceShip"));
+                Assert.Equal(4, game.Count("FETCH ReplaceShip"));
                 Assert.Empty(Engine.Exceptions);
             }
         }
@@ -272,6 +290,8 @@ namespace tests
                 game.driver.Execute("click uiCanvas/mainui/top/firstBtn");
                 Assert.True(game.Until(() => Active(First + "iconTxtG/child0")), "no first top-up");
                 Assert.Equal("5", Txt(First + "iconTxtG/child0"));
+                Assert.Equal("1", Txt(First + "iconTxtG/child1"));
+                Assert.False(Active(First + "iconGroup/child2"));
                 Assert.Equal("购买金币", Txt(First + "btn1Txt"));
                 Assert.False(Active(First + "btn0"));
                 game.driver.Execute("click " + First + "btn1");
