@@ -180,6 +180,16 @@ namespace tests
                 Assert.Equal(1, game.Count("FETCH SiegeUI"));
                 Assert.Equal("已有3人胜利", Txt(S + "winNumTxt"));
                 Assert.Equal("10%", Txt(S + "pNumTxt"));
+                Assert.Equal("1", Txt(S + "rankItems/child0/child0"));
+                Assert.Contains("莫根", Txt(S + "rankItems/child0/child1"));
+                Assert.Equal("2/2", Txt(S + "rankItems/child0/child2"));
+                Assert.Contains("基德", Txt(S + "rankItems/child1/child1"));
+                Assert.Equal("1/2", Txt(S + "rankItems/child1/child2"));
+                Assert.Equal("1/2", Txt(S + "pageTxt"));
+                game.driver.Execute("click " + S + "page/nextBtn");
+                Assert.Equal("2/2", Txt(S + "pageTxt"));
+                Assert.Contains("蒂奇", Txt(S + "rankItems/child0/child1"));
+                Assert.Null(GameObject.Find(S + "rankItems/child1/child1"));
 
                 game.Answer(() => game.driver.Execute("click " + S + "btn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");

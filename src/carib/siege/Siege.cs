@@ -264,11 +264,13 @@ namespace carib.siege
         private void PrevRank()
         {
             page.UpdatePage(page.pagenum - 1, page.pagecount,1);
+            UpdateRank();
         }
 
         private void NextRank()
         {
             page.UpdatePage(page.pagenum + 1,page.pagecount,1);
+            UpdateRank();
         }
 
         private void UpdateRank()
