@@ -160,7 +160,8 @@ namespace tests
 
         /// <summary>
         /// carib: the server's SiegeEnd notice of a city not yet opened opens its siege (SiegeUI.json:
-        /// the first pirate beaten, the second shown); attacking sends Siege and takes its money.
+        /// the first live pirate shown, the ranking's first page of six rows, then the second);
+        /// the pirate's fleet opens the siege queue; attacking sends Siege and takes its money.
         /// A notice of an opened city opens no siege.
         /// </summary>
         [Fact]
@@ -190,6 +191,17 @@ namespace tests
                 Assert.Equal("2/2", Txt(S + "pageTxt"));
                 Assert.Contains("蒂奇", Txt(S + "rankItems/child0/child1"));
                 Assert.Null(GameObject.Find(S + "rankItems/child1/child1"));
+
+                // The pirate's fleet (SiegeWatch.json), asked once: the second look is the kept reply.
+                const string Q = "uiCanvas/siegeQueue(Clone)/txtListG/";
+                game.driver.Execute("click " + S + "helpBtn");
+                Assert.True(game.Until(() => GameObject.Find(Q + "child0/nameTxt") != null && Txt(Q + "child0/nameTxt").Contains("红帆海盗")), "no fleet");
+                Assert.Contains("黑帆海盗", Txt(Q + "child0(Clone)/nameTxt"));
+                game.driver.Execute("click uiCanvas/siegeQueue(Clone)/bg/closeBtn");
+                game.driver.Execute("click " + S + "helpBtn");
+                Assert.True(game.Until(() => GameObject.Find(Q + "child0/nameTxt") != null), "no fleet again");
+                Assert.Equal(1, game.Count("FETCH SiegeWatch"));
+                game.driver.Execute("click uiCanvas/siegeQueue(Clone)/bg/closeBtn");
 
                 game.Answer(() => game.driver.Execute("click " + S + "btn"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
