@@ -125,7 +125,8 @@ namespace tests
         /// <summary>
         /// carib: the palace (the top bar's 总督府) pages through the true legends (upcapacity.json
         /// rows 3 and 4), the first with its first holder, the second with none; its player tab
-        /// shows the reply's player, and a reply without pages keeps the tab with a notice.
+        /// shows the reply's player, and an error reply or a reply without pages keeps the tab
+        /// with a notice.
         /// </summary>
         [Fact]
         public void PalacePagesLegendsAndPlayers()
@@ -146,6 +147,9 @@ namespace tests
                 game.driver.Execute("click " + P + "page/nextBtn");
                 Assert.Equal("真·传说莫根", Txt(P + "titleTxt"));
 
+                game.Answer(() => game.driver.Execute("click " + P + "roleBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("真·传说莫根", Txt(P + "titleTxt"));
                 game.Answer(() => game.driver.Execute("click " + P + "roleBtn"), 0, new messages.down.PalacePlayer());
                 Assert.True(game.Until(() => InGame.Notices().Contains("目前没有玩家进入殿堂")), "no notice");
                 Assert.Equal("真·传说莫根", Txt(P + "titleTxt"));
@@ -154,7 +158,7 @@ namespace tests
                 Assert.True(game.Until(() => Txt(P + "titleTxt") == "莫根"), "no player page");
                 Assert.Equal("男爵", Txt(P + "nameTxt"));
                 Assert.Equal("1/2", Txt(P + "pageTxt"));
-                Assert.Equal(2, game.Count("FETCH PalacePlayer"));
+                Assert.Equal(3, game.Count("FETCH PalacePlayer"));
             }
         }
 
@@ -213,8 +217,9 @@ namespace tests
         }
 
         /// <summary>
-        /// caribrank: the ranking (the top bar's 排名) shows the power ranking's first player and
-        /// the player's own place; the wealth tab asks again.
+        /// caribrank: the ranking (the top bar's 排名) shows the power ranking's two players, the
+        /// rows past them empty, and the player's own place; an error reply to the wealth tab
+        /// keeps the rows; the next tab asks again.
         /// </summary>
         [Fact]
         public void RankShowsTheRanking()
@@ -226,10 +231,15 @@ namespace tests
                 game.driver.Execute("click " + Top + "rankBtn");
                 Assert.True(game.Until(() => GameObject.Find(R + "myTxt") != null && Txt(R + "myTxt") == "我的排名:5"), "no ranking");
                 Assert.Contains("莫根", Txt(R + "nameG/child0"));
+                Assert.Contains("基德", Txt(R + "nameG/child1"));
+                Assert.Equal("无", Txt(R + "nameG/child2"));
                 caribrank.model.CaribRankModel pm = Field<caribrank.model.CaribRankModel>(Panel<caribrank.CaribRank>("uiCanvas/caribRank(Clone)"), "pm");
                 Assert.Equal(2, pm.data.ranklist.Count);
-                game.driver.Execute("click " + R + "mainTab/child1");
-                Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 2), "no second ask");
+                game.Answer(() => game.driver.Execute("click " + R + "mainTab/child1"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Contains("莫根", Txt(R + "nameG/child0"));
+                game.driver.Execute("click " + R + "mainTab/child2");
+                Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 3), "no third ask");
                 Assert.Equal("银币", Txt(R + "t2"));
             }
         }
@@ -253,9 +263,13 @@ namespace tests
                 Assert.Equal("1/3", Txt(T + "page/txt"));
                 Assert.Equal("在皇家港交易5次", Txt(T + "taskTxtG/child0/renwuTxt"));
                 Assert.Equal("1/5", Txt(T + "taskTxtG/child0/txt"));
+                Assert.Equal("天梯挑战3次", Txt(T + "taskTxtG/child1/renwuTxt"));
+                Assert.Null(GameObject.Find(T + "taskTxtG/child1/txt"));
                 game.driver.Execute("click " + T + "progressBtn");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt") != null), "no progress");
                 Assert.Equal("2/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt"));
+                Assert.Equal("1/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child1/progressTxt"));
+                Assert.Equal("未获得", Txt("uiCanvas/caribTitleProgress(Clone)/items/child1/stateTxt"));
                 Assert.Equal("1/1", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
 
@@ -307,12 +321,14 @@ namespace tests
                 Assert.Equal(1, game.Count("FETCH UpCapacityProgress"));
                 Assert.Contains("莫根", Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child1"));
                 Assert.Equal("80%", Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child2"));
+                Assert.Contains("基德", Txt("uiCanvas/caribcapacityRank(Clone)/items/child1/child1"));
+                Assert.Equal("20%", Txt("uiCanvas/caribcapacityRank(Clone)/items/child1/child2"));
             }
         }
 
         /// <summary>
         /// caribdaily: the daily (the top bar's 日常) opens on the news with the reply's first
-        /// headline; each tab asks its page and shows it.
+        /// headline; each tab asks its page and shows it; an error reply keeps the page shown.
         /// </summary>
         [Fact]
         public void DailyShowsItsPages()
@@ -335,17 +351,21 @@ namespace tests
                 Assert.Equal("皇家港", Txt(D + "trade/cityTxt"));
                 Assert.Equal("1/2", Txt(D + "trade/page/txt"));
                 Assert.Equal("900", Txt(D + "trade/items/child0/child2"));
-                tabs.GetChild(3).GetComponent<Button>().onClick.Invoke();
-                Assert.True(game.Until(() => GameObject.Find(D + "compete/introTxt") != null), "no compete");
-                Assert.Equal("第1场  1-莫根 战胜 2-基德", Txt(D + "compete/introTxt").Trim());
+                game.Answer(() => tabs.GetChild(3).GetComponent<Button>().onClick.Invoke(), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("皇家港", Txt(D + "trade/cityTxt"));
+                Assert.Null(GameObject.Find(D + "compete"));
                 tabs.GetChild(4).GetComponent<Button>().onClick.Invoke();
                 Assert.True(game.Until(() => GameObject.Find(D + "report/txt") != null), "no report");
                 Assert.Contains("基德击败了你", Txt(D + "report/txt"));
+                tabs.GetChild(3).GetComponent<Button>().onClick.Invoke();
+                Assert.True(game.Until(() => GameObject.Find(D + "compete/introTxt") != null), "no compete");
+                Assert.Equal("第1场  1-莫根 战胜 2-基德", Txt(D + "compete/introTxt").Trim());
 
                 // An empty news reply hides the pages and tells so.
                 game.Answer(() => tabs.GetChild(0).GetComponent<Button>().onClick.Invoke(), 0, new messages.down.YuanyangDailyNews());
                 Assert.True(game.Until(() => InGame.Notices().Contains("目前没有加勒比消息")), "no notice");
-                Assert.Null(GameObject.Find(D + "report"));
+                Assert.Null(GameObject.Find(D + "compete"));
 
                 // A caller's tab: the Caribbean task's goods link opens on 实时需求.
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
