@@ -351,6 +351,7 @@ namespace tests
                 Assert.Equal("皇家港", Txt(D + "trade/cityTxt"));
                 Assert.Equal("1/2", Txt(D + "trade/page/txt"));
                 Assert.Equal("900", Txt(D + "trade/items/child0/child2"));
+                Assert.Equal("500", Txt(D + "trade/items/child1/child2"));
                 game.Answer(() => tabs.GetChild(3).GetComponent<Button>().onClick.Invoke(), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal("皇家港", Txt(D + "trade/cityTxt"));

@@ -178,6 +178,31 @@ namespace tests
             }
         }
 
+        /// <summary>
+        /// In the Caribbean the channel list holds its three channels, 远洋 first; 本服 picked
+        /// sends ChatYuanyangServer with the player's server, and the server's line shows.
+        /// </summary>
+        [Fact]
+        public void ChatInTheCaribbeanSendsOnItsChannels()
+        {
+            using (InGame game = new InGame())
+            {
+                game.EnterCaribbean();
+                Proxies.player.vo.roleLevel = 5;
+                game.driver.Execute("click " + Chat + "lite");
+                Assert.Equal("<color=#FFFF00>远洋</color>", Txt(Chat + "body/channelTxt"));
+                game.driver.Execute("click " + Chat + "body/channelBtn");
+                Assert.Equal("<color=#00FF00>本服</color>", Txt(Chat + "body/combo/txts/child1"));
+                Assert.Equal("<color=#FFCC00>势力</color>", Txt(Chat + "body/combo/txts/child2"));
+                game.driver.Execute("click " + Chat + "body/combo/btns/child1");
+                game.driver.Execute("type " + Chat + "body/input 你好");
+                messages.up.ChatYuanyangServer up = Up<messages.up.ChatYuanyangServer>(Sent(() => game.driver.Click(Chat + "body/btn")));
+                Assert.Equal("<color=#00FF00>[本服]</color>(" + Proxies.player.vo.server + ")" + Proxies.player.vo.name + ":<color=#00FF00>你好</color>", up.msg);
+                Assert.True(game.Until(() => Txt(Chat + "body/scroll/view/content/txt").Contains("[本服](1)海鸥:你好")), "no line from the server");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
         // ------------------------------------------------------------------ city
 
         /// <summary>
@@ -325,7 +350,8 @@ namespace tests
         /// 交易所 opens it): ExEnterYY for the port (replies/ExEnterYY.json: the wanted goods, the
         /// port's specialty and the fleet's cargo); selling sends ExSellYY unforced while
         /// licences and the port's want last, and forced after the gold prompt when the want
-        /// is used up; the reply lowers the want; the profit ranking (ExWatchYY) lists two.
+        /// is used up; an error reply changes nothing; the reply lowers the want; the profit
+        /// ranking (ExWatchYY) lists two.
         /// </summary>
         [Fact]
         public void CaribExchangeSellsToThePortsWant()
@@ -346,6 +372,11 @@ namespace tests
                 Assert.Equal("拿骚", Txt(yy + "txtG/cityNameTxt"));
                 Assert.Equal("10/100", Txt(yy + "cargoIconTxt/child0"));
 
+                game.Answer(() => game.driver.Execute("click " + yy + "sellBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.Equal("40", Txt(yy + "txtG/needNumTxt"));
+                Assert.Equal("10/100", Txt(yy + "cargoIconTxt/child0"));
+
                 messages.up.ExSellYY sell = Up<messages.up.ExSellYY>(Sent(() => game.driver.Click(yy + "sellBtn")));
                 Assert.False(sell.isForced);
                 Assert.True(game.Until(() => Txt(yy + "txtG/needNumTxt") == "30"), "want not lowered");
@@ -362,9 +393,10 @@ namespace tests
                 game.driver.Execute("click " + yy + "rankBtn");
                 string rank = "uiCanvas/caribexchangerank(Clone)/txtG/";
                 Assert.True(game.Until(() => TextOf(rank + "child0/child2") == "9000"), "no ranking");
-                // The art's rows: this placeholder holds one.
                 Assert.Contains("黑胡子", Txt(rank + "child0/child1"));
                 Assert.Equal("3", Txt(rank + "child0/child3"));
+                Assert.Contains("海鸥", Txt(rank + "child1/child1"));
+                Assert.False(Active(rank + "child2"));
                 Assert.Empty(Engine.Exceptions);
             }
         }
@@ -376,7 +408,7 @@ namespace tests
         /// items; an item picked shows its info and the buttons its flags allow; 使用 sends
         /// UseDepot (an error reply: its notice, the count stays), the reply's count shows;
         /// the cannon on the second tab resolves (data/resolve.json) through the resolve panel
-        /// (Resolve), which closes on the reply.
+        /// (Resolve), which stays open on an error reply and closes on the reply.
         /// </summary>
         [Fact]
         public void DepotUsesAndResolvesItems()
@@ -413,6 +445,10 @@ namespace tests
                 Assert.True(Active(Depot + "resolve"));
                 Assert.Contains("船长经验书", Txt(Depot + "resolve/itemName2"));
                 Assert.Equal("2", Txt(Depot + "resolve/txt1"));
+                game.Answer(() => game.driver.Execute("click " + Depot + "resolve/okBtn"), 40);
+                Assert.True(game.Until(() => InGame.Notices().Contains(framework.service.Errors.ReadError(40))), "no error notice");
+                Assert.True(Active(Depot + "resolve"));
+                Assert.Equal(2, Proxies.item.GetItemByStock(7).count);
                 messages.up.Resolve resolve = Up<messages.up.Resolve>(Sent(() => game.driver.Click(Depot + "resolve/okBtn")));
                 Assert.Equal(7, resolve.stocklist[0].id);
                 Assert.Equal(1, resolve.stocklist[0].num);
@@ -429,7 +465,8 @@ namespace tests
 
         /// <summary>
         /// The main UI's camp fight: its menu (only the ranking match is open), the ranking match
-        /// (replies/DareEnter.json), claiming the award (DareAward), the award table, the full
+        /// (replies/DareEnter.json), claiming the award (DareAward; an error reply keeps the
+        /// button), the award table, the full
         /// ranking (DareRankList) and the records; closing leaves (DareLeave).
         /// </summary>
         [Fact]
@@ -458,8 +495,13 @@ namespace tests
                 Assert.True(Active(Dare + "awardBtn"));
                 Assert.False(Active(Dare + "awardStatusTxt"));
 
+                game.Answer(() => game.driver.Execute("click " + Dare + "awardBtn"), 17);
+                Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
+                Assert.True(Active(Dare + "awardBtn"));
+                int status = Proxies.player.vo.dareAwardStatus;
                 game.driver.Execute("click " + Dare + "awardBtn");
                 Assert.True(game.Until(() => Active(Dare + "awardStatusTxt")), "award not claimed");
+                Assert.NotEqual(2, status);
                 Assert.False(Active(Dare + "awardBtn"));
                 Assert.Equal(2, Proxies.player.vo.dareAwardStatus);
                 Assert.Equal(5, Proxies.item.GetItemByStock(1).count);
