@@ -163,10 +163,10 @@ namespace tests
         }
 
         /// <summary>
-        /// carib: the server's SiegeEnd notice of a city not yet opened opens its siege (SiegeUI.json:
-        /// the first live pirate shown, the ranking's first page of six rows, then the second);
-        /// the pirate's fleet opens the siege queue; attacking sends Siege and takes its money.
-        /// A notice of an opened city opens no siege.
+        /// carib: the server's SiegeEnd notice (SiegeEnd.json) of a city not yet opened opens its
+        /// siege (SiegeUI.json: the first live pirate shown, the ranking's first page of six rows,
+        /// then the second); the pirate's fleet opens the siege queue; attacking sends Siege and
+        /// takes its money. A notice of an opened city opens no siege.
         /// </summary>
         [Fact]
         public void SiegeOpensOnTheNoticeAndAttacks()
@@ -180,7 +180,7 @@ namespace tests
                 Assert.Null(GameObject.Find(S + "nameTxt1"));
                 Assert.Equal(0, game.Count("FETCH SiegeUI"));
 
-                game.Push("SiegeEnd", new messages.down.SiegeEnd { cityid = 21 });
+                game.server.Push("SiegeEnd");
                 Assert.True(game.Until(() => GameObject.Find(S + "nameTxt1") != null && Txt(S + "nameTxt1") == "黑帆海盗"), "no siege");
                 Assert.Equal(1, game.Count("FETCH SiegeUI"));
                 Assert.Equal("已有3人胜利", Txt(S + "winNumTxt"));

@@ -16,9 +16,9 @@ namespace tests
     /// Issue 8, jobs chat, city, dare, depot, diaobao and exchange: each screen opened the way the
     /// program opens it (the chat line, the port's buttons, the main UI's buttons, MenuProxy),
     /// against the server stand-in's reply files (stubs/GameServer/replies: ChatMessageLaba,
-    /// ChatMessageCamp, Gm, LeavePort, ExEnter, ExBuy, ExSell, ExUnlock, UseDepot, Resolve,
-    /// DareEnter, DareAward, DareRankList, TreasureWatch, DiaobaoStart, DiaobaoYY,
-    /// DiaobaoRareWatch).
+    /// ChatMessageCamp, ChatYuanyangServer, Gm, LeavePort, ExEnter, ExBuy, ExSell, ExUnlock,
+    /// UseDepot, Resolve, DareEnter, DareAward, DareRankList, TreasureWatch, DiaobaoStart,
+    /// DiaobaoYY, DiaobaoRareWatch).
     /// </summary>
     [Collection("engine")]
     public class Issue8port
