@@ -152,6 +152,9 @@ namespace tests
             Assert.True(Until(() => Proxies.carib.isServerOk), "no ArriveYuanyang");
             LeaveForCaribbean();
             Assert.True(Until(() => Engine.ActiveScene == "Map" && GameObject.Find("uiCanvas/mainui/caribTop(Clone)") != null), "not in the Caribbean");
+            // The sea's own start done (its SceneDone reply puts the player's fleet under "ship"),
+            // as Unity runs a scene's Start before any touch reaches it.
+            Assert.True(Until(() => GameObject.Find("ship") != null && GameObject.Find("ship").transform.childCount > 0), "no fleet at sea");
         }
 
         /// <summary>The city's 出港, answered with the sea of scene 3 (replies/LeavePort.json has scene 1's).</summary>
