@@ -66,7 +66,7 @@ namespace tests
         /// The static state that a new process starts without and that the project's code keeps
         /// from one install to the next: the proxies (made lazily, or at type initialisation),
         /// DataProxy's resource name that each ProcessData lengthens, Core's once-a-process main
-        /// UI, Panel's list.
+        /// UI, Panel's list and backdrop.
         /// </summary>
         private static void ResetStatics()
         {
@@ -82,6 +82,7 @@ namespace tests
             typeof(DataProxy).GetField("resname", flags).SetValue(null, "data");
             typeof(framework.Core).GetField("isInitLogic", flags).SetValue(null, false);
             framework.gui.Panel.Clear();
+            typeof(framework.gui.Panel).GetField("blocker", flags).SetValue(null, null);
         }
 
         /// <summary>
