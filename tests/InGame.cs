@@ -58,7 +58,7 @@ namespace tests
             Assert.True(Until(() => Proxies.isLogin && Engine.ActiveScene == "City"), "not in the game");
             // The start's pop-ups waited out (a newbie gets none, MainUI.FirstLogin), so that a
             // panel opened afterwards stays on top.
-            Until(() => Count("FETCH FirstRechargeUI") > 0);
+            Until(() => Count("FETCH FirstRechargeUI") > 0 && Handled("FirstRechargeUI"));
             driver.Frames(10);
         }
 
@@ -174,6 +174,15 @@ namespace tests
             {
                 return server.log.Count(l => l.StartsWith(line));
             }
+        }
+
+        /// <summary>
+        /// Whether the client has handled the replies to its requests of cmd: none waits on the
+        /// game socket any more, so what their handlers show or set is there.
+        /// </summary>
+        public bool Handled(string cmd)
+        {
+            return !SocketField<List<CallBackItem>>("callBackList").Any(c => c.cmd == cmd);
         }
 
         /// <summary>Runs frames until done, at most 20 seconds of them.</summary>

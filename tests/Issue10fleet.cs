@@ -198,7 +198,7 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
-                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no tree");
+                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1 && game.Handled("UpgradeTree")), "no tree");
                 game.driver.Execute("click treeParent/factorytree(Clone)/group/view/content/items/shiptreeitem0/btn");
                 Assert.True(game.Until(() => Active(Yard + "historyTxt/view/content/txt")
                     && Txt(Yard + "historyTxt/view/content/txt").Contains("<color=#04d1ff>海鸥</color> 建造了卡拉维尔")), "no ship screen");

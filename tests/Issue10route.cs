@@ -150,7 +150,7 @@ namespace tests
                 Assert.True(game.Until(() => Active("uiCanvas/cityGoAlert(Clone)/btn0")), "no voyage choice again");
                 game.Answer(() => game.driver.Execute("click uiCanvas/cityGoAlert(Clone)/btn0"), 17);
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
-                Assert.True(game.Until(() => game.Count("FETCH SceneStop") == 1), "no stop");
+                Assert.True(game.Until(() => game.Count("FETCH SceneStop") == 1 && game.Handled("SceneStop")), "no stop");
                 Assert.True(game.Until(() => Proxies.map.lx == 300 && Proxies.map.ly == 200), "the fleet is not put back");
                 game.driver.Frames(30);
                 Assert.Equal(300, Proxies.map.lx);
@@ -254,7 +254,7 @@ namespace tests
                 game.driver.Execute("click " + ui + "btn1");
                 Assert.True(game.Until(() => Active("uiCanvas/Alert(Clone)/okBtn")), "no question at last");
                 game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
-                Assert.True(game.Until(() => game.Count("FETCH LeaveRoad") == 2), "no LeaveRoad");
+                Assert.True(game.Until(() => game.Count("FETCH LeaveRoad") == 2 && game.Handled("LeaveRoad")), "no LeaveRoad");
                 game.server.Push("Arrive");
                 Assert.True(game.Until(() => Engine.ActiveScene == "City"), "the dungeon is not left");
                 Assert.Equal(3, Proxies.player.vo.zone.cityid);

@@ -266,7 +266,7 @@ namespace tests
                 Assert.Equal("US$0.99", Txt("uiCanvas/payChooseCn(Clone)/totalTxt"));
                 Assert.Equal("60金币", Txt("uiCanvas/payChooseCn(Clone)/tongbaoTxt"));
                 game.driver.Execute("click uiCanvas/payChooseCn(Clone)/btnWx");
-                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1), "no order");
+                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1 && game.Handled("OrderGoogle")), "no order");
                 game.driver.Frames(30);
                 Assert.Equal(0, game.Count("FETCH PurchaseGoogle"));
                 Assert.Equal(100, Proxies.player.vo.tongbao);

@@ -80,7 +80,7 @@ namespace tests
                 game.Answer(() => game.driver.Execute("click " + L + "fightBtn"), 301);
                 Assert.True(game.Until(() => InGame.Notices().Contains("错误码:301")), "no dare error notice");
                 game.driver.Execute("click " + L + "fightBtn");
-                Assert.True(game.Until(() => game.Count("FETCH TiantiDare ") == 2), "no dare");
+                Assert.True(game.Until(() => game.Count("FETCH TiantiDare ") == 2 && game.Handled("TiantiDare")), "no dare");
 
                 // The match's end: 30 points won, still 黄金, so no rise; the 珍珠 in stock 20.
                 game.server.Push("TiantiDareEnd");
@@ -121,7 +121,7 @@ namespace tests
                 Assert.Equal("今日挑战次数和挑战卡已用尽，本次挑战需要消耗20金币，确定继续挑战吗", Txt("uiCanvas/MoneyAlert(Clone)/txt"));
                 Assert.Equal(dares, game.Count("FETCH TiantiDare "));
                 game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0");
-                Assert.True(game.Until(() => game.Count("FETCH TiantiDare ") == dares + 1), "no dare");
+                Assert.True(game.Until(() => game.Count("FETCH TiantiDare ") == dares + 1 && game.Handled("TiantiDare")), "no dare");
 
                 // From 1180 (白金) to 1210: 钻石, rank 7; the next rank shown is 6 of the same top dan.
                 game.Push("TiantiDareEnd", new TiantiDareEnd { point = 1210, addPoint = 30, dan = 5, rank = 7 });

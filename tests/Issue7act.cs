@@ -384,7 +384,7 @@ namespace tests
                 Assert.True(game.Until(() => Active(Body + "boss")), "no weekly panel");
                 Assert.False(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
                 game.Push(messages.CMD.ActUpdate, new messages.down.ActUpdate { id = 2, status = 1 });
-                Assert.True(game.Until(() => game.Count("FETCH ActBossWatch") == 2), "panel not refreshed");
+                Assert.True(game.Until(() => game.Count("FETCH ActBossWatch") == 2 && game.Handled("ActBossWatch")), "panel not refreshed");
                 Assert.True(Proxies.act.IsOpen(managers.data.ActData.GetAct(2)));
                 game.driver.Execute("click " + Act + "bg/closeBtn");
                 game.driver.Frames(5);

@@ -225,7 +225,7 @@ namespace tests
                 Assert.Equal("1000", input.text);
                 int pages = game.Count("FETCH ArmyWatch ");
                 game.driver.Execute("click " + S + "btn");
-                Assert.True(game.Until(() => game.Count("FETCH ArmyWatch ") == pages + 1), "page not asked again");
+                Assert.True(game.Until(() => game.Count("FETCH ArmyWatch ") == pages + 1 && game.Handled("ArmyWatch")), "page not asked again");
                 Assert.Equal(1, game.Count("FETCH JoinArmy"));
                 Assert.False(Active(S + "btn"));
                 game.driver.Frames(10);
@@ -241,7 +241,7 @@ namespace tests
                 Assert.DoesNotContain("你正被雇佣", AlertText());
                 Assert.Contains("退出佣兵后不再出现在佣兵列表中", AlertText());
                 game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
-                Assert.True(game.Until(() => game.Count("FETCH QuitArmy") == 1), "no quit request");
+                Assert.True(game.Until(() => game.Count("FETCH QuitArmy") == 1 && game.Handled("QuitArmy")), "no quit request");
                 // The reply's status asks the page again (the server's: not listed).
                 Assert.True(game.Until(() => TextOf(A + "txtG/sellTxt") == "成为佣兵"), "page not asked again");
 
@@ -298,7 +298,7 @@ namespace tests
                 Assert.Equal("npc_501", GameObject.Find(M + "face").GetComponent<Image>().sprite.name);
                 Assert.Equal("攻击", TextOf(M + "btn/txt"));
                 game.driver.Execute("click " + M + "btn");
-                Assert.True(game.Until(() => game.Count("FETCH Rob ") == 1), "no attack");
+                Assert.True(game.Until(() => game.Count("FETCH Rob ") == 1 && game.Handled("Rob")), "no attack");
 
                 // A seaking NPC is shown as a role (named from the table too).
                 game.driver.Execute("click " + M + "bg/closeBtn");

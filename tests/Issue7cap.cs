@@ -31,10 +31,9 @@ namespace tests
         }
 
         /// <summary>
-        /// The list and the level-up request. The level-up panel (captain.CaptainLvUp) can't open
-        /// against the engine stand-in (uihandler.PageUI reads Button.targetGraphic, which the
-        /// stand-in's placeholder buttons leave null), so the request is made through the model
-        /// the panel is given, with the callback the panel sets.
+        /// The list and the level-up request. The level-up panel (captain.CaptainLvUp, from the
+        /// screen's upBtn) sends it through the model it is given, with the callback it sets; the
+        /// request is made here through that model.
         /// </summary>
         [Fact]
         public void CaptainListLevelsUpTheSelectedCaptain()

@@ -56,7 +56,7 @@ namespace tests
                 Assert.Equal("抢劫", Txt("uiCanvas/roleinfo(Clone)/btn/child0/txt").text);
 
                 game.driver.Execute("click uiCanvas/roleinfo(Clone)/btn/child0");
-                Assert.True(game.Until(() => game.Count("FETCH Rob ") == 1), "no rob request");
+                Assert.True(game.Until(() => game.Count("FETCH Rob ") == 1 && game.Handled("Rob")), "no rob request");
                 Assert.Empty(Engine.Exceptions);
             }
         }
@@ -140,8 +140,7 @@ namespace tests
 
         /// <summary>
         /// The model asks the champion and each faction's page, keeps past days' pages and asks
-        /// today's anew. (The panel itself does not build against this engine stand-in: a
-        /// placeholder Button has no targetGraphic, which uihandler.PageUI reads.)
+        /// today's anew. (The panel itself opens from the main UI: tests/Issue7army.cs.)
         /// </summary>
         [Fact]
         public void CampProfitModelKeepsPastDaysAndAsksTodayAnew()

@@ -98,7 +98,7 @@ namespace tests
                 Assert.Contains("丝绸", Txt(Ep + "names/child0"));
 
                 game.driver.Execute("click " + Ep + "tab/child1");
-                Assert.True(game.Until(() => game.Count("FETCH EpCity") == 3), "no other camp");
+                Assert.True(game.Until(() => game.Count("FETCH EpCity") == 3 && game.Handled("EpCity")), "no other camp");
                 Assert.Equal("哈瓦那", Txt(Ep + "cityTitle"));
                 Assert.Equal("拿骚", Txt(Ep + "cityTabTxt/child1"));
 

@@ -233,7 +233,7 @@ namespace tests
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Contains("莫根", Txt(R + "nameG/child0"));
                 game.driver.Execute("click " + R + "mainTab/child2");
-                Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 3), "no third ask");
+                Assert.True(game.Until(() => game.Count("FETCH RankListYY") == 3 && game.Handled("RankListYY")), "no third ask");
                 Assert.Equal("银币", Txt(R + "t2"));
             }
         }
@@ -365,7 +365,7 @@ namespace tests
                 // A caller's tab: the Caribbean task's goods link opens on 实时需求.
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
                 Proxies.menu.ShowCaribDaily(1);
-                Assert.True(game.Until(() => game.Count("FETCH YuanyangDailyGoods") == 2), "not opened on the goods");
+                Assert.True(game.Until(() => game.Count("FETCH YuanyangDailyGoods") == 2 && game.Handled("YuanyangDailyGoods")), "not opened on the goods");
             }
         }
     }

@@ -213,7 +213,7 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click " + Port + "btn1");
-                Assert.True(game.Until(() => game.Count("FETCH ExEnter") == 1), "no market request");
+                Assert.True(game.Until(() => game.Count("FETCH ExEnter") == 1 && game.Handled("ExEnter")), "no market request");
                 Assert.True(game.Until(() => TextOf(Ex + "nameTxt/child1") != null && Txt(Ex + "nameTxt/child1").Contains("香料")), "no market");
                 Assert.Contains("丝绸", Txt(Ex + "nameTxt/child0"));
                 Assert.Equal("100", Txt(Ex + "moneyTxt/child0"));
@@ -533,7 +533,7 @@ namespace tests
 
                 int enters = game.Count("FETCH DareEnter");
                 framework.mvc.Model.conn.DispatchEvent(new service.events.RecvEvent(messages.CMD.DareRankUpdate, new messages.down.DareRankUpdate(), 0, 0));
-                Assert.True(game.Until(() => game.Count("FETCH DareEnter") == enters + 1), "not fetched again");
+                Assert.True(game.Until(() => game.Count("FETCH DareEnter") == enters + 1 && game.Handled("DareEnter")), "not fetched again");
                 Assert.Empty(Engine.Exceptions);
             }
         }
@@ -571,7 +571,7 @@ namespace tests
                 Assert.Equal("500", Txt(Fish + "moneyTxt"));
 
                 game.driver.Execute("click " + Fish + "fishBtn");
-                Assert.True(game.Until(() => game.Count("FETCH DiaobaoYY") == 1), "no drop");
+                Assert.True(game.Until(() => game.Count("FETCH DiaobaoYY") == 1 && game.Handled("DiaobaoYY")), "no drop");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTreasure(Clone)") != null), "no treasure panel");
                 Assert.Equal(new[] { 9001, 9002 }, Proxies.player.vo.treasure.Select(b => b.itemsn).ToArray());
                 Assert.Equal(2, Proxies.player.vo.treasure[0].count);
@@ -587,7 +587,7 @@ namespace tests
                 game.driver.Execute("click uiCanvas/rare(Clone)/bg/closeBtn");
 
                 game.driver.Execute("click " + Fish + "bg/closeBtn");
-                Assert.True(game.Until(() => game.Count("FETCH DiaobaoStop") == 1), "no stop");
+                Assert.True(game.Until(() => game.Count("FETCH DiaobaoStop") == 1 && game.Handled("DiaobaoStop")), "no stop");
                 Assert.False(Active(Fish + "progressTxt"));
                 Assert.Empty(Engine.Exceptions);
             }

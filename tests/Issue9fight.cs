@@ -303,7 +303,7 @@ namespace tests
                 // A player who has built the first ship only (PlayGame.json's fleet has both).
                 Proxies.ship.shiplist.RemoveAll(ship => ship.id == 2);
                 game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/treeBtn");
-                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1), "no UpgradeTree");
+                Assert.True(game.Until(() => game.Count("FETCH UpgradeTree") == 1 && game.Handled("UpgradeTree")), "no UpgradeTree");
                 Assert.Equal("卡拉维尔", TextOf(tree + "txtG/child0/ship"));
                 Assert.Equal("2阶", TextOf(tree + "txtG/child1/grade"));
                 Assert.False(Active(tree + "wuG/child0"));

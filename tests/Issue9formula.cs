@@ -233,7 +233,7 @@ namespace tests
                 game.driver.Execute("click " + B + "bg/closeBtn");
                 Assert.True(game.Until(() => TextOf("uiCanvas/Alert(Clone)/txt") == "还有未拾取的战利品，确定要丢弃它们吗？"), "no discard alert");
                 game.driver.Execute("click uiCanvas/Alert(Clone)/okBtn");
-                Assert.True(game.Until(() => game.Count("FETCH TreasureEnd") == 1), "no TreasureEnd");
+                Assert.True(game.Until(() => game.Count("FETCH TreasureEnd") == 1 && game.Handled("TreasureEnd")), "no TreasureEnd");
                 game.driver.Frames(10);
                 Assert.Null(GameObject.Find(B));
                 Assert.Null(GameObject.Find("uiCanvas/fubenEnd(Clone)"));

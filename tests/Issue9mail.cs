@@ -61,7 +61,7 @@ namespace tests
                 Assert.False(Active(M));
 
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
-                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2), "no whispers");
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2 && game.Handled("OpenWhisper")), "no whispers");
                 game.driver.Execute("click " + MailTab);
                 Assert.True(game.Until(() => TextOf(M + "bodyTxt/view/content/txt") == "船长,这是本周的补给。"), "no mail read");
                 Assert.Equal(new[] { "港口补给", "每日返利" }, Texts(Rows + "tabTxt"));
@@ -81,7 +81,7 @@ namespace tests
                 // Deleted: the other mail is read in its place.
                 game.driver.Execute("click " + M + "delBtn");
                 Assert.True(game.Until(() => Texts(Rows + "tabTxt").SequenceEqual(new[] { "每日返利" })), "mail not removed");
-                Assert.True(game.Until(() => game.Count("FETCH ReadMail") == 2), "the next mail not read");
+                Assert.True(game.Until(() => game.Count("FETCH ReadMail") == 2 && game.Handled("ReadMail")), "the next mail not read");
 
                 game.driver.Execute("click " + M + "btnDelAll");
                 Assert.True(game.Until(() => TextOf("uiCanvas/Alert(Clone)/txt") == "删除所有已读和已领取的邮件"), "no confirmation");
@@ -134,7 +134,7 @@ namespace tests
                 Assert.Equal("", TextOf(M + "bodyTxt/view/content/txt"));
 
                 game.Push("MailUpdate", new messages.down.MailUpdate { sysUnread = 0, roleUnread = 0 });
-                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2), "not refetched");
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 2 && game.Handled("OpenWhisper")), "not refetched");
                 Assert.True(game.Until(() => Texts(Rows + "tabTxt").Count == 2), "not redrawn");
                 Assert.Equal(0, game.Count("FETCH OpenMail"));
                 Assert.Empty(Engine.Exceptions);
@@ -152,7 +152,7 @@ namespace tests
             using (InGame game = new InGame())
             {
                 game.driver.Execute("click uiCanvas/mainui/top/mailBtn");
-                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 1), "no whispers");
+                Assert.True(game.Until(() => game.Count("FETCH OpenWhisper") == 1 && game.Handled("OpenWhisper")), "no whispers");
                 game.driver.Execute("click " + MailTab);
                 Assert.True(game.Until(() => Active(M + "okBtn")), "no mail read");
 
@@ -176,7 +176,7 @@ namespace tests
                 Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") == "当前仓库格子不足,是否扩充5个格子"), "no slot offer");
                 Assert.Equal(0, game.Count("FETCH GetMailAccessoryAll"));
                 game.Answer(() => game.driver.Execute("click uiCanvas/MoneyAlert(Clone)/btn0"), 0, new messages.down.StockUnlock { stockNum = Proxies.player.vo.stockNum + 5 });
-                Assert.True(game.Until(() => game.Count("FETCH GetMailAccessoryAll") == 1), "not taken after the slots");
+                Assert.True(game.Until(() => game.Count("FETCH GetMailAccessoryAll") == 1 && game.Handled("GetMailAccessoryAll")), "not taken after the slots");
                 Assert.True(game.Until(() => Active(M + "awardDoneTxt")), "not marked taken");
                 Assert.Equal(Proxies.item.GetStockList().Count + 5, Proxies.player.vo.stockNum);
                 Assert.Equal(10500, Proxies.player.vo.money);
@@ -269,7 +269,7 @@ namespace tests
                 Assert.True(game.Until(() => Active("uiCanvas/payChooseCn(Clone)/btnWx")), "no payment choice");
                 Assert.Equal("US$0.99", TextOf("uiCanvas/payChooseCn(Clone)/totalTxt"));
                 game.driver.Execute("click uiCanvas/payChooseCn(Clone)/btnWx");
-                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1), "no order");
+                Assert.True(game.Until(() => game.Count("FETCH OrderGoogle") == 1 && game.Handled("OrderGoogle")), "no order");
                 game.driver.Frames(10);
                 Assert.Equal(10000, Proxies.player.vo.money);
                 Assert.True(Active(F + "newbee/btn"));

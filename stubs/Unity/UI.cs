@@ -129,7 +129,16 @@ namespace UnityEngine.EventSystems
                 Behaviour b = h as Behaviour;
                 if (b == null || b.isActiveAndEnabled)
                 {
-                    functor(h, eventData);
+                    // As the engine's event system: what a handler throws is logged, and the
+                    // others run.
+                    try
+                    {
+                        functor(h, eventData);
+                    }
+                    catch (Exception e)
+                    {
+                        UnityEngine.StandIn.Engine.Report(e);
+                    }
                 }
             }
             return handlers.Length > 0;
