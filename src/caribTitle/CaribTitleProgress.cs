@@ -56,12 +56,12 @@ namespace caribTitle
 		}
 		void PrevHandler()
 		{
-			page.UpdatePage(page.pagenum--,page.pagecount,1);
+			page.UpdatePage(page.pagenum-1,page.pagecount,1);
 			ShowItems();
 		}
 		void NextHandler()
 		{
-			page.UpdatePage(page.pagenum++,page.pagecount,1);
+			page.UpdatePage(page.pagenum+1,page.pagecount,1);
 			ShowItems();
 		}
 		public void ShowItems()
