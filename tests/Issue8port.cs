@@ -423,7 +423,7 @@ namespace tests
         /// <summary>
         /// The main UI's camp fight: its menu (only the ranking match is open), the ranking match
         /// (replies/DareEnter.json), claiming the award (DareAward; an error reply keeps the
-        /// button), the award table, the full
+        /// button), the award table, the share, the full
         /// ranking (DareRankList) and the records; closing leaves (DareLeave).
         /// </summary>
         [Fact]
@@ -466,11 +466,22 @@ namespace tests
                 game.driver.Execute("click " + Dare + "awardInfoBtn");
                 string award = "uiCanvas/dareaward(Clone)/";
                 Assert.True(game.Until(() => TextOf(award + "tabTxtG/child0") == "1-10级"), "no award table");
-                // The last row of the table gets no tab.
-                Assert.False(Active(award + "tabTxtG/child0(Clone)"));
+                Assert.Equal("11-20级", TextOf(award + "tabTxtG/child1"));
                 Assert.Equal("第1名", Txt(award + "body/view/content/txtGroup/child0/txt"));
                 Assert.Equal("第2-10名", Txt(award + "body/view/content/txtGroup/child0(Clone)/txt"));
                 game.driver.Execute("click " + award + "bg/closeBtn");
+
+                // The share, on this platform of Facebook sign-in, goes to the Facebook helper.
+                List<protobufdata.Param.Share> shares = (List<protobufdata.Param.Share>)typeof(managers.data.PlatData).GetField("shareList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                shares.Add(new protobufdata.Param.Share { type = managers.data.PlatData.ShareTypeDare, url = "http://seagame.example/", quote = "排名赛", desc = "分享排名" });
+                game.driver.Execute("click " + Dare + "sharebtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/share(Clone)/txt") == "分享排名"), "no share");
+                List<string> logged = new List<string>();
+                Application.LogCallback log = (line, stack, type) => { lock (logged) logged.Add(line); };
+                Application.logMessageReceived += log;
+                game.driver.Execute("click uiCanvas/share(Clone)/btn");
+                Application.logMessageReceived -= log;
+                Assert.Contains("Android (no device): com.lorronex.signin2.FacebookHelpers.Share", logged);
 
                 game.driver.Execute("click " + Dare + "rankBtn");
                 string rank = "uiCanvas/dareRank(Clone)/";

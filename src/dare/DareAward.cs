@@ -61,8 +61,7 @@ namespace dare
 
             var dareAward = managers.data.CampFightData.dareAward;
 
-            // Loops i from 0 while i < Count - 1, so the last config entry never gets a tab.
-            for (int j = dareAward.Count-1,i = 0; i < j; i++)
+            for (int j = dareAward.Count,i = 0; i < j; i++)
             {
                 var award = dareAward[i];
 

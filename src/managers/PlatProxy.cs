@@ -738,8 +738,7 @@ namespace managers
 		public void Share( string url, string quote)
 		{
 			Debug.Log("分享:" + url + quote);
-			// Only the facebookCht platform actually shares; on others the call just logs.
-			if( managers.plat.Plat.facebookCht.name == Proxies.conf.plat.name)
+			if( HasSign("facebook"))
 			{
 				facebook.Share( url, quote);
 			}
