@@ -241,7 +241,8 @@ namespace tests
         /// <summary>
         /// caribTitle: the titles (the bottom bar's 称号) open on the title after the player's own
         /// with its tasks (title_task.json); 升阶 raises the player to it and the screen goes on to
-        /// the next. An error reply leaves the title. The progress button lists the reply's ranks.
+        /// the next. An error reply leaves the title. The progress button lists the reply's ranks,
+        /// a page of six rows at a time.
         /// </summary>
         [Fact]
         public void TitleRisesToTheNext()
@@ -259,12 +260,25 @@ namespace tests
                 Assert.Equal("1/5", Txt(T + "taskTxtG/child0/txt"));
                 Assert.Equal("天梯挑战3次", Txt(T + "taskTxtG/child1/renwuTxt"));
                 Assert.Null(GameObject.Find(T + "taskTxtG/child1/txt"));
+                // Eight ranks over the list's six rows: page 2 holds the last two.
+                List<messages.down.TitleUI.RankInfo> ranks = Field<caribTitle.model.CaribTitleModel>(Panel<caribTitle.CaribTitle>("caribTitle(Clone)"), "pm").data.ranklist;
+                for (int i = 3; i <= 8; i++)
+                {
+                    ranks.Add(new messages.down.TitleUI.RankInfo { rank = i, rolename = "水手" + i, server = "1", plat = "", num = 0, max = 2 });
+                }
                 game.driver.Execute("click " + T + "progressBtn");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt") != null), "no progress");
                 Assert.Equal("2/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/progressTxt"));
                 Assert.Equal("1/2", Txt("uiCanvas/caribTitleProgress(Clone)/items/child1/progressTxt"));
                 Assert.Equal("未获得", Txt("uiCanvas/caribTitleProgress(Clone)/items/child1/stateTxt"));
-                Assert.Equal("1/1", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
+                Assert.Equal("1/2", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
+                game.driver.Execute("click uiCanvas/caribTitleProgress(Clone)/page/nextBtn");
+                Assert.Equal("2/2", Txt("uiCanvas/caribTitleProgress(Clone)/pageTxt"));
+                Assert.Equal("7", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/rankTxt"));
+                Assert.Equal("8", Txt("uiCanvas/caribTitleProgress(Clone)/items/child1/rankTxt"));
+                Assert.False(Active("uiCanvas/caribTitleProgress(Clone)/items/child2"));
+                game.driver.Execute("click uiCanvas/caribTitleProgress(Clone)/page/prevBtn");
+                Assert.Equal("1", Txt("uiCanvas/caribTitleProgress(Clone)/items/child0/rankTxt"));
                 framework.gui.Panel.CloseLv(framework.gui.MonoWapper.LayerDistance.Lv1);
 
                 game.Answer(() => game.driver.Execute("click " + T + "btn"), 17);
@@ -299,6 +313,21 @@ namespace tests
                 Assert.Contains("真·传说安妮", Txt(C + "legendTrueIntro/nameTxt"));
                 Assert.StartsWith("已有3人获得", Txt(C + "legendTrueIntro/tipsTxt"));
 
+                // 安妮 at quality 5, not yet risen, with two first holders of the rise to legend
+                // (upcapacity_more 1): 2 books and 2 more; the player's 3 fall short by one, which 补满 buys.
+                Proxies.captain.GetCaptain(2).quality = 5;
+                Proxies.captain.GetCaptain(2).capacity = 0;
+                messages.down.UpCapacityInfo holders = new messages.down.UpCapacityInfo { upId = 1, num = 2 };
+                Proxies.carib.data.upCapacitylist.Add(holders);
+                game.driver.Execute("click " + C + "captain/view/content/bgGroup/bg");
+                game.driver.Execute("click " + C + "captain/view/content/bgGroup/bg(Clone)");
+                Assert.Equal("<color=#FF0000>3/4</color>", Txt(C + "capacity/numTxt"));
+                game.driver.Execute("click " + C + "capacity/fillBtn");
+                Assert.True(game.Until(() => TextOf("uiCanvas/MoneyAlert(Clone)/txt") != null), "no top-up offered");
+                messages.up.BuyDirect buy = Up<messages.up.BuyDirect>(Sent(() => game.driver.Click("uiCanvas/MoneyAlert(Clone)/btn0")));
+                Assert.Equal(1, buy.itemlist[0].num);
+                Proxies.carib.data.upCapacitylist.Remove(holders);
+
                 caribcapacity.Caribcapacity panel = Panel<caribcapacity.Caribcapacity>("uiCanvas/caribcapacity(Clone)");
                 MethodInfo up = typeof(caribcapacity.Caribcapacity).GetMethod("UpCapacity", F);
                 game.Answer(() => up.Invoke(panel, null), 17);
@@ -309,6 +338,8 @@ namespace tests
                 Assert.Equal(3, Proxies.carib.data.upCapacitylist.Count);
                 Assert.True(game.Until(() => GameObject.Find(C + "capacity/itemTxt") != null), "rise not shown");
                 Assert.Contains("船长经验书", Txt(C + "capacity/itemTxt"));
+                // To true legend: 3 books and 3 more for 莫根's three (PlayYuanyang.json); 3 are short.
+                Assert.Equal("<color=#FF0000>3/6</color>", Txt(C + "capacity/numTxt"));
 
                 game.driver.Execute("click " + C + "legendTrueIntro/helpBtn");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") != null && Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") == "80%"), "no progress ranking");

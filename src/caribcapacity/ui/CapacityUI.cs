@@ -107,14 +107,12 @@ namespace caribcapacity.ui
             {
                 needCount += master.num * managers.data.VariableData.UpcapacityMore();
             }
-            // The colour and the shortfall compare against the base material count, not the raised
-            // needCount shown in the text.
-            numTxt.text = Style.SetColor(myCount + "/" + needCount, myCount >= material.count ? "#00FF00" : "#FF0000");
+            numTxt.text = Style.SetColor(myCount + "/" + needCount, myCount >= needCount ? "#00FF00" : "#FF0000");
             money.ShowMoney(capacity.price);
             this.introTxt.text = capacity.intro;
-            lackCount = material.count - myCount;
+            lackCount = needCount - myCount;
             // Top-up is offered only when short and the target tier is 3.
-            fillBtn.SetActive(material.count > myCount && capacity.up_capacity == 3);
+            fillBtn.SetActive(needCount > myCount && capacity.up_capacity == 3);
         }
         
         /// <summary>
