@@ -315,9 +315,28 @@ namespace tests
 
                 game.driver.Execute("click " + First + "btn0");
                 Assert.True(game.Until(() => Proxies.player.vo.firstRecharge == 3), "not claimed");
+                Assert.False(Active("uiCanvas/mainui/top/firstBtn"));
                 Assert.Equal(2, game.Count("FETCH GetFirstRecharge"));
                 Assert.True(game.Until(() => !Active(First + "btn0")), "panel not closed");
                 Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
+        /// The settings from the main UI's 设置: turning off 显示帮助按钮 keeps the switch
+        /// (MySaveProxy) and takes the top bar's help button away at once.
+        /// </summary>
+        [Fact]
+        public void SettingsHelpSwitchHidesTheHelpButton()
+        {
+            using (InGame game = new InGame())
+            {
+                Assert.True(Active("uiCanvas/mainui/top/helpBtn"));
+                game.driver.Execute("click uiCanvas/mainui/top/sysBtn");
+                Assert.True(game.Until(() => Active("uiCanvas/setup(Clone)/helpToggle")), "no settings");
+                game.driver.Execute("click uiCanvas/setup(Clone)/helpToggle");
+                Assert.False(Proxies.save.useHelp);
+                Assert.False(Active("uiCanvas/mainui/top/helpBtn"));
             }
         }
 

@@ -38,6 +38,8 @@ namespace mainui.ui
         public void OnActive()
         {
             Proxies.player.AddEventListener("LEVEL_CHANGE", LevelChanged);
+            Proxies.player.AddEventListener(PlayerEvent.FIRST_RECHARGE_CHANGE, LevelChanged);
+            Proxies.save.AddEventListener(Event.CHANGED, LevelChanged);
             // Run once so the buttons match the current level before any event fires.
             LevelChanged(null);
         }
@@ -45,6 +47,8 @@ namespace mainui.ui
         public void Disabled()
         {
             Proxies.player.RemoveEventListener("LEVEL_CHANGE", LevelChanged);
+            Proxies.player.RemoveEventListener(PlayerEvent.FIRST_RECHARGE_CHANGE, LevelChanged);
+            Proxies.save.RemoveEventListener(Event.CHANGED, LevelChanged);
         }
 
         public void ClearData()
