@@ -70,30 +70,27 @@ namespace tests
         }
 
         /// <summary>
-        /// Job fight: the server's Pk push opens the battle (its heads, the rounds played), the
-        /// replay's end tells the server (PkAniEnd); its PkEnd with booty to choose opens the loot
-        /// screen, whose end button sends ChooseEnd; replies/ChooseEnd.json opens the experience
-        /// screen with the goods taken and the booty, which closes itself after 2 s and sends
-        /// ShowExpEnd; replies/ShowExpEnd.json ends the battle.
+        /// Job fight: the server's Pk push (replies/Pk.json) opens the battle (its heads, the rounds
+        /// played), the replay's end tells the server (PkAniEnd); its PkEnd (replies/PkEnd.json)
+        /// with booty to choose opens the loot screen, whose end button sends ChooseEnd;
+        /// replies/ChooseEnd.json opens the experience screen with the goods taken and the booty,
+        /// which closes itself after 2 s and sends ShowExpEnd; replies/ShowExpEnd.json ends the
+        /// battle.
         /// </summary>
         [Fact]
         public void FightPlaysThePushedBattleThenItsEndScreens()
         {
             using (InGame game = new InGame())
             {
-                game.Push("Pk", Battle(false));
+                game.server.Push("Pk");
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightUI(Clone)/round/txt") == "13"), "no rounds");
-                Assert.Equal("海鸥", TextOf("uiCanvas/fightUI(Clone)/txt1/name"));
-                Assert.Equal("海盗", TextOf("uiCanvas/fightUI(Clone)/txt2/name"));
-                Assert.Equal("head_2", Sprite("uiCanvas/fightUI(Clone)/bg/head2"));
+                Assert.Equal("HugoDrake", TextOf("uiCanvas/fightUI(Clone)/txt1/name"));
+                Assert.Equal("黑帆海盗", TextOf("uiCanvas/fightUI(Clone)/txt2/name"));
+                Assert.Equal("captain_1", Sprite("uiCanvas/fightUI(Clone)/bg/head2"));
                 Assert.True(Active("fight(Clone)/ship1/child0/ship"));
                 Assert.True(game.Until(() => game.Count("INFO PkAniEnd") == 1), "no PkAniEnd");
 
-                PkEnd end = new PkEnd { win = 1, isSelectbooty = true, fighter1 = new ChooseInfo(), fighter2 = new ChooseInfo() };
-                end.fighter2.masterList.Add(1);
-                end.fighter2.updateGoods.Add(new Booty { id = 1, goodsid = 2, count = 30 });
-                end.bootyItem.Add(new Booty { id = 4, itemsn = 1001, count = 2 });
-                game.Push("PkEnd", end);
+                game.server.Push("PkEnd");
                 Assert.True(game.Until(() => TextOf("uiCanvas/fightrob(Clone)/timeTxt") == "点击图标选取你的战利品(15)"), "no loot screen");
                 Assert.True(Active("uiCanvas/fightrob(Clone)/shengli"));
                 Assert.Equal("goods_2", Sprite("uiCanvas/fightrob(Clone)/goodses2/child0/face"));
@@ -102,8 +99,8 @@ namespace tests
                 Assert.Equal(1, game.Count("INFO ChooseEnd"));
                 Assert.Null(GameObject.Find("uiCanvas/fightrob(Clone)"));
                 // The goods and treasure taken, then the battle's booty.
-                Assert.Equal(new[] { "30", "12", "1", "2" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
-                Assert.Equal("goods_1", Sprite("uiCanvas/fightend(Clone)/treasure/view/content/iconGroup/child0(Clone)/face"));
+                Assert.Equal(new[] { "30", "1", "1" }, Texts("uiCanvas/fightend(Clone)/treasure/view/content/txtGroup"));
+                Assert.Equal("items_9002", Sprite("uiCanvas/fightend(Clone)/treasure/view/content/iconGroup/child0(Clone)/face"));
 
                 Assert.True(game.Until(() => GameObject.Find("fight(Clone)") == null), "battle not closed");
                 Assert.Equal(1, game.Count("INFO ShowExpEnd"));
