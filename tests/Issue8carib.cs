@@ -254,7 +254,7 @@ namespace tests
                 Assert.True(game.Until(() => GameObject.Find(T + "numTxt") != null && Txt(T + "numTxt") == "已有2人获得此爵位"), "no title");
                 Assert.Equal("勋爵之位", Txt(T + "introTxt"));
                 Assert.Contains("莫根", Txt(T + "nameTxt"));
-                Assert.Equal("1/3", Txt(T + "page/txt"));
+                Assert.Equal("1/5", Txt(T + "page/txt"));
                 Assert.Equal("在皇家港交易5次", Txt(T + "taskTxtG/child0/renwuTxt"));
                 Assert.Equal("1/5", Txt(T + "taskTxtG/child0/txt"));
                 Assert.Equal("天梯挑战3次", Txt(T + "taskTxtG/child1/renwuTxt"));
