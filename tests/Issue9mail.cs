@@ -191,8 +191,9 @@ namespace tests
         /// <summary>
         /// The welfare panel opens on its last page (the VIP trial) with a dot for each page;
         /// the arrows turn to the card (asked of the server), the timed gift and the newcomer
-        /// pack. The level reward is taken and the next one shown, which is out of reach yet;
-        /// the trial is taken and the VIP screen opens; the button's alert goes out.
+        /// pack. The level reward is taken and the next one shown, which is out of reach yet, with
+        /// the trades still needed for its level; the trial is taken and the VIP screen opens; the
+        /// button's alert goes out.
         /// </summary>
         [Fact]
         public void WelfarePagesTakeLevelRewardAndVipTrial()
@@ -226,6 +227,8 @@ namespace tests
                 Assert.True(game.Until(() => TextOf(F + "level/t1") == "升至<color=#00FF00>3</color>等级可领取"), "next reward not shown");
                 Assert.Equal(12000, Proxies.player.vo.money);
                 Assert.Equal("5000", TextOf(F + "level/iconTxtGroup/child0"));
+                // Level 1 to 3: 400 honor at 10 a trade, then 900 at 20 (data/level.json).
+                Assert.Equal("当前等级<color=#00FF00>1</color>,再完成<color=#00FF00>85</color>次贸易可升级", TextOf(F + "level/tipsTxt"));
                 game.driver.Execute("click " + F + "level/btn");
                 Assert.True(game.Until(() => InGame.Notices().Contains("升至3等级可领取")), "no level notice");
                 Assert.Equal(1, game.Count("FETCH LevelTaskSubmit"));
