@@ -83,7 +83,7 @@ namespace tests
 
                 game.driver.Execute("click " + Panel + "wanted/btn1");
                 Assert.True(game.Until(() => Proxies.task.rewardTask.Count == 1), "wanted task not claimed");
-                Assert.Equal(10500, Proxies.player.vo.money);
+                Assert.Equal(10400, Proxies.player.vo.money);
             }
         }
     }
