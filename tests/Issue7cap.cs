@@ -116,7 +116,7 @@ namespace tests
             c.captainid = 2;
             c.name = "安妮";
             c.quality = 2;
-            c.capacity = 2;
+            c.capacity = 0;
             c.level = level;
             c.resid = "captain_2";
             c.kungfulist.Add(2);
