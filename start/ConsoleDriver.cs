@@ -43,9 +43,16 @@ namespace start
             string line;
             while ((line = input.ReadLine()) != null)
             {
-                if (!Execute(line.Trim()))
+                try
                 {
-                    break;
+                    if (!Execute(line.Trim()))
+                    {
+                        break;
+                    }
+                }
+                catch (ArgumentException e)
+                {
+                    output.WriteLine(e.Message);
                 }
             }
             Engine.Quit();
