@@ -110,14 +110,40 @@ namespace start
             return go;
         }
 
-        /// <summary>A touch on the object: its click handlers run (a Button's onClick among them).</summary>
+        /// <summary>
+        /// A touch on the object, as the engine delivers one: on a collider the mouse messages to
+        /// its scripts, and pointer down, up and click to its event handlers (a Button's onClick
+        /// among them).
+        /// </summary>
         public void Click(string path)
         {
             GameObject go = Find(path);
+            bool collider = go.GetComponents<Collider2D>().Length > 0;
             PointerEventData data = new PointerEventData(EventSystem.current) { pointerPress = go };
-            if (!ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler))
+            if (collider)
+            {
+                Send(go, "OnMouseDown");
+            }
+            bool handled = ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+            if (collider)
+            {
+                Send(go, "OnMouseUp");
+                Send(go, "OnMouseUpAsButton");
+            }
+            handled |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+            handled |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+            if (!handled && !collider)
             {
                 output.WriteLine("nothing to click at " + path);
+            }
+        }
+
+        /// <summary>A mouse message to every script on the object, as the engine sends it to a collider's.</summary>
+        private static void Send(GameObject go, string message)
+        {
+            foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+            {
+                Engine.Call(b, message);
             }
         }
 

@@ -67,17 +67,24 @@ namespace start
 
         public static void RegisterScenes()
         {
-            Engine.RegisterScene("Signin", () =>
+            // Each scene holds its own EventSystem, as a Unity scene with UI does: Main's is not
+            // kept across loads, and what asks whether UI is under the pointer (Btn2D) needs one.
+            Action<string, Action> register = (name, build) => Engine.RegisterScene(name, () =>
+            {
+                new GameObject("EventSystem").AddComponent<EventSystem>();
+                build();
+            });
+            register("Signin", () =>
             {
                 Placeholder.SceneObject("Signin", Placeholder.SceneObject("Canvas").transform);
                 new GameObject("signin").AddComponent<scene.main.Signin>();
             });
-            Engine.RegisterScene("City", () =>
+            register("City", () =>
             {
                 Placeholder.SceneObject("sceneCanvas");
                 Placeholder.SceneObject("city").AddComponent<city.City>();
             });
-            Engine.RegisterScene("Map", () =>
+            register("Map", () =>
             {
                 Placeholder.SceneObject("MainCamera").AddComponent<Camera>().gameObject.AddComponent<component.MainCamera>();
                 Placeholder.SceneObject("map").AddComponent<map.Map>();
@@ -85,24 +92,24 @@ namespace start
             // The fuben zone sails the Road scene (SceneProxy.GoScene); the Fuben scene holds the same.
             foreach (string name in new[] { "Road", "Fuben" })
             {
-                Engine.RegisterScene(name, () =>
+                register(name, () =>
                 {
                     Placeholder.SceneObject("MainCamera").AddComponent<Camera>().gameObject.AddComponent<road.component.RoadCamera>();
                     Placeholder.SceneObject("road").AddComponent<road.Road>();
                 });
             }
-            Engine.RegisterScene("CaribLoading", () =>
+            register("CaribLoading", () =>
             {
                 Placeholder.SceneObject("caribLoading").AddComponent<caribloading.CaribLoading>();
             });
             // The animation showcase: its canvas, and the object whose D1_1 keeps both across loads
             // and adds the D1 scene script.
-            Engine.RegisterScene("D1", () =>
+            register("D1", () =>
             {
                 Placeholder.SceneObject("Canvas");
                 new GameObject("d1").AddComponent<scene.D1_1>();
             });
-            Engine.RegisterScene("SceneClear", () =>
+            register("SceneClear", () =>
             {
                 new GameObject("sceneClear").AddComponent<component.events.ClearScene>();
             });
