@@ -11,7 +11,7 @@ namespace start
 {
     /// <summary>
     /// Stands in for screen and touch: reads commands, one a line.
-    /// click PATH | type PATH TEXT | show [PATH] | wait N | quit
+    /// click PATH | type PATH TEXT | show [PATH] | key NAME | wait N | quit
     /// </summary>
     public class ConsoleDriver
     {
@@ -27,7 +27,7 @@ namespace start
 
         public void Frames(int count)
         {
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < count && !Engine.QuitRequested; i++)
             {
                 Engine.Frame();
                 if (realTime)
@@ -41,7 +41,7 @@ namespace start
         public void Run(TextReader input)
         {
             string line;
-            while ((line = input.ReadLine()) != null)
+            while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
             {
                 try
                 {
@@ -83,6 +83,9 @@ namespace start
                 case "type":
                     Type(Require(parts, 2), parts.Length > 2 ? parts[2] : "");
                     Frames(1);
+                    return true;
+                case "key":
+                    Key(Require(parts, 2));
                     return true;
                 default:
                     output.WriteLine("unknown command: " + parts[0]);
@@ -145,6 +148,18 @@ namespace start
             {
                 Engine.Call(b, message);
             }
+        }
+
+        /// <summary>A key (a KeyCode name) down for one frame.</summary>
+        public void Key(string name)
+        {
+            KeyCode key;
+            if (!Enum.TryParse(name, out key))
+            {
+                output.WriteLine("no key " + name);
+                return;
+            }
+            Engine.Press(key);
         }
 
         public void Type(string path, string text)

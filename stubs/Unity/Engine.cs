@@ -31,6 +31,9 @@ namespace UnityEngine.StandIn
 
         public static string ActiveScene = "";
 
+        /// <summary>Set by Application.Quit: the host runs no more frames and quits.</summary>
+        public static bool QuitRequested;
+
         /// <summary>The server that every web address is pointed at (set by the host), or null.</summary>
         public static string WebHost;
 
@@ -158,6 +161,16 @@ namespace UnityEngine.StandIn
             }
         }
 
+        /// <summary>Runs one frame with key down in it (GetKeyDown, GetKey, anyKey), then up again.</summary>
+        public static void Press(KeyCode key)
+        {
+            Input.pressed = key;
+            Input.anyKey = Input.anyKeyDown = true;
+            Frame();
+            Input.pressed = KeyCode.None;
+            Input.anyKey = Input.anyKeyDown = false;
+        }
+
         /// <summary>Calls OnApplicationQuit on every behaviour, as Unity does before it exits.</summary>
         public static void Quit()
         {
@@ -179,6 +192,7 @@ namespace UnityEngine.StandIn
             invokes.Clear();
             destroyQueue.Clear();
             pendingScene = null;
+            QuitRequested = false;
             Exceptions.Clear();
             Application.ClearLogCallbacks();
             Time.time = Time.unscaledTime = Time.deltaTime = 0f;

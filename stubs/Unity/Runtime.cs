@@ -165,9 +165,10 @@ namespace UnityEngine
             return path;
         }
 
+        /// <summary>The player ends when the frame is done: the host stops and sends OnApplicationQuit.</summary>
         public static void Quit()
         {
-            Engine.Quit();
+            Engine.QuitRequested = true;
         }
 
         internal static void Logged(string condition, string stackTrace, LogType type)
@@ -195,21 +196,22 @@ namespace UnityEngine
         A = 97
     }
 
-    /// <summary>There is no keyboard or mouse: nothing is pressed.</summary>
+    /// <summary>There is no keyboard or mouse: nothing is pressed but the key that the engine's Press holds for one frame.</summary>
     public static class Input
     {
         public static Vector3 mousePosition;
         public static bool anyKey;
         public static bool anyKeyDown;
+        internal static KeyCode pressed = KeyCode.None;
 
         public static bool GetKeyDown(KeyCode key)
         {
-            return false;
+            return key != KeyCode.None && key == pressed;
         }
 
         public static bool GetKey(KeyCode key)
         {
-            return false;
+            return key != KeyCode.None && key == pressed;
         }
 
         public static bool GetMouseButtonDown(int button)
