@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 
@@ -11,7 +12,7 @@ namespace start
 {
     /// <summary>
     /// Stands in for screen and touch: reads commands, one a line.
-    /// click PATH | type PATH TEXT | show [PATH] | key NAME | wait N | quit
+    /// click PATH | type PATH TEXT | show [PATH] | key NAME | scene NAME | wait N | quit
     /// </summary>
     public class ConsoleDriver
     {
@@ -86,6 +87,10 @@ namespace start
                     return true;
                 case "key":
                     Key(Require(parts, 2));
+                    return true;
+                case "scene":
+                    SceneManager.LoadScene(Require(parts, 2));
+                    Frames(1);
                     return true;
                 default:
                     output.WriteLine("unknown command: " + parts[0]);

@@ -103,11 +103,16 @@ namespace start
                 Placeholder.SceneObject("caribLoading").AddComponent<caribloading.CaribLoading>();
             });
             // The animation showcase: its canvas, and the object whose D1_1 keeps both across loads
-            // and adds the D1 scene script.
+            // and adds the D1 scene script; under the canvas one button per animation, named as
+            // the method its onClick calls.
             register("D1", () =>
             {
-                Placeholder.SceneObject("Canvas");
-                new GameObject("d1").AddComponent<scene.D1_1>();
+                GameObject canvas = Placeholder.SceneObject("Canvas");
+                scene.D1_1 d1 = new GameObject("d1").AddComponent<scene.D1_1>();
+                foreach (Action show in new Action[] { d1.贸易战胜利, d1.开拓城市, d1.爵位升阶, d1.各种升级, d1.星级船长 })
+                {
+                    Placeholder.SceneObject(show.Method.Name, canvas.transform).AddComponent<Button>().onClick.AddListener(new UnityEngine.Events.UnityAction(show));
+                }
             });
             register("SceneClear", () =>
             {

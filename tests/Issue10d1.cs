@@ -24,13 +24,13 @@ namespace tests
                 scene.D1_1 d1 = GameObject.Find("d1").GetComponent<scene.D1_1>();
                 Assert.NotNull(d1.GetComponent<scene.D1>());
 
-                // The trade-war win under the scene's canvas; an open-city animation for each
-                // entry city of data/city.json on the animation canvas.
-                d1.贸易战胜利();
+                // The scene's buttons: the trade-war win under the scene's canvas; an open-city
+                // animation for each entry city of data/city.json on the animation canvas.
+                game.driver.Execute("click Canvas/贸易战胜利");
                 Assert.NotNull(GameObject.Find("Canvas/贸易战(Clone)/img"));
                 Transform ani = framework.Core.aniCanvas.transform;
                 int before = Enumerable.Range(0, ani.childCount).Count(i => ani.GetChild(i).name == "开拓城市(Clone)");
-                d1.开拓城市();
+                game.driver.Execute("click Canvas/开拓城市");
                 Assert.Equal(before + managers.data.CityData.cityList.Count(c => c.is_entry == 1), Enumerable.Range(0, ani.childCount).Count(i => ani.GetChild(i).name == "开拓城市(Clone)"));
 
                 // Canvas and showcase stay across a scene load.
