@@ -4,6 +4,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 
@@ -11,7 +12,7 @@ namespace start
 {
     /// <summary>
     /// Stands in for screen and touch: reads commands, one a line.
-    /// click PATH | type PATH TEXT | show [PATH] | wait N | quit
+    /// click PATH | type PATH TEXT | show [PATH] | key NAME | scene NAME | wait N | quit
     /// </summary>
     public class ConsoleDriver
     {
@@ -27,7 +28,7 @@ namespace start
 
         public void Frames(int count)
         {
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < count && !Engine.QuitRequested; i++)
             {
                 Engine.Frame();
                 if (realTime)
@@ -41,11 +42,18 @@ namespace start
         public void Run(TextReader input)
         {
             string line;
-            while ((line = input.ReadLine()) != null)
+            while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
             {
-                if (!Execute(line.Trim()))
+                try
                 {
-                    break;
+                    if (!Execute(line.Trim()))
+                    {
+                        break;
+                    }
+                }
+                catch (ArgumentException e)
+                {
+                    output.WriteLine(e.Message);
                 }
             }
             Engine.Quit();
@@ -77,6 +85,13 @@ namespace start
                     Type(Require(parts, 2), parts.Length > 2 ? parts[2] : "");
                     Frames(1);
                     return true;
+                case "key":
+                    Key(Require(parts, 2));
+                    return true;
+                case "scene":
+                    SceneManager.LoadScene(Require(parts, 2));
+                    Frames(1);
+                    return true;
                 default:
                     output.WriteLine("unknown command: " + parts[0]);
                     return true;
@@ -103,15 +118,53 @@ namespace start
             return go;
         }
 
-        /// <summary>A touch on the object: its click handlers run (a Button's onClick among them).</summary>
+        /// <summary>
+        /// A touch on the object, as the engine delivers one: on a collider the mouse messages to
+        /// its scripts, and pointer down, up and click to its event handlers (a Button's onClick
+        /// among them).
+        /// </summary>
         public void Click(string path)
         {
             GameObject go = Find(path);
+            bool collider = go.GetComponents<Collider2D>().Length > 0;
             PointerEventData data = new PointerEventData(EventSystem.current) { pointerPress = go };
-            if (!ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler))
+            if (collider)
+            {
+                Send(go, "OnMouseDown");
+            }
+            bool handled = ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+            if (collider)
+            {
+                Send(go, "OnMouseUp");
+                Send(go, "OnMouseUpAsButton");
+            }
+            handled |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+            handled |= ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+            if (!handled && !collider)
             {
                 output.WriteLine("nothing to click at " + path);
             }
+        }
+
+        /// <summary>A mouse message to every script on the object, as the engine sends it to a collider's.</summary>
+        private static void Send(GameObject go, string message)
+        {
+            foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+            {
+                Engine.Call(b, message);
+            }
+        }
+
+        /// <summary>A key (a KeyCode name) down for one frame.</summary>
+        public void Key(string name)
+        {
+            KeyCode key;
+            if (!Enum.TryParse(name, out key))
+            {
+                output.WriteLine("no key " + name);
+                return;
+            }
+            Engine.Press(key);
         }
 
         public void Type(string path, string text)
