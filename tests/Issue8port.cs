@@ -471,11 +471,10 @@ namespace tests
                 Assert.Equal("第2-10名", Txt(award + "body/view/content/txtGroup/child0(Clone)/txt"));
                 game.driver.Execute("click " + award + "bg/closeBtn");
 
-                // The share, on this platform of Facebook sign-in, goes to the Facebook helper.
-                List<protobufdata.Param.Share> shares = (List<protobufdata.Param.Share>)typeof(managers.data.PlatData).GetField("shareList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                shares.Add(new protobufdata.Param.Share { type = managers.data.PlatData.ShareTypeDare, url = "http://seagame.example/", quote = "排名赛", desc = "分享排名" });
+                // The share (data/share.json's dare row), on this platform of Facebook sign-in, goes
+                // to the Facebook helper.
                 game.driver.Execute("click " + Dare + "sharebtn");
-                Assert.True(game.Until(() => TextOf("uiCanvas/share(Clone)/txt") == "分享排名"), "no share");
+                Assert.True(game.Until(() => TextOf("uiCanvas/share(Clone)/txt") == "参加排名赛，分享给好友吧"), "no share");
                 List<string> logged = new List<string>();
                 Application.LogCallback log = (line, stack, type) => { lock (logged) logged.Add(line); };
                 Application.logMessageReceived += log;
