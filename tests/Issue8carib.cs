@@ -338,8 +338,9 @@ namespace tests
                 Assert.Equal(3, Proxies.carib.data.upCapacitylist.Count);
                 Assert.True(game.Until(() => GameObject.Find(C + "capacity/itemTxt") != null), "rise not shown");
                 Assert.Contains("船长经验书", Txt(C + "capacity/itemTxt"));
-                // To true legend: 3 books and 3 more for 莫根's three (PlayYuanyang.json); 3 are short.
-                Assert.Equal("<color=#FF0000>3/6</color>", Txt(C + "capacity/numTxt"));
+                // To true legend: 3 books and 3 more for 莫根's three (PlayYuanyang.json); the rise
+                // spent two of the player's 3, so 5 are short.
+                Assert.Equal("<color=#FF0000>1/6</color>", Txt(C + "capacity/numTxt"));
 
                 game.driver.Execute("click " + C + "legendTrueIntro/helpBtn");
                 Assert.True(game.Until(() => GameObject.Find("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") != null && Txt("uiCanvas/caribcapacityRank(Clone)/items/child0/child2") == "80%"), "no progress ranking");
