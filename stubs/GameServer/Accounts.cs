@@ -24,6 +24,8 @@ namespace gameserver
             public int sex;
             /// <summary>Last login, seconds since 1970.</summary>
             public long ts;
+            /// <summary>The assets that the replies and notices last sent, by field name (GameSocket.Assets).</summary>
+            public readonly Dictionary<string, object> assets = new Dictionary<string, object>();
         }
 
         private readonly object sync = new object();

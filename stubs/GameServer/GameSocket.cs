@@ -1,9 +1,11 @@
 // A stand-in for the game server's websocket: one connection of the client's
 // service.websocket.SocketService, read and answered with the project's own BinaryCodec.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.WebSockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using ProtoBuf;
@@ -21,6 +23,16 @@ namespace gameserver
         private readonly BinaryCodec codec = new BinaryCodec();
         private readonly SemaphoreSlim sending = new SemaphoreSlim(1, 1);
         private WebSocket ws;
+        /// <summary>The role of this connection's packets.</summary>
+        private Accounts.Role role;
+
+        /// <summary>The fields that managers.PlayerProxy.UpdateAssets takes from a reply or notice.</summary>
+        private static readonly string[] AssetFields =
+        {
+            "honor", "roleLevel", "money", "shell", "starfish", "pearl", "feiqian", "tongbao", "glory",
+            "arrivenowTongbao", "freeArrivenum", "arrivenowCardnum", "cmpfbCardnum", "freeAddsnum",
+            "snum", "snumTongbao", "fbnum", "fbnumTongbao"
+        };
 
         public GameSocket(GameServer server, Replies replies, Accounts accounts)
         {
@@ -69,7 +81,9 @@ namespace gameserver
         public Task Push(string cmd)
         {
             server.Log("PUSH " + cmd);
-            return Send(codec.PackMsg(new RecvEvent(cmd, replies.Get(cmd), 0, 0)), CancellationToken.None);
+            IExtensible msg = replies.Get(cmd);
+            Assets(cmd, msg);
+            return Send(codec.PackMsg(new RecvEvent(cmd, msg, 0, 0)), CancellationToken.None);
         }
 
         private async Task Send(byte[] data, CancellationToken stop)
@@ -104,6 +118,7 @@ namespace gameserver
                 return null;
             }
             server.Log(packet.mode + " " + packet.cmd + " cid:" + packet.cid + " role:" + packet.roleid);
+            role = accounts.RoleById(packet.roleid) ?? role;
             try
             {
                 if (packet.mode == Packet.Mode.FETCH)
@@ -140,7 +155,6 @@ namespace gameserver
                     play.caribHost = server.Host;
                     play.caribPort = server.Port;
                 }
-                Accounts.Role role = accounts.RoleById(packet.roleid);
                 if (role != null)
                 {
                     play.roleid = role.roleid;
@@ -149,7 +163,47 @@ namespace gameserver
                     play.campid = role.campid;
                 }
             }
+            Assets(packet.cmd, reply);
             return reply;
+        }
+
+        /// <summary>
+        /// The role's assets, as the game's server sends the whole set in each reply that has them:
+        /// where msg's class has one of UpdateAssets' fields, a value that the file of cmd sets is
+        /// sent as it stands and becomes the role's, and one that it leaves out (or every one, where
+        /// there is no file) is sent as the role's. PlayGame's values start the set anew.
+        /// </summary>
+        private void Assets(string cmd, IExtensible msg)
+        {
+            if (role == null || msg == null)
+            {
+                return;
+            }
+            HashSet<string> set = replies.Names(cmd);
+            lock (role.assets)
+            {
+                if (msg is messages.down.PlayGame)
+                {
+                    role.assets.Clear();
+                }
+                foreach (string name in AssetFields)
+                {
+                    PropertyInfo field = msg.GetType().GetProperty(name);
+                    object value;
+                    if (field == null)
+                    {
+                        continue;
+                    }
+                    if (set.Contains(name) || !role.assets.TryGetValue(name, out value))
+                    {
+                        role.assets[name] = field.GetValue(msg);
+                    }
+                    else
+                    {
+                        field.SetValue(msg, Convert.ChangeType(value, field.PropertyType));
+                    }
+                }
+            }
         }
     }
 }

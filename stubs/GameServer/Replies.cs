@@ -1,6 +1,7 @@
 // A stand-in for the game server's answers: a folder with one JSON file per command, each the
 // messages.down class of that name, by its property names.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 using ProtoBuf;
@@ -46,6 +47,23 @@ namespace gameserver
                 return (IExtensible)Activator.CreateInstance(type);
             }
             return (IExtensible)JsonSerializer.Deserialize(File.ReadAllText(Path(cmd)), type, Json.Properties);
+        }
+
+        /// <summary>The names of the fields that the folder's reply sets; none where it has no file.</summary>
+        public HashSet<string> Names(string cmd)
+        {
+            HashSet<string> names = new HashSet<string>();
+            if (Has(cmd))
+            {
+                using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(Path(cmd)), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
+                {
+                    foreach (JsonProperty property in doc.RootElement.EnumerateObject())
+                    {
+                        names.Add(property.Name);
+                    }
+                }
+            }
+            return names;
         }
 
         private string Path(string cmd)
