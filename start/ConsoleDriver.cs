@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -12,7 +14,7 @@ namespace start
 {
     /// <summary>
     /// Stands in for screen and touch: reads commands, one a line.
-    /// click PATH | type PATH TEXT | show [PATH] | key NAME | scene NAME | wait N | quit
+    /// click PATH | type PATH TEXT | show [PATH] | key NAME | touch X Y | scene NAME | wait N | quit
     /// </summary>
     public class ConsoleDriver
     {
@@ -88,6 +90,10 @@ namespace start
                 case "key":
                     Key(Require(parts, 2));
                     return true;
+                case "touch":
+                    Require(parts, 3);
+                    Engine.Touch(new Vector3(float.Parse(parts[1]), float.Parse(parts[2]), 0f));
+                    return true;
                 case "scene":
                     SceneManager.LoadScene(Require(parts, 2));
                     Frames(1);
@@ -107,15 +113,37 @@ namespace start
             return parts[1];
         }
 
-        /// <summary>Finds an active object by its path from a root, as the hierarchy shows it.</summary>
+        /// <summary>
+        /// Finds an active object by its path from a root, as the hierarchy shows it; a step NAME#N
+        /// is the N-th active child of that name (from 1, in the order show lists them).
+        /// </summary>
         public static GameObject Find(string path)
         {
-            GameObject go = GameObject.Find(path);
+            GameObject go = path.Contains("#") ? FindNth(path) : GameObject.Find(path);
             if (go == null)
             {
                 throw new ArgumentException("no active object at " + path);
             }
             return go;
+        }
+
+        private static GameObject FindNth(string path)
+        {
+            IEnumerable<Transform> level = Engine.Roots().Select(g => g.transform);
+            Transform t = null;
+            foreach (string step in path.Trim('/').Split('/'))
+            {
+                int hash = step.LastIndexOf('#');
+                string name = hash < 0 ? step : step.Substring(0, hash);
+                int n = hash < 0 ? 1 : int.Parse(step.Substring(hash + 1));
+                t = level.Where(c => c.name == name && c.gameObject.activeSelf).Skip(n - 1).FirstOrDefault();
+                if (t == null)
+                {
+                    return null;
+                }
+                level = t.Cast<Transform>();
+            }
+            return t.gameObject;
         }
 
         /// <summary>

@@ -398,6 +398,27 @@ namespace tests
             }
         }
 
+        /// <summary>
+        /// The console's touch on the open sea, right of the screen's centre: the fleet sails east
+        /// from LeavePort.json's (300, 200), its route sent (SceneLine) and its moves (Pos).
+        /// </summary>
+        [Fact]
+        public void TouchOnTheSeaSailsTheFleetThere()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click sceneCanvas/cityUI1(Clone)/btn2");
+                Assert.True(game.Until(() => Engine.ActiveScene == "Map" && Active("ship/" + Proxies.player.vo.name)), "no player fleet at sea");
+                Assert.Equal(300, Proxies.map.lx);
+                game.driver.Execute("touch 1000 360");
+                Assert.True(game.Until(() => game.Count("INFO Pos") > 0), "no Pos");
+                Assert.Equal(1, game.Count("FETCH SceneLine"));
+                Assert.Equal(new List<int> { 317, 200 }, Proxies.map.targetPoint);
+                Assert.True(Proxies.map.lx > 300 && Proxies.map.ly == 200, "the fleet did not sail east");
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
         /// <summary>A fleet of one ship (data ship 1) at (x, 200), of camp 2.</summary>
         private static messages.down.EnterInfo Fleet(int id, string name, int x)
         {

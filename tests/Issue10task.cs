@@ -12,7 +12,8 @@ namespace tests
     /// Issue 10, job task: the task panel opened from the main UI's task button, its daily, main,
     /// wanted and achievement lists (stubs/GameServer/replies/PlayGame.json, data/daily_task,
     /// main_task, reward_task, achievement) and their claims (replies/DailyTaskSubmit.json,
-    /// MainTaskSubmit.json), and the server's task updates.
+    /// MainTaskSubmit.json), and the server's task updates; the help screen's wanted step opens
+    /// its wanted tab.
     /// </summary>
     [Collection("engine")]
     public class Issue10task
@@ -84,6 +85,24 @@ namespace tests
                 game.driver.Execute("click " + Panel + "wanted/btn1");
                 Assert.True(game.Until(() => Proxies.task.rewardTask.Count == 1), "wanted task not claimed");
                 Assert.Equal(10400, Proxies.player.vo.money);
+            }
+        }
+
+        /// <summary>
+        /// The help screen's third step (data/guide_table.json's "1-2"), the second clone of its
+        /// rows, named by the console's #N: its 前往 closes the help for the wanted tab.
+        /// </summary>
+        [Fact]
+        public void HelpStepOpensTheWantedTab()
+        {
+            using (InGame game = new InGame())
+            {
+                game.driver.Execute("click uiCanvas/mainui/top/helpBtn");
+                string rows = "uiCanvas/help(Clone)/content/view/content/";
+                Assert.True(game.Until(() => Active(rows + "txtGroup/child0(Clone)")), "no help steps");
+                game.driver.Execute("click " + rows + "btnGroup/child0(Clone)#2");
+                Assert.True(game.Until(() => Active(Panel + "wanted/nameTxt")), "no wanted tab");
+                Assert.False(Active("uiCanvas/help(Clone)"));
             }
         }
     }

@@ -171,6 +171,21 @@ namespace UnityEngine.StandIn
             Input.anyKey = Input.anyKeyDown = false;
         }
 
+        /// <summary>
+        /// A touch at a screen point: one frame with mouse button 0 down there (GetMouseButtonDown,
+        /// GetMouseButton), then one with it up (GetMouseButtonUp).
+        /// </summary>
+        public static void Touch(Vector3 position)
+        {
+            Input.mousePosition = position;
+            Input.mouseDown = true;
+            Frame();
+            Input.mouseDown = false;
+            Input.mouseUp = true;
+            Frame();
+            Input.mouseUp = false;
+        }
+
         /// <summary>Calls OnApplicationQuit on every behaviour, as Unity does before it exits.</summary>
         public static void Quit()
         {

@@ -196,13 +196,18 @@ namespace UnityEngine
         A = 97
     }
 
-    /// <summary>There is no keyboard or mouse: nothing is pressed but the key that the engine's Press holds for one frame.</summary>
+    /// <summary>
+    /// There is no keyboard or mouse: nothing is pressed but the key that the engine's Press holds
+    /// for one frame, and mouse button 0 that its Touch holds down for one frame and lets up in the next.
+    /// </summary>
     public static class Input
     {
         public static Vector3 mousePosition;
         public static bool anyKey;
         public static bool anyKeyDown;
         internal static KeyCode pressed = KeyCode.None;
+        internal static bool mouseDown;
+        internal static bool mouseUp;
 
         public static bool GetKeyDown(KeyCode key)
         {
@@ -216,17 +221,17 @@ namespace UnityEngine
 
         public static bool GetMouseButtonDown(int button)
         {
-            return false;
+            return button == 0 && mouseDown;
         }
 
         public static bool GetMouseButtonUp(int button)
         {
-            return false;
+            return button == 0 && mouseUp;
         }
 
         public static bool GetMouseButton(int button)
         {
-            return false;
+            return button == 0 && mouseDown;
         }
 
         public static int touchCount
