@@ -674,7 +674,8 @@ class FillerState {
             CountM += CountI;
         }
         FlagC = flagA || FlagCValue;
-        for (int c = 0; c < CountT; c++) {
+        int countTStart = CountT;
+        for (int c = 0; c < countTStart; c++) {
             CountT++;
             CountW += CountT;
         }
