@@ -719,7 +719,7 @@ class FillerState
         PublicCountA = IntValueV + IntValueA;
         IntValueG = IntValueW + IntValueW;
 
-        for (Int32 i = 0; i < IntValueV; i++)
+        for (Int32 i = 0, n = IntValueV; i < n; i++)
         {
             IntValueV += 1;
             IntValueT += IntValueV;
