@@ -142,7 +142,7 @@ internal class StateMixer
 
   public void Step1()
   {
-    for (int index = 0; index < this.CountT; ++index)
+    for (int index = 0, count = this.CountT; index < count; ++index)
     {
       ++this.CountT;
       this.CountR += this.CountT;
