@@ -284,8 +284,9 @@ class ValueShuffler
         }
         TextA = textC + textC;
         floatB = floatG / floatA;
-        // Throws when intF is zero.
-        Count25 = Count7 / intF;
+        // Skipped when intF is zero.
+        if (intF != 0)
+            Count25 = Count7 / intF;
         TextA = textB;
         textC = textB;
         for (int i = 0; i < Count22; i++)
@@ -416,9 +417,9 @@ class ValueShuffler
         }
         TextA = textC + textC;
         doubleD = doubleA * Ratio;
-        // Count17 grows every pass and the bound is reread, so for any positive start the loop
-        // only stops once Count17 wraps to a negative value; Count8, which is intD, wraps as well.
-        for (int i = 0; i < Count17; i++)
+        // Count17 grows every pass, but the bound is taken once at the start, so the loop runs the
+        // starting Count17 times; Count8, which is intD, accumulates as well.
+        for (int i = 0, n = Count17; i < n; i++)
         {
             Count17 ++;
             Count8 += Count17;
@@ -549,8 +550,9 @@ class ValueShuffler
         }
         floatB = floatE;
         floatG = floatE;
-        // Throws when intF is zero, which it is by default.
-        Count27 = intB / intF;
+        // Skipped when intF is zero, which it is by default.
+        if (intF != 0)
+            Count27 = intB / intF;
         if(flagB || flagG)
         {
             flagG = ! flagG;
@@ -756,9 +758,9 @@ class ValueShuffler
         doubleE = 1042;
         doubleB = 9490;
         doubleE = 497;
-        // intB grows each pass and the bound is reread, so for positive intB the loop ends only
-        // after int wraparound turns intB non-positive.
-        for (int i = 0; i < intB; i++)
+        // intB grows each pass, but the bound is taken once at the start, so the loop runs the
+        // starting intB times.
+        for (int i = 0, n = intB; i < n; i++)
         {
             intD ++;
             intB += intD;
