@@ -686,10 +686,10 @@ class ValueShuffler
 		{
 			FlagD = !FlagD;
 		}
-		// The loop bound NumberE is incremented inside the body, so the bound moves together with
-		// i. The loop only stops once NumberE wraps past int.MaxValue. It does not run at all when
-		// NumberE starts at 0 or below.
-		for (int i = 0; i < NumberE; i++)
+		// The loop bound is read from NumberE before the loop, so incrementing NumberE inside the
+		// body does not move it. It does not run at all when NumberE starts at 0 or below.
+		int limitE = NumberE;
+		for (int i = 0; i < limitE; i++)
 		{
 			NumberE++;
 			NumberW += NumberE;
