@@ -333,9 +333,10 @@ Base = Previous * Snapshot;
 Template = pattern;
 Prefix = pattern;
 
-// The bound Limit is read again on every pass and also grows inside the body. Each pass adds the
-// new Marker value to it, so the comparison is made against the updated total.
-for ( int i = 0; i < Limit; i++)
+// The bound is the value of Limit on entry, taken once before the loop. Each pass adds the new
+// Marker value to Limit, which does not change the number of passes.
+int limitBound = Limit;
+for ( int i = 0; i < limitBound; i++)
 {
 Marker++;
 Limit += Marker;
