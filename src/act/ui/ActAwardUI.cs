@@ -101,9 +101,11 @@ namespace act.ui {
         TimedLoginWatch.AwardInfo info;
         public int idx;
         Text awardTxt;
+        Transform iconG;
         public ActAwardItem(int idx,Transform iconListT, Transform txtT,Transform btnT,Transform faceGroup,Transform frontGroup,ActModel pm):base(txtT){
             this.idx = idx;
             this.pm = pm;
+            iconG = iconListT;
             iconList = new List<Icon>(iconListT.childCount);
             var iconTxt = Find("iconTxt");
             for(int i = 0;i<iconListT.childCount;i++){
@@ -150,6 +152,9 @@ namespace act.ui {
             // This calls after base.SetActive, so Show must set the button from the status after
             // calling SetActive(true).
             btn.SetActive(bl);
+            iconG.gameObject.SetActive(bl);
+            // Faces live in the shared faceGroup, outside iconG, so the icons hide themselves too.
+            if (!bl) foreach (Icon icon in iconList) icon.SetActive(false);
         }
     }
 
