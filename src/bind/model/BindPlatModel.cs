@@ -74,9 +74,9 @@ public class BindPlatModel: Model
 		}
 		else
 		{
-			// A failed platform sign-in clears reg, so any later bind attempt from this model
-			// fails on a null record.
-			reg = null;
+			// A failed platform sign-in keeps the saved record so a later bind attempt can
+			// still run.
+			reg = list.dReg;
 		}
 	}
 	
