@@ -102,9 +102,11 @@ namespace captain
 		private void ClickUp(){
 			UpStar star = new UpStar ();
 			star.captainid = pm.currCaptain.captainid;
-			// Checks every material before sending anything. Hidden slots are still iterated, so
-			// their lackCount must be 0.
+			// Checks every material before sending anything. Hidden slots are skipped.
 			foreach (captain.ui.CaptainUpStarItem item in itemList) {
+				if (itemList.IndexOf (item) >= this.star.material.Count) {
+					continue;
+				}
 				if (item.lackCount > 0) {
 					Alert.ShowNotice (C.c ("道具数量不足"));
 					return;
