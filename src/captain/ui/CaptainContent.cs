@@ -253,16 +253,15 @@ namespace captain.ui
 
         /// <summary>
         /// Captains with capacity 1 go first, then by capacity, quality and id, all descending.
-        /// When both have capacity 1, x is reported as smaller, so their relative order is not
-        /// consistent.
+        /// When both have capacity 1, they are ordered by quality and id.
         /// </summary>
         int SortCaptain(CaptainInfo x, CaptainInfo y)
         {
-            if (x.capacity == 1)
+            if (x.capacity == 1 && y.capacity != 1)
             {
                 return -1;
             }
-            if (y.capacity == 1)
+            if (y.capacity == 1 && x.capacity != 1)
             {
                 return 1;
             }
