@@ -149,8 +149,9 @@ namespace carib.siege
         private void UIDone()
         {
             // find makes sure the arrow and the details follow only the first live pirate. If
-            // every pirate is killed, currPirate keeps its old value, which is null on first open.
+            // every pirate is killed, currPirate is null.
             bool find = false;
+            currPirate = null;
 
             for (int i = 0; i < haidaoImages.Count; i++)
             {
@@ -249,6 +250,7 @@ namespace carib.siege
 
         private void ClickWatchPirate()
         {
+            if (currPirate == null) return;
             pm.SiegeWatch(currPirate.id,ResultWatch);
         }
 
@@ -304,6 +306,7 @@ namespace carib.siege
 
         private void ClickBtn()
         {
+            if (currPirate == null) return;
             pm.Siege(currPirate.id);
         }
     }
