@@ -53,7 +53,15 @@ namespace city
                 if (null == carib)
                 {
                     carib = CreateObj(Proxies.player.vo.zone.sceneid);
-                    carib.gameObject.SetActive(true);
+                }
+                carib.gameObject.SetActive(true);
+                if (n != null)
+                {
+                    n.SetActive(false);
+                }
+                if (w != null)
+                {
+                    w.SetActive(false);
                 }
             }
             else
@@ -81,6 +89,10 @@ namespace city
                 if (un != null)
                 {
                     un.SetActive(false);
+                }
+                if (carib != null)
+                {
+                    carib.SetActive(false);
                 }
             }
 
