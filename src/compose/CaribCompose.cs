@@ -119,7 +119,7 @@ namespace compose
             pm.Clear();
         }
 
-        void ItemChanged(Event e)
+        void ItemChanged(com.jallevia.events.Event e)
         {
             // The refresh is deferred through Core.CallLater and does not run inside the
             // item-change event.
