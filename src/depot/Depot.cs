@@ -415,8 +415,8 @@ namespace depot
             }
             else if(selectedItem!=itemInfo.item)
             {
-                // Info is redrawn only when the displayed item changed.
-                itemInfo.Show(selectedItem);
+                // Info and buttons are redrawn only when the displayed item changed.
+                ClickIconHandler(selectedIcon);
             }
         }
         /// <summary>
