@@ -126,10 +126,15 @@ namespace exchange.ui
 
 		/// <summary>
 		/// Refreshes price, stock and label in place; icon and name are redrawn only when the lock
-		/// state flips, reusing the goods loaded in Show.
+		/// state flips, reusing the goods loaded in Show. Open timed stock is redrawn through Show.
 		/// </summary>
 		public void UpdateInfo(global::messages.down.BuyInfo buyInfo)
 		{
+            if (buyInfo.isOpen && buyInfo.hightype == 1)
+            {
+                Show(buyInfo);
+                return;
+            }
             info = buyInfo;
 
             money.ShowVaule(buyInfo.price,buyInfo.currency);
