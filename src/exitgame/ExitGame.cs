@@ -176,7 +176,7 @@ namespace exitgame
             vo.iconList = iconList;
             messages.down.IdNum signItem = null;
             // Picks the first sign entry with num 0, or the first entry if none has 0; an empty
-            // signlist leaves signItem null and the lookup below fails.
+            // signlist leaves signItem null and only the rank award is shown.
             for (var i = 0; i < Proxies.player.vo.signlist.Count; i++)
             {
                 var sign = Proxies.player.vo.signlist[i];
@@ -191,15 +191,18 @@ namespace exitgame
                     break;
                 }
             }
-            var signVo = managers.data.ActData.GetSign(signItem.id);
-            
-            vo.fbnum = signVo.fb_num;
-            vo.feiqian = signVo.feiqian;
-            vo.honor = signVo.honor;
-            vo.money = signVo.money;
-            vo.snum = signVo.sell_num;
-            vo.shelly = signVo.shell;
-            vo.items = ProtobufUtils.GetItems(signVo.item);
+            vo.items = new List<messages.down.UpdateItem>();
+            if (signItem != null)
+            {
+                var signVo = managers.data.ActData.GetSign(signItem.id);
+                vo.fbnum = signVo.fb_num;
+                vo.feiqian = signVo.feiqian;
+                vo.honor = signVo.honor;
+                vo.money = signVo.money;
+                vo.snum = signVo.sell_num;
+                vo.shelly = signVo.shell;
+                vo.items = ProtobufUtils.GetItems(signVo.item);
+            }
 
             
             int rank = dareData.rank;
