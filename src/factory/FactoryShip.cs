@@ -336,6 +336,7 @@ namespace factory
        
             //合成数量
             int composeNum = makeNumArr[page.pagenum - 1];
+            myComposeNum = composeNum;
             //组成舰船
             Param.Ship mship = managers.data.ShipData.GetShipById((int)composer.shipsn);
             FactoryMaterialIcon icon;
@@ -522,7 +523,7 @@ namespace factory
             {
            FactoryCost factoryCost= FactoryCost.Show();
                 // The dialog's confirm calls Compose, which reuses the lists built above and the
-                // batch size from the current page.
+                // batch size recorded with them.
                 factoryCost.composeFunc = Compose;
                 factoryCost.Show(costList);
             }
@@ -534,13 +535,14 @@ namespace factory
         #region 合成协议列表
         private List<int> myMaterialShiplist;
         private List<IdNum> myMaterialItemList;
+        private int myComposeNum;
         #endregion
         public void Compose()
         {
 
-            // The batch size is read from the page again at send time, so the pager should not
-            // change between the click and the confirmation.
-            int composeNum = makeNumArr[page.pagenum - 1];
+            // The batch size is the one recorded when the material lists were built, so it
+            // matches them even if the pager changes before the confirmation.
+            int composeNum = myComposeNum;
             pm.Compose(ship.id, composeNum, myMaterialShiplist, myMaterialItemList);
 
         }
