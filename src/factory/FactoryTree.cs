@@ -165,6 +165,8 @@ namespace factory
 
         private void ClickRank()
         {
+            if (data == null)
+                return;
         FactoryTreeRank  rank=  FactoryTreeRank.Show();
 
             rank.Show(data.ranklist, data.seaking, data.rank, data.historylist);
@@ -205,11 +207,13 @@ namespace factory
 
             if (index!=-1)
             {
-                // Assumes a tree item exists for the chosen id; Find returning null would throw
-                // here.
+                // Scrolling is skipped when no tree item exists for the chosen id.
                 Transform nextItem = items.Find("shiptreeitem"+(index-1));
-                offset = nextItem.GetComponent<RectTransform>().anchoredPosition.y + offset / 2f;
-                contentRect.anchoredPosition = new Vector2(0, -offset);
+                if (nextItem != null)
+                {
+                    offset = nextItem.GetComponent<RectTransform>().anchoredPosition.y + offset / 2f;
+                    contentRect.anchoredPosition = new Vector2(0, -offset);
+                }
             }
 
             foreach (FactoryTreeShipItem item in shipItemList)
