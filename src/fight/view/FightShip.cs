@@ -190,12 +190,12 @@ namespace fight.view
             }
             else
             {
-                // An empty list lands here and again at the !hasEffect check below, so the ready
-                // event is dispatched twice.
+                // An empty list dispatches the ready event here; the !hasEffect check below
+                // covers only non-empty lists.
                 FireReadyDone();
             }
 
-            if (!hasEffect)
+            if (!hasEffect && kungfu.Count > 0)
             {
                 FireReadyDone();
             }
