@@ -62,7 +62,7 @@ namespace fight.view
             var rect = suffer.AddComponent<RectTransform>();
             this.suffer.transform.SetParent(this.transform);
             rect.localPosition = new Vector2(this.fightData.sufferPos_Size.x, this.fightData.sufferPos_Size.y);
-            rect.sizeDelta = new Vector2(this.fightData.sufferPos_Size.w, this.fightData.sufferPos_Size.y);
+            rect.sizeDelta = new Vector2(this.fightData.sufferPos_Size.w, this.fightData.sufferPos_Size.h);
             // World-space y of the bottom edge of the suffer rect: its position minus the part of
             // the height below the pivot. With y 2, height 1 and pivot 0.5 this gives 1.5.
             this.sufferY = rect.position.y - rect.sizeDelta.y * rect.pivot.y;
