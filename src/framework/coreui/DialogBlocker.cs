@@ -41,7 +41,9 @@ namespace framework.coreui
         {
             if (mode == 1) //完全点击
             {
+                EventSystem.current.RaycastAll(eventData, m_RaycastResultCache);
                 OverTouch(eventData);
+                m_RaycastResultCache.Clear();
                 Next();
                 return;
             }
@@ -70,7 +72,7 @@ namespace framework.coreui
                     Next();
                 }
             }
-            // The cache is cleared only on this path; modes 1 and 2 return before clearing it.
+            // The cache is cleared on this path and in mode 1; mode 2 returns before filling it.
             m_RaycastResultCache.Clear();
         }
 
