@@ -46,10 +46,9 @@ namespace framework.gui
                 {
                     Done();
                 }
-                else if (Time.time - beginTime >= 1f)
+                else if (Time.time - beginTime >= 1f && !ani.gameObject.activeSelf)
                 {
                     ShowAni();
-                    beginTime = 0;
                 }
             }
         }
