@@ -24,8 +24,9 @@ namespace framework.utils
 		}
 
 		public void SetNum(float endNum){
-			// Corrections add up, measured from beginNum, which excludes the distance already
+			// Corrections add up, measured from beginNum, which first takes in the distance already
 			// travelled.
+			beginNum += GetDistance ();
 			offsetPX += endNum - beginNum;
 			beginTime = Time.time;
 			ResetRepair ();
