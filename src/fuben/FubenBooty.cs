@@ -169,6 +169,7 @@ namespace fuben
             {
                 BootyIcon icon = myIcons[i];
                 icon.booty = null;
+                icon.sCount = 0;
                 if (treasure.Count > i)
                 {
                     var booty = treasure[i];
