@@ -222,7 +222,7 @@ namespace governor {
         private static Action<governor.model.CompeteModel> ls;
         private static void ResultStart(governor.model.CompeteModel pm) {
             // The view is a static singleton built once under a new "competeParent" object. Later
-            // calls only reactivate it, and pm is assigned only when the instance is created.
+            // calls reactivate it with the new pm.
             if (instance == null) {
                 GameObject sceneGame = new GameObject("competeParent");
                 GameObject obj = GetView("module/carib/compete");
@@ -232,8 +232,8 @@ namespace governor {
                 canvas.planeDistance = 1;
                 canvas.sortingOrder = 0;
                 instance.transform.SetParent(sceneGame.transform);
-                instance.pm = pm;
             }
+            instance.pm = pm;
             instance.gameObject.SetActive(true);
             // Lv1 panels are closed, the Governor panel among them, so this full-screen view
             // replaces them.
