@@ -130,6 +130,7 @@ namespace mainui {
             top.OnActive();
             bottom.OnActive();
             campProfit.OnActive();
+            left.OnActive();
 
             if (caribTop != null) {
                 caribTop.Dispose();
@@ -185,7 +186,7 @@ namespace mainui {
 
             } else {
                 managers.Proxies.dialog.RemoveEventListener("显示台词", DiaLogUpdate);
-                task.Disabled();
+                left.Disabled();
                 top.Disabled();
                 bottom.Disabled();
                 campProfit.Disabled();
