@@ -26,6 +26,7 @@ namespace mall.payui
         private int limitNum;
         private Text tongbaoTxt;
         private bool canChangeNum;
+        private bool platCanChangeNum = true;
 
         public PayChooseCn()
         {
@@ -72,7 +73,7 @@ namespace mall.payui
             if (managers.Proxies.conf.plat.payPlugins.Contains("苹果"))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickApple);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else if (managers.Proxies.conf.plat.payPlugins.Contains("海马玩"))
             {
@@ -133,27 +134,27 @@ namespace mall.payui
             else if (managers.Proxies.conf.plat.payPlugins.Contains("谷歌"))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickGoogle);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else if (managers.Proxies.conf.plat.payPlugins.Contains("leyou "))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickLeyou);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else if (managers.Proxies.conf.plat.payPlugins.Contains("qiangwan "))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickQiangwan);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else if (managers.Proxies.conf.plat.payPlugins.Contains("leshu"))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickLeshu);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else if (managers.Proxies.conf.plat.payPlugins.Contains("hiwan"))
             {
                 new XButton(Find("btnWx"), C.c("支付"), ClickHiwan);
-                canChangeNum = false;
+                platCanChangeNum = false;
             }
             else
             {
@@ -202,7 +203,7 @@ namespace mall.payui
                 slider.maxValue = limitNum;
             }
 
-            SetCanChangeNum(canChangeNum);
+            SetCanChangeNum(canChangeNum && platCanChangeNum);
 
             // Starts at one unit, so the opening total is the single-item fee. For example, fee
             // 600 shows as 6.
@@ -225,11 +226,12 @@ namespace mall.payui
         }
 
         /// <summary>
-        /// The displayed count is floored, but the total is computed from the raw slider value v.
+        /// The displayed count and the total are both computed from the floored slider value v.
         /// </summary>
         void SliderValueChaned(float v)
         {
-            inputTxt.text = Mathf.FloorToInt(v).ToString();
+            v = Mathf.FloorToInt(v);
+            inputTxt.text = v.ToString();
             if (v > slider.maxValue)
             {
                 v = slider.maxValue;
