@@ -156,7 +156,7 @@ namespace mall.ui
                 return;
             }
 
-            buyCall.Invoke(data.id, page.pagenum);
+            buyCall.Invoke(data.id, (data.tab == 99 || data.tab == 98) ? 1 : page.pagenum);
         }
     }
 }
