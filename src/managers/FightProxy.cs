@@ -277,6 +277,7 @@ namespace managers
             this.pkYYData = null;
             this.pkEndData = null;
             this.chooseEndData = null;
+            this.caribAniEnd = false;
         }
 
         public void RobQuick(int id)
