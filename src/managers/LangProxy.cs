@@ -16,8 +16,8 @@ namespace managers
 
         public LangProxy()
         {
-            // Throws if the system language has no entry in sysLangTypeDict.
-            var v = LangType.sysLangTypeDict[Application.systemLanguage];
+            // Leaves v null if the system language has no entry in sysLangTypeDict.
+            LangType.sysLangTypeDict.TryGetValue(Application.systemLanguage, out var v);
             var v2 = plat.Plat.GetPlatByName(sea.Config.plat).lang;
 
             // Uses the system language if the platform supports it, otherwise the platform's main
