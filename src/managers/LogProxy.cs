@@ -36,10 +36,13 @@ namespace managers
 
 		private bool autoReport;
 
+		private readonly int mainThreadId;
+
 		private string path;
 
 		public LogProxy()
 		{
+			mainThreadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
 			path = Path.Combine(Application.persistentDataPath, URLData.log);
 			msg = new StringBuilder(count);
 			AddToBody(logTitle);
@@ -58,7 +61,7 @@ namespace managers
 			AddToBody(condition);
 			if (type == LogType.Exception || type == LogType.Error)
 			{
-				if (Application.platform == RuntimePlatform.Android)
+				if (Application.platform == RuntimePlatform.Android && System.Threading.Thread.CurrentThread.ManagedThreadId == mainThreadId)
 				{
 					Alert.ShowNotice(C.c("内部错误"));
 				}
@@ -70,10 +73,10 @@ namespace managers
 				AddToBody(stacktrace);
 				Save();
 
-				if (autoReport)
+				if (autoReport && System.Threading.Thread.CurrentThread.ManagedThreadId == mainThreadId)
 				{
-					Report(string.Empty, false);
 					autoReport = false;
+					Report(string.Empty, false);
 				}
 			}
 		}
