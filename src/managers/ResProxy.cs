@@ -125,7 +125,10 @@ namespace managers
             {
                 // Unload(true) also destroys objects already loaded from the bundle, so sprites
                 // handed out earlier become invalid.
-                kvp.Value.Unload(true);
+                if (kvp.Value != null)
+                {
+                    kvp.Value.Unload(true);
+                }
             }
             AbDict.Clear();
         }
@@ -139,8 +142,8 @@ namespace managers
             AssetBundle ab = GetAb(abname);
             if (ab == null)
             {
-                // Logs only. A null bundle still reaches LoadAsset below and throws.
                 Debug.LogError(abname + "库找不到");
+                return null;
             }
             Sprite sp = ab.LoadAsset<Sprite>(resid);
             if (sp == null)
