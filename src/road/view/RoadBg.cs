@@ -71,9 +71,10 @@ namespace road.view
 
         private void UpdateMap()
         {
-            // The first tile starts at the multiple of bgW just right of cameraPx - W, e.g.
-            // cameraPx 30, W 19.2, bgW 8 gives index 2, so x 16.
-            int spritePosInt = Mathf.CeilToInt((cameraPx - W) / bgW);
+            // Sprites pivot at their centre, so the first tile sits at the multiple of bgW nearest
+            // the view's left edge cameraPx - W / 2, e.g. cameraPx 30, W 19.2, bgW 8 gives index 3,
+            // so x 24, covering 20..52 for the view 20.4..39.6.
+            int spritePosInt = Mathf.RoundToInt((cameraPx - W / 2) / bgW);
 
             for (int i = 0; i < bgList.Count; i++)
             {
