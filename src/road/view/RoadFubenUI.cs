@@ -85,10 +85,11 @@ namespace road.view
 
         private void OkSoon()
         {
-            // Checked on every confirm, including free or card routes, against the currency cost.
-            if (Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
+            // Checked only on the paid route, when no free uses or sweep cards remain.
+            if (Proxies.player.vo.cmpfbNum <= 0 && Proxies.item.GetItemCountByType(90) <= 0 && Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
             {
                 Alert.ShowNotice(C.c("金币不够"));
+                this.moveAct();
                 return;
             }
             pm.CompleteFuben();
