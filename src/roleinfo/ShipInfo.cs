@@ -437,12 +437,12 @@ namespace roleinfo
                 List<CaptainComboAdd> comboAddList = GetAddNumber(comboList);
                 GetComboEffect(combo, comboAddList);
                 List<messages.down.CaptainInfo> finishedList = new List<messages.down.CaptainInfo>();
-                foreach (messages.down.CaptainInfo info in comboList)
+                foreach (messages.down.CaptainInfo info in list)
                 {
                     // Contains uses reference equality. The matched captains are taken from list
-                    // itself, so every one is found, and the pass returns an empty list rather
-                    // than the leftover captains.
-                    if (!list.Contains(info))
+                    // itself, so the ones not found among them are the leftover captains for the
+                    // next pass.
+                    if (!comboList.Contains(info))
                     {
                         finishedList.Add(info);
                     }
