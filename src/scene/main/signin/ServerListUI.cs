@@ -141,8 +141,16 @@ namespace scene.main.signin
             servers.Sort((y, x) => x.server.idx.CompareTo(y.server.idx));
 
 
-            page.UpdatePage(1, (int) Mathf.Ceil(servers.Count*1f/PAGE_COUNT));
+            page.UpdatePage(1, (int) Mathf.Ceil(DisplayCount()*1f/PAGE_COUNT));
             ShowServers();
+        }
+
+        private int DisplayCount()
+        {
+            if (sea.Config.plat != Plat.wifiGoogleCht.name)
+                return servers.Count;
+            int oddCount = servers.Where(s => s.server.tab == 0).Count();
+            return (oddCount + PAGE_COUNT - 1) / PAGE_COUNT * PAGE_COUNT + servers.Count - oddCount;
         }
 
         void ClickEnter()
@@ -231,7 +239,7 @@ namespace scene.main.signin
                     oall.Add(VARIABLE);
                 }
 
-                int lalter = 15 - (odd.Count % 15);
+                int lalter = (15 - (odd.Count % 15)) % 15;
                 for (int i = 0; i < lalter; i++)
                 {
                     oall.Add(new ServerUserChecker(0, null, new service.http.msg.ServerItem(), null));
