@@ -194,6 +194,9 @@ namespace ship.ui {
         /// text.
         /// </summary>
         private void ShowCommon(CaptainComboAdd comboAdd) {
+            this.bg.gameObject.SetActive(true);
+            this.txt.gameObject.SetActive(true);
+            this.number.gameObject.SetActive(true);
             int n = comboAdd.n;
             switch (comboAdd.type) {
                 case 1:
