@@ -265,6 +265,8 @@ namespace ship.ui
                     {
                         if (staffInfoList != null)
                         {
+                            captainAddList.Clear();
+                            staffAddList.Clear();
                             foreach (CaptainInfo staffInfo in staffInfoList)
                             {
                                 // Staff who share a combo with the main captain go to
@@ -280,6 +282,8 @@ namespace ship.ui
                                 }
                             }
                             ComboBgShow(paramCaptainCombo, captainAddList, captainInfo);
+                            // The first combo in table order with a partner aboard wins, as in ShipInfo.
+                            if (captainAddList.Count > 0) break;
                         }
                     }
                 }
@@ -316,6 +320,8 @@ namespace ship.ui
             //1船长2组合显示2
             foreach (CaptainCombo paramCaptainCombo in paramCaptainCombos)
             {
+                // A staff combo already shown (two or more members) is kept.
+                if (clist.Count >= 2) break;
                 // A second combo is only looked for when the first remaining staff member is a
                 // member of it. It is matched against the remaining staff as a group.
                 foreach (int paramCaptainId in paramCaptainCombo.captain)
@@ -325,6 +331,8 @@ namespace ship.ui
                         int firstStaffId = staffAddList[0].id;
                         if (firstStaffId == paramCaptainId)
                         {
+                            clist.Clear();
+                            clist2.Clear();
                             foreach (CaptainInfo staffInfo in staffAddList)
                             {
                                 if (paramCaptainCombo.captain.Contains(staffInfo.id))
@@ -450,6 +458,7 @@ namespace ship.ui
             effectTxt.text = GetComboEffect(combo, judAddList2);
             numberTxt.text = GetNumber(judAddList2);
             string maxNum = GetNumber(judAddList);
+            button.onClick.RemoveAllListeners();
             button.onClick.AddListener(() =>
             {
                 ShowCaptainCarry2(comboName.text, effectTxt.text, numberTxt.text, judAddList, judAddList2, name,maxNum);
