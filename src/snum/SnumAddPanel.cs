@@ -60,6 +60,7 @@ namespace snum
             {
                 second = 0;
                 SetLefttime();
+                lefttime += timer.runningTime/1000;
             }
             // Shows whole seconds remaining, so the display stays on 00:00:00 for at most the tick
             // where the hour rolls over.
