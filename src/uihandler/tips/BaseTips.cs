@@ -182,12 +182,16 @@ namespace uihandler.tips {
 
             Transform imgTemp = img.GetChild(0);
             // Clones the first effect row until there is one row per effect; rows are never
-            // removed, so extra rows from a larger earlier set would index past the effect list.
+            // removed, so extra rows from a larger earlier set are hidden.
             for (int i = img.childCount; i < taozhuang.effect.Count; i++) {
                 GameObject.Instantiate(imgTemp, imgTemp.parent);
             }
             for (int i = 0; i < img.childCount; i++) {
                 Text effectTxt = img.GetChild(i).GetComponent<Text>();
+                effectTxt.gameObject.SetActive(i < taozhuang.effect.Count);
+                if (i >= taozhuang.effect.Count) {
+                    continue;
+                }
                 //效果文本
                 string str = string.Empty;
                 str += string.Format(C.c("【{0}件】\n"), taozhuang.effect[i].x);
