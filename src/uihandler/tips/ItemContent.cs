@@ -33,7 +33,8 @@ namespace uihandler.tips {
                 nameStr = DisStyle.GetQualityName(goods.name, goods.quality);
                 resid = goods.resid;
                 introTxt.text = goods.intro;
-                // The rob row is not hidden here, so it keeps whatever state an earlier item left.
+                // Goods show only the intro, so every row is hidden.
+                robTxt.gameObject.SetActive(false);
                 typeTxt.gameObject.SetActive(false);
                 requireTxt.gameObject.SetActive(false);
                 equipTxt.gameObject.SetActive(false);
@@ -53,8 +54,10 @@ namespace uihandler.tips {
                     requireTxt.gameObject.SetActive(false);
                 }
 
+                typeTxt.gameObject.SetActive(true);
                 typeTxt.Show(C.c("类型"), managers.constant.ItemType.GetTypeName(updateItem.data.type));
                 introTxt.text = updateItem.data.intro;
+                recoveryTxt.gameObject.SetActive(true);
                 recoveryTxt.Show(C.c("回收价"), string.Format(C.c("{0}银币"), framework.utils.ProtobufUtils.GetPrice(updateItem)));
                 if (managers.constant.ItemType.IsEquip(updateItem.data.type)) {
                     equipTxt.gameObject.SetActive(true);
