@@ -173,13 +173,16 @@ namespace xunbao
 		}
 
 		/// <summary>
-		/// Sets only the text, so a row hidden earlier by Close stays hidden.
+		/// Sets the text and shows the row, including one hidden earlier by Close.
 		/// </summary>
 		public void ShowDiaobao(DiaobaoRareWatch.RankInfo info)
 		{
 			nameTxt.text = DisStyle.GetRoleName(info.rolename, info.server, true, info.titleId);
 			protobufdata.Param.Item item = managers.data.ItemData.GetItem(info.id); 
 			itemTxt.text = DisStyle.GetQualityName(item.name, item.quality);
+			this.txtT.gameObject.SetActive(true);
+			this.bg.gameObject.SetActive(true);
+			this.box.gameObject.SetActive(true);
 		}
 
 		public void Close()
