@@ -54,7 +54,7 @@ namespace zhengba.model
         /// </summary>
         private void ResultZhengbaUIUpdate(Event e)
         {
-            if (data.status != 1)
+            if (data == null || data.status != 1)
             {
                 return;
             }
