@@ -170,12 +170,12 @@ namespace compose
             // previous page number is kept.
             if (tab.selectIdx == 0)
             {
-                pm.InitItemByType(74);
+                pm.InitItemByType(managers.constant.ItemType.typeMaterialCard);
                 currCards = pm.GetAllItems();
             }
             else
             {
-                pm.InitItemByType(81);
+                pm.InitItemByType(managers.constant.ItemType.typeChuanzhangCard);
                 if (cardTab.selectIdx == 0)
                     currCards = pm.GetItems(5, 0);
                 else

@@ -395,12 +395,12 @@ namespace diaobao {
 
 		/// <summary>道具改变事件，检测减速卡和双倍掉落卡的数量</summary>
 		private void ItemChanged(com.jallevia.events.Event e) {
-			List<messages.down.UpdateItem> list = managers.Proxies.item.GetItemByType(88, false);
+			List<messages.down.UpdateItem> list = managers.Proxies.item.GetItemByType(managers.constant.ItemType.typeSlowDiaoCard, false);
 			// Sums every stack of the type, since a card may be spread across several stacks.
 			slowCount = list.Sum(item => item.count);
 			GetChild<Text>("slowTxt").text = slowCount.ToString();
 
-			List<messages.down.UpdateItem> list1 = managers.Proxies.item.GetItemByType(87, false);
+			List<messages.down.UpdateItem> list1 = managers.Proxies.item.GetItemByType(managers.constant.ItemType.typeDoubleDiaoCard, false);
 			doubleCount = list1.Sum(item => item.count);
 			GetChild<Text>("doubleTxt").text = doubleCount.ToString();
 		}

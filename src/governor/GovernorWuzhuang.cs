@@ -83,7 +83,7 @@ namespace governor
         private void Refresh()
         {
             wzTxt.text = pm.data.armVal.ToString();
-            List<UpdateItem> items = Proxies.item.GetItemByType(77, false);
+            List<UpdateItem> items = Proxies.item.GetItemByType(managers.constant.ItemType.typeWuzhuangCard, false);
             List<UpdateItem> srcItems = new List<UpdateItem>();
             foreach (UpdateItem item in items)
             {

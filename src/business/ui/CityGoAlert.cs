@@ -58,7 +58,7 @@ public class CityGoAlert : Panel
 	private void ItemChanged(com.jallevia.events.Event obj)
 	{
 		txt.text = string.Format(C.c("前往{0}"), city.name);
-		int count = Proxies.item.GetItemCountByType(89);
+		int count = Proxies.item.GetItemCountByType(managers.constant.ItemType.typefeicard);
 		//瞬间
 		if(Proxies.player.vo.freeArrivenum > 0)
 		{

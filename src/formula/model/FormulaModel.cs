@@ -237,7 +237,7 @@ namespace formula.model
 
         public void InitItems()
         {
-            InitItemByType(70);
+            InitItemByType(managers.constant.ItemType.typeGoodsCard);
         }
 
         /// <summary>

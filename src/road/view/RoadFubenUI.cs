@@ -65,7 +65,7 @@ namespace road.view
         {
             this.stopAct();
 
-            int sdCount = Proxies.item.GetItemCountByType(90);
+            int sdCount = Proxies.item.GetItemCountByType(managers.constant.ItemType.typesweepcard);
 
             string txt = C.c("跳过战斗,立即完成本次副本") + "\n" + C.c("(VIP等级越高，每日免费使用次数越多)") ;
             // Priority is free daily uses first, then sweep cards (item type 90), then a paid
@@ -86,7 +86,7 @@ namespace road.view
         private void OkSoon()
         {
             // Checked only on the paid route, when no free uses or sweep cards remain.
-            if (Proxies.player.vo.cmpfbNum <= 0 && Proxies.item.GetItemCountByType(90) <= 0 && Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
+            if (Proxies.player.vo.cmpfbNum <= 0 && Proxies.item.GetItemCountByType(managers.constant.ItemType.typesweepcard) <= 0 && Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
             {
                 Alert.ShowNotice(C.c("金币不够"));
                 this.moveAct();
