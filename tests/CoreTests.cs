@@ -95,6 +95,46 @@ namespace tests
         }
 
         [Fact]
+        public void LanguageOutsideChineseAndEnglishFallsBackToThePlatformsMain()
+        {
+            System.Globalization.CultureInfo saved = System.Globalization.CultureInfo.CurrentUICulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("fr-FR");
+                Assert.Equal(SystemLanguage.Unknown, Application.systemLanguage);
+                Assert.Equal(Plat.GetPlatByName(sea.Config.plat).lang.main, new LangProxy().lang);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentUICulture = saved;
+            }
+        }
+
+        [Fact]
+        public void FetchWithoutReplyEndsWaitingAfterFiveSeconds()
+        {
+            Engine.Reset();
+            Panel.Clear();
+            MainScene.Start();
+            Core.useWaiting = true;
+            try
+            {
+                Engine.Frames(45);
+                Core.FetchBegin();
+                Engine.Frames(45);
+                Assert.True(Core.IsWaiting());
+                Engine.Frames(150);
+                Assert.False(Core.IsWaiting());
+                Assert.True(framework.utils.TouchUtils.isInteractive);
+            }
+            finally
+            {
+                Core.useWaiting = false;
+            }
+            Assert.Empty(Engine.Exceptions);
+        }
+
+        [Fact]
         public void SeventhPanelEvictsTheOldest()
         {
             Engine.Reset();
