@@ -6,6 +6,7 @@ using managers;
 using messages.down;
 using service.websocket;
 using UnityEngine;
+using UnityEngine.StandIn;
 using UnityEngine.UI;
 using Xunit;
 using static tests.InGame;
@@ -105,11 +106,12 @@ namespace tests
         }
 
         /// <summary>
-        /// The rules of the replies: an error to ZhengbaEnter shows it and fills nothing; an error
-        /// to ZhengbaDare shows it and takes nothing; the server's ZhengbaUIUpdate marks the
-        /// player's new row (排名上升) or, moved to the other group, the swap (换位成功); a closed
-        /// contest (status 0) shows only the warning; a finished one (status 3) opens on the top
-        /// eight with the champion, each one's stage and a replay that asks FightWatch.
+        /// The rules of the replies: an error to ZhengbaEnter shows it, fills nothing and ignores a
+        /// later ZhengbaUIUpdate; an error to ZhengbaDare shows it and takes nothing; the server's
+        /// ZhengbaUIUpdate marks the player's new row (排名上升) or, moved to the other group, the
+        /// swap (换位成功); a closed contest (status 0) shows only the warning; a finished one
+        /// (status 3) opens on the top eight with the champion, each one's stage and a replay that
+        /// asks FightWatch.
         /// </summary>
         [Fact]
         public void RepliesErrorsUpdatesAndTheFinal()
@@ -121,6 +123,12 @@ namespace tests
                 Assert.True(game.Until(() => InGame.Notices().Contains("银币不足")), "no error notice");
                 Assert.Equal("争霸赛", TextOf(Z + "titleTxt"));
                 Assert.Null(TextOf(A + "nameGroup/child0"));
+                // An update with no contest entered is ignored.
+                ZhengbaUIUpdate early = new ZhengbaUIUpdate();
+                early.A.Add(new ZhengbaUIUpdate.RankInfo { rank = 1, roleid = "10001" });
+                game.Push("ZhengbaUIUpdate", early);
+                game.driver.Frames(5);
+                Assert.Empty(Engine.Exceptions);
                 game.driver.Execute("click " + Z + "bg/closeBtn");
 
                 game.driver.Execute(Open);

@@ -211,6 +211,26 @@ namespace tests
         }
 
         /// <summary>
+        /// carib: on the siege of a city whose pirates are all killed (SiegeUI answered so), the
+        /// attack and fleet buttons send nothing and throw nothing.
+        /// </summary>
+        [Fact]
+        public void SiegeOfKilledPiratesAttacksNone()
+        {
+            const string S = "uiCanvas/siege(Clone)/";
+            using (InGame game = new InGame())
+            {
+                game.EnterCaribbean();
+                messages.down.SiegeUI killed = new messages.down.SiegeUI { powerPercent = 5 };
+                killed.piratelist.Add(new messages.down.SiegeUI.Pirate { id = 1, fooId = 11, shipresid = 1, isKilled = true });
+                game.Answer(() => { game.Push("SiegeEnd", new messages.down.SiegeEnd { cityid = 21 }); game.Until(() => !game.Handled("SiegeUI")); }, 0, killed);
+                Assert.True(game.Until(() => TextOf(S + "pNumTxt") == "5%"), "no siege");
+                Assert.Empty(Sent(() => { game.driver.Click(S + "btn"); game.driver.Click(S + "helpBtn"); }));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
         /// caribrank: the ranking (the top bar's 排名) shows the power ranking's two players, the
         /// rows past them empty, and the player's own place; an error reply to the wealth tab
         /// keeps the rows; the next tab asks again.
