@@ -16,19 +16,19 @@ namespace managers
 
         public LangProxy()
         {
-            // Leaves v null if the system language has no entry in sysLangTypeDict.
-            LangType.sysLangTypeDict.TryGetValue(Application.systemLanguage, out var v);
-            var v2 = plat.Plat.GetPlatByName(sea.Config.plat).lang;
+            // Leaves sysLang null if the system language has no entry in sysLangTypeDict.
+            LangType.sysLangTypeDict.TryGetValue(Application.systemLanguage, out var sysLang);
+            var platLang = plat.Plat.GetPlatByName(sea.Config.plat).lang;
 
             // Uses the system language if the platform supports it, otherwise the platform's main
             // language.
-            if (v2.all.Contains(v))
+            if (platLang.all.Contains(sysLang))
             {
-                this.lang = v;
+                this.lang = sysLang;
             }
             else
             {
-                this.lang = v2.main;
+                this.lang = platLang.main;
             }
 
             var path = Path.Combine(Application.streamingAssetsPath, "lang") + "/" + lang + ".assetbundle";

@@ -23,10 +23,10 @@ namespace framework.coreui
 
         readonly List<RaycastResult> m_RaycastResultCache = new List<RaycastResult>();
 
-        internal void SetRect(float v1, float v2, float v3, float v4)
+        internal void SetRect(float x, float y, float width, float height)
         {
-            body.anchoredPosition = new Vector2(v1, v2);
-            body.sizeDelta = new Vector2(v3, v4);
+            body.anchoredPosition = new Vector2(x, y);
+            body.sizeDelta = new Vector2(width, height);
             // A fixed rect replaces any target button, so the rect branch is used for later
             // clicks.
             currBtn = null;

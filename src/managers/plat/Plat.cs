@@ -685,19 +685,20 @@ namespace managers.plat
         }
 
         /// <summary>
-        /// v0 is the build name used by GetPlatByName, v1 the appid used by GetPlatByAppid, and v2
-        /// the display app name. Optional arguments default to null for channel and serverList but
-        /// to "" for regkey and define, so callers should test both null and empty where relevant.
+        /// name is the build name used by GetPlatByName, appid the one used by GetPlatByAppid, and
+        /// appName the display app name. Optional arguments default to null for channel and
+        /// serverList but to "" for regkey and define, so callers should test both null and empty
+        /// where relevant.
         /// </summary>
-        public static PlatVo Create(string v0, string v1, string v2, LangVo lang, string[] defaultPlugins, string[] payPlugins, string host, string resHost, string[] channel = null, string regkey = "", string serverList = null, string define = "")
+        public static PlatVo Create(string name, string appid, string appName, LangVo lang, string[] defaultPlugins, string[] payPlugins, string host, string resHost, string[] channel = null, string regkey = "", string serverList = null, string define = "")
         {
             PlatVo result = new PlatVo();
-            result.name = v0;
-            result.appid = v1;
+            result.name = name;
+            result.appid = appid;
             result.define = define;
             result.serverList = serverList;
             result.host = host;
-            result.appName = v2;
+            result.appName = appName;
             result.payPlugins = payPlugins;
             result.resHost = resHost;
             result.plugins = defaultPlugins;
@@ -707,12 +708,12 @@ namespace managers.plat
             return result;
         }
 
-        public static PlatVo Create(string v0, string v1, string v2, string lang, string[] defaultPlugins, string[] payPlugins, string host, string resHost, string[] channel = null, string regkey = "", string serverList = null, string define = "")
+        public static PlatVo Create(string name, string appid, string appName, string lang, string[] defaultPlugins, string[] payPlugins, string host, string resHost, string[] channel = null, string regkey = "", string serverList = null, string define = "")
         {
             // A plain language code becomes a LangVo with an empty fallback array rather than
             // null, so code reading the fallbacks of a string-built entry gets zero items instead
             // of a null reference.
-            return Create(v0, v1, v2, new LangVo(lang, new string[0]), defaultPlugins, payPlugins, host, resHost, channel, regkey, serverList, define);
+            return Create(name, appid, appName, new LangVo(lang, new string[0]), defaultPlugins, payPlugins, host, resHost, channel, regkey, serverList, define);
         }
     }
 }
