@@ -178,7 +178,7 @@ namespace diaobao {
 			alertTxt0 = GetChild<Text>("alertTxt0");
 
 			// With itemSlow.value 2 and spd 300, the slowed arrow moves at 150 units per second.
-			spdSlow = spd / (float)itemSlow.value;
+			spdSlow = spd / itemSlow.value;
 
 			GetChild<Button>("slowBtn").onClick.AddListener(ClickSlow);
 			GetChild<Button>("doubleBtn").onClick.AddListener(ClickDouble);

@@ -189,9 +189,9 @@ namespace factory
                 sharebtn.SetActive(false);
             }
             composer = managers.data.ShipData.GetShipCompose(ship.id);
-            // composer.shipsn is narrowed to int for the lookup; a null result means the recipe
-            // needs no material ship, and slot 0 is closed.
-            Param.Ship mship = managers.data.ShipData.GetShipById((int)composer.shipsn);
+            // A null result of the composer.shipsn lookup means the recipe needs no material ship,
+            // and slot 0 is closed.
+            Param.Ship mship = managers.data.ShipData.GetShipById(composer.shipsn);
             FactoryMaterialIcon icon = iconList[0];
             if (mship!=null)
             {
@@ -338,7 +338,7 @@ namespace factory
             int composeNum = makeNumArr[page.pagenum - 1];
             myComposeNum = composeNum;
             //组成舰船
-            Param.Ship mship = managers.data.ShipData.GetShipById((int)composer.shipsn);
+            Param.Ship mship = managers.data.ShipData.GetShipById(composer.shipsn);
             FactoryMaterialIcon icon;
             if (mship != null)
             {

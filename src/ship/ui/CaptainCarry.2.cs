@@ -273,7 +273,7 @@ namespace ship.ui {
             }
             // Page count rounds up; 7 captains with 3 slots give 3 pages. No free captains give 0
             // pages.
-            int count = Mathf.CeilToInt(((float)captainlist.Count) / (float)iconList.Count);
+            int count = Mathf.CeilToInt(((float)captainlist.Count) / iconList.Count);
             this.page.UpdatePage(1, count, 1);
             this.ShowCaptain(1);
         }
