@@ -162,10 +162,10 @@ namespace diaobao {
 			foreach(protobufdata.Param.Item a in managers.data.ItemData.itemList) {
 				// Stops scanning once both card types are found; if either type is missing, the
 				// field stays null.
-				if (a.type == 88) {
+				if (a.type == managers.constant.ItemType.typeSlowDiaoCard) {
 					itemSlow = a;
 				}
-				else if (a.type == 87) {
+				else if (a.type == managers.constant.ItemType.typeDoubleDiaoCard) {
 					itemDouble = a;
 				}
 				if (itemSlow != null && itemDouble != null) {
