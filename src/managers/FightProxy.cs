@@ -188,7 +188,7 @@ namespace managers
                 this.FightDone();
             }
 
-            if ((this.pkData == null || this.pkData.isQuick) && !caribAniEnd || (this.pkData != null && this.pkData.zone == 5))
+            if ((this.pkData == null || this.pkData.isQuick) && !caribAniEnd || (this.pkData != null && this.pkData.zone == ZoneType.ZONE_TYPE_FORCE_FIGHT))
             {
                 this.FightDone();
             }
