@@ -24,8 +24,7 @@ namespace managers
 			Texture2D picTexture = Resources.Load(resname) as Texture2D;
             Rect rect = new Rect(0,0,picTexture.width,picTexture.height);
 			// The pivot (0,1) anchors the sprite at its top-left corner.
-			Sprite picSprite = Sprite.Create(picTexture,rect,new Vector2(0,1));
-            return picSprite;
+            return Sprite.Create(picTexture,rect,new Vector2(0,1));
         }
 
         /// <summary>

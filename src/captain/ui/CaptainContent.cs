@@ -293,8 +293,7 @@ namespace captain.ui
                 CaptainInfo cap1 = Proxies.captain.GetCaptain(capId);
                 arr.Add(cap1.id);
             }
-            List<int> comboArr = GetCombo(arr);
-            return comboArr;
+            return GetCombo(arr);
         }
 
         /// <summary>
