@@ -154,7 +154,7 @@ namespace uihandler.tips {
             nameTxt.text = string.Format(C.c("【{0}】"), taozhuang.name);
             lockTxt.text = DisStyle.GetQualityName(taozhuang.intro, -2);
             //套装部件
-            string str1 = string.Empty;
+            string partNames = string.Empty;
             for (int i = 0; i < taozhuang.equipment.Count; i++) {
                 string s = string.Empty;
                 if (itemSns != null) {
@@ -171,12 +171,12 @@ namespace uihandler.tips {
                     s = DisStyle.GetQualityName(managers.data.ItemData.GetItem(taozhuang.equipment[i]).name, -1);
                 }
                 s += "\n";
-                str1 += s;
+                partNames += s;
             }
             // Drops the trailing newline; an empty equipment list would make the length -1 and
             // throw.
-            str1 = str1.Substring(0, str1.Length - 1);
-            nameTxt2.text = str1;
+            partNames = partNames.Substring(0, partNames.Length - 1);
+            nameTxt2.text = partNames;
 
             //套装显示
 
