@@ -262,5 +262,35 @@ namespace tests
                 Assert.Empty(Engine.Exceptions);
             }
         }
+
+        /// <summary>
+        /// A free quick completion (a daily use left) with less gold than the paid price: the
+        /// free route costs no gold, so it completes (replies/CompleteFuben.json) unrefused.
+        /// </summary>
+        [Fact]
+        public void FreeDungeonCompletionNeedsNoGold()
+        {
+            using (InGame game = new InGame())
+            {
+                string list = "uiCanvas/fuben(Clone)/items/view/content/";
+                game.driver.Execute("click uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+                Assert.True(game.Until(() => Active(list + "txtListGroup/child0/txt1/nameTxt") && Txt(list + "txtListGroup/child0/txt1/nameTxt") == "海盗湾"), "no dungeon list");
+                game.driver.Execute("click " + list + "bgGroup/child0");
+                Assert.True(game.Until(() => Active("uiCanvas/fubenAlert(Clone)/btn")), "no entry window");
+                game.driver.Execute("click uiCanvas/fubenAlert(Clone)/btn");
+                Assert.True(game.Until(() => Active("uiCanvas/fubenUI(Clone)/body/view/content/iconGroup/child0(Clone)/face")), "no loot strip");
+                Proxies.player.vo.cmpfbNum = 1;
+                Proxies.player.vo.cmpfbTongbao = 500;
+                Assert.True(Proxies.player.Tongbao < 500);
+
+                game.driver.Execute("click uiCanvas/fubenUI(Clone)/btn0");
+                Assert.True(game.Until(() => Active("uiCanvas/FreeAlert(Clone)/btn0")), "no free offer");
+                game.driver.Execute("click uiCanvas/FreeAlert(Clone)/btn0");
+                Assert.True(game.Until(() => Proxies.player.vo.cmpfbTongbao == 20), "not completed");
+                Assert.Equal(1, game.Count("FETCH CompleteFuben"));
+                Assert.DoesNotContain("金币不够", InGame.Notices());
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
     }
 }

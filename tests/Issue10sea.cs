@@ -92,6 +92,26 @@ namespace tests
         }
 
         /// <summary>
+        /// The Back key's quit panel past the newbie level with no sign-in days: on the DareEnter
+        /// reply (rank 10) it shows the rank award alone (data/dare_award.json's second row).
+        /// </summary>
+        [Fact]
+        public void QuitPanelShowsWithoutSignInDays()
+        {
+            using (InGame game = new InGame())
+            {
+                Proxies.player.vo.roleLevel = managers.data.VariableData.NewbieLevel();
+                Proxies.player.vo.signlist.Clear();
+                game.driver.Execute("key Escape");
+                Assert.True(game.Until(() => game.Count("FETCH DareEnter") == 1 && game.Handled("DareEnter")), "no DareEnter");
+                Assert.NotEqual(Vector3.zero, GameObject.Find("uiCanvas/exitGame(Clone)").transform.localScale);
+                Assert.Equal("items_1001", Sprite("uiCanvas/exitGame(Clone)/iconGroup/child0/face"));
+                Assert.Equal("2", Txt("uiCanvas/exitGame(Clone)/iconTxtGroup/child0"));
+                Assert.Empty(Engine.Exceptions);
+            }
+        }
+
+        /// <summary>
         /// Stock numbers from the main UI's licence button: the count against the cap (data
         /// variable and vip rows) and the price; a failed purchase shows the error and changes
         /// nothing new; the purchase (replies/ExAddSnum.json) updates the panel and the main UI.
