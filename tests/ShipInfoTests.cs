@@ -8,14 +8,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs roleinfo (the ship info panel, from the rank list's ship board), business (the
+    /// Jobs roleinfo (the ship info panel, from the rank list's ship board), business (the
     /// trade guide's buying tab) and compose (the combo menu's upgrade-card compose and its way to
     /// the jewellery screen), against the server stand-in's replies and data
     /// (stubs/GameServer/replies: ShipBrief, EpCity, UpCapacityCombo; data/ship.json's equip_num,
     /// item.json's upgrade cards, formula_jewel.json).
     /// </summary>
     [Collection("engine")]
-    public class Issue7info2
+    public class ShipInfoTests
     {
         private const string Rank = "uiCanvas/rank(Clone)/";
         private const string Ship = "uiCanvas/shipInfo(Clone)/";

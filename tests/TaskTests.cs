@@ -9,14 +9,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, job task: the task panel opened from the main UI's task button, its daily, main,
+    /// Job task: the task panel opened from the main UI's task button, its daily, main,
     /// wanted and achievement lists (stubs/GameServer/replies/PlayGame.json, data/daily_task,
     /// main_task, reward_task, achievement) and their claims (replies/DailyTaskSubmit.json,
     /// MainTaskSubmit.json), and the server's task updates; the help screen's wanted step opens
     /// its wanted tab.
     /// </summary>
     [Collection("engine")]
-    public class Issue10task
+    public class TaskTests
     {
         private const string Panel = "uiCanvas/task(Clone)/";
 

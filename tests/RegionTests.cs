@@ -13,13 +13,13 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issues 9 and 10, the Caribbean's own screens: a carib port's governor (its 城主府, the
+    /// The Caribbean's own screens: a carib port's governor (its 城主府, the
     /// armament cards, the governor contest: join and watch), the jewellery (the bottom bar's 合成
     /// menu: jewels combined, badges unlocked) and the supplies (the supply gauge: the day's free
     /// refill, supply cards).
     /// </summary>
     [Collection("engine")]
-    public class Issue9region
+    public class RegionTests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
 

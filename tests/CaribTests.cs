@@ -13,11 +13,11 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 8, the Caribbean: its loading scene and entry, its queue, palace, siege, titles,
+    /// The Caribbean: its loading scene and entry, its queue, palace, siege, titles,
     /// capacity, daily pages and ranking, opened from the Caribbean main UI's buttons.
     /// </summary>
     [Collection("engine")]
-    public class Issue8carib
+    public class CaribTests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
 

@@ -13,14 +13,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 9, jobs mail and fuli. Mail: the mailbox opened from the main UI's mail button (MenuProxy menu 13),
+    /// Jobs mail and fuli. Mail: the mailbox opened from the main UI's mail button (MenuProxy menu 13),
     /// against the server stand-in's reply files (stubs/GameServer/replies: OpenMail, ReadMail,
     /// GetMailAccessory, DeleteMail, DeleteMailAll, OpenWhisper, ReadWhisper, WriteWhisper).
     /// Welfare: the panel from the main UI's welfare button (menu 25), its pages from PlayGame's
     /// fuli fields and replies PurchaseCardUI, LevelTaskSubmit, GetFuliVip; data level_award.
     /// </summary>
     [Collection("engine")]
-    public class Issue9mail
+    public class MailTests
     {
         private const string M = "uiCanvas/mail(Clone)/";
         private const string Rows = M + "tabs/view/content/";

@@ -11,14 +11,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10 (sea): the daily sign-in award, adding stock numbers, the rankings, the mall's VIP,
+    /// Sea: the daily sign-in award, adding stock numbers, the rankings, the mall's VIP,
     /// charge and first top-up, the fleet's queue and exp cards, the sea map and a road, opened as
     /// the main UI and the city open them, against the server stand-in's replies
     /// (stubs/GameServer/replies) and data rows; the server's notices are handed to the game
     /// socket.
     /// </summary>
     [Collection("engine")]
-    public class Issue10sea
+    public class SeaTests
     {
         private const string Sign = "uiCanvas/signinAward(Clone)/";
         private const string Snum = "uiCanvas/snumAddPanel(Clone)/";

@@ -13,12 +13,12 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, job captain: the captain screen opened from the main UI's captain button, its
+    /// Job captain: the captain screen opened from the main UI's captain button, its
     /// list (two captains from stubs/GameServer/replies/PlayGame.json) and the level-up panel
     /// (replies/CaptainUpgrade.json).
     /// </summary>
     [Collection("engine")]
-    public class Issue7cap
+    public class CaptainTests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
         private const string Cap = "uiCanvas/captain(Clone)/";

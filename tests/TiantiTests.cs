@@ -9,14 +9,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, job tianti: the Caribbean's ladder as its bottom bar's 天梯 button opens it
+    /// Job tianti: the Caribbean's ladder as its bottom bar's 天梯 button opens it
     /// (MenuProxy.ShowTianti): the opponent, a 刷新 (TiantiChange), a 挑战 (TiantiDare) and the
     /// match's end that the server sends (TiantiDareEnd, CaribProxy), and its 奖励规则 with the
     /// top ranks and each dan's reward (TiantiWatch). stubs/GameServer: replies TiantiUI,
     /// TiantiChange, TiantiDare, TiantiDareEnd, TiantiWatch; data tt_point, tt_diamond.
     /// </summary>
     [Collection("engine")]
-    public class Issue10tianti
+    public class TiantiTests
     {
         private const string Bottom = "uiCanvas/mainui/caribBottom(Clone)/btnsH/content/";
         private const string L = "tianti(Clone)/";

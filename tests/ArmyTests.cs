@@ -11,14 +11,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs army, bao, bind, business (selling guide), campProfit (panel) and roleinfo
+    /// Jobs army, bao, bind, business (selling guide), campProfit (panel) and roleinfo
     /// (monster info): each screen opened the way the program opens it (the main UI and the
     /// Caribbean's, MenuProxy.GuildBtn), against the server stand-in's replies and data
     /// (stubs/GameServer/replies: PlayYuanyang, NpcArmyWatch, ArmyWatch, HireNpcArmy, JoinArmy,
     /// GetArmyText, EgEnter, CampProfitChampion, CampProfitWatch; data/item_var.json, name.json).
     /// </summary>
     [Collection("engine")]
-    public class Issue7army
+    public class ArmyTests
     {
         private static int Posts(InGame game, string path)
         {

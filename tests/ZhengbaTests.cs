@@ -14,12 +14,12 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, zhengba: the Caribbean's contest (争霸赛), opened by the Caribbean bottom bar's
+    /// Zhengba: the Caribbean's contest (争霸赛), opened by the Caribbean bottom bar's
     /// fightBtn (MenuProxy 40): entering it (ZhengbaEnter), the groups and the top eight, a dare
     /// (ZhengbaDare), the award lists (data zhengba_group, zhengba_final) and leaving (ZhengbaLeave).
     /// </summary>
     [Collection("engine")]
-    public class Issue10zhengba
+    public class ZhengbaTests
     {
         private const string Open = "click uiCanvas/mainui/caribBottom(Clone)/btnsH/content/fightBtn";
         private const string Z = "zhengba(Clone)/";

@@ -14,13 +14,13 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs roleinfo, campProfit, bao and bind: each screen opened the way the program
+    /// Jobs roleinfo, campProfit, bao and bind: each screen opened the way the program
     /// opens it (main UI buttons, MenuProxy), against the server stand-in's reply files
     /// (stubs/GameServer/replies: SceneWatch, ShipBrief, CaptainBrief, CampProfitChampion,
     /// CampProfitWatch).
     /// </summary>
     [Collection("engine")]
-    public class Issue7info
+    public class RoleInfoTests
     {
         private static Text Txt(string path)
         {
@@ -140,7 +140,7 @@ namespace tests
 
         /// <summary>
         /// The model asks the champion and each faction's page, keeps past days' pages and asks
-        /// today's anew. (The panel itself opens from the main UI: tests/Issue7army.cs.)
+        /// today's anew. (The panel itself opens from the main UI: tests/ArmyTests.cs.)
         /// </summary>
         [Fact]
         public void CampProfitModelKeepsPastDaysAndAsksTodayAnew()

@@ -13,12 +13,12 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 9, jobs fight (with fightend), fightyy, fuben and factory (its tree and ranks). A
+    /// Jobs fight (with fightend), fightyy, fuben and factory (its tree and ranks). A
     /// battle starts with the server's push (Pk, PkYY, PkEnd), which tests hand to the game
     /// socket (InGame.Push) as it would arrive.
     /// </summary>
     [Collection("engine")]
-    public class Issue9fight
+    public class FightTests
     {
         private static string TextOf(string path)
         {

@@ -9,14 +9,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs captain (skill study and skill up, star up, the captain exchange and the
+    /// Jobs captain (skill study and skill up, star up, the captain exchange and the
     /// combos), hire (the pub and its auto refresh) and compose (the combo menu and the Caribbean
     /// compose screen): each screen opened from the main UI's buttons against the server
     /// stand-in's replies (stubs/GameServer/replies: PubWatch, Hire, RefreshPub, AutoRefreshPub,
     /// CaptainOwning, CaptainCombo, Study, UpKungfu, UpStar, MaterialCombo).
     /// </summary>
     [Collection("engine")]
-    public class Issue7hire
+    public class HireTests
     {
         private const string Pub = "uiCanvas/hire(Clone)/hireUI/";
         private const string Auto = "uiCanvas/hireAutoRefresh(Clone)/";

@@ -8,12 +8,12 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10 (route): the mall's shop tab, the boss and the dungeon on a road and leaving it,
+    /// Route: the mall's shop tab, the boss and the dungeon on a road and leaving it,
     /// and the player's own voyage on the sea map, opened as the main UI and the city open them,
     /// against the server stand-in's replies (stubs/GameServer/replies) and its notices.
     /// </summary>
     [Collection("engine")]
-    public class Issue10route
+    public class RouteTests
     {
         private const string Shop = "uiCanvas/mall(Clone)/mall/";
         private const string Goods = Shop + "goods/view/content/";

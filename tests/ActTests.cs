@@ -11,14 +11,14 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 7, jobs act and ani: the activity menu opened from the main UI's actBtn, the
+    /// Jobs act and ani: the activity menu opened from the main UI's actBtn, the
     /// limited-time panel (act.Act) with the events of stubs/GameServer/replies/TimedActUI.json
     /// and the weekly panel with those of data/activity.json (states in PlayGame.json), each
     /// tab's watch and claim (the replies Timed*Watch/Award and ActBossWatch), the server's state
     /// notices, and the award animations that a claim plays.
     /// </summary>
     [Collection("engine")]
-    public class Issue7act
+    public class ActTests
     {
         private const string Menu = "uiCanvas/actMenu(Clone)/";
         private const string Act = "uiCanvas/actWeek(Clone)/";

@@ -7,13 +7,13 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, job xunbao: the treasure hunt of a region city as the menu opens it (a city
+    /// Job xunbao: the treasure hunt of a region city as the menu opens it (a city
     /// screen's 寻宝 button: MenuProxy.ShowXunbao), a step forward, a chest opened, and the rare
     /// treasures' finders (stubs/GameServer/replies: XunbaoUI, XunbaoGo, XunbaoAct,
     /// XunbaoRareWatch).
     /// </summary>
     [Collection("engine")]
-    public class Issue10xunbao
+    public class XunbaoTests
     {
         private const string Hunt = "xunbao(Clone)/";
 

@@ -9,11 +9,11 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 9, jobs formula (the card-combining screen, opened by the main UI's comboBtn) and
+    /// Jobs formula (the card-combining screen, opened by the main UI's comboBtn) and
     /// fuben (the dungeon's booty and end screens).
     /// </summary>
     [Collection("engine")]
-    public class Issue9formula
+    public class FormulaTests
     {
         private const string F = "uiCanvas/formula(Clone)/";
 

@@ -8,11 +8,11 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, scene/D1: the animation showcase scene as its code sets it up (start/Host.cs
+    /// Scene/D1: the animation showcase scene as its code sets it up (start/Host.cs
     /// registers its objects), and its showcase calls.
     /// </summary>
     [Collection("engine")]
-    public class Issue10d1
+    public class D1SceneTests
     {
         [Fact]
         public void D1KeepsItsCanvasAndPlaysTheShowcase()

@@ -8,13 +8,13 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10, job strength: the strengthen panel opened from the main UI's strengthen button,
+    /// Job strength: the strengthen panel opened from the main UI's strengthen button,
     /// the equipment chosen in its picker, materials filled and the strengthen asked
     /// (stubs/GameServer/replies/Strengthen.json; the cannon and two materials in PlayGame.json;
     /// data/strengthen, supgrade, item).
     /// </summary>
     [Collection("engine")]
-    public class Issue10strength
+    public class StrengthTests
     {
         private const string Equip = "uiCanvas/strength(Clone)/equip/";
 

@@ -14,7 +14,7 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 8, jobs chat, city, dare, depot, diaobao and exchange: each screen opened the way the
+    /// Jobs chat, city, dare, depot, diaobao and exchange: each screen opened the way the
     /// program opens it (the chat line, the port's buttons, the main UI's buttons, MenuProxy),
     /// against the server stand-in's reply files (stubs/GameServer/replies: ChatMessageLaba,
     /// ChatMessageCamp, ChatYuanyangServer, Gm, LeavePort, ExEnter, ExBuy, ExSell, ExUnlock,
@@ -22,7 +22,7 @@ namespace tests
     /// DiaobaoYY, DiaobaoRareWatch).
     /// </summary>
     [Collection("engine")]
-    public class Issue8port
+    public class PortTests
     {
         private const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
         private const string Chat = "uiCanvas/chat/";

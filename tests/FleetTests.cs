@@ -9,13 +9,13 @@ using static tests.InGame;
 namespace tests
 {
     /// <summary>
-    /// Issue 10 (fleet): the fleet's status and equipment tabs (the ship's upgrade to its cap, the
+    /// Fleet: the fleet's status and equipment tabs (the ship's upgrade to its cap, the
     /// ship exp cards, the equipment choice, the captains it carries) and the shipyard's ship
     /// screen (building a ship, its star rows), opened as the main UI opens them, against the
     /// server stand-in's replies (stubs/GameServer/replies) and data rows.
     /// </summary>
     [Collection("engine")]
-    public class Issue10fleet
+    public class FleetTests
     {
         private const string Fleet = "uiCanvas/fleet(Clone)/";
         private const string Info = Fleet + "info/";
