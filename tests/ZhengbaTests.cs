@@ -111,7 +111,8 @@ namespace tests
         /// ZhengbaUIUpdate marks the player's new row (排名上升) or, moved to the other group, the
         /// swap (换位成功); a closed contest (status 0) shows only the warning; a finished one
         /// (status 3) opens on the top eight with the champion, each one's stage and a replay that
-        /// asks FightWatch.
+        /// asks FightWatch; a watch button of the knockout (status 2) and of the final sends one
+        /// FightWatch, however often the screen was filled before.
         /// </summary>
         [Fact]
         public void RepliesErrorsUpdatesAndTheFinal()
@@ -184,6 +185,17 @@ namespace tests
                 Assert.Equal("FightWatch", sent[0].cmd);
                 Assert.Equal("z2", ((messages.up.FightWatch)sent[0].msg).fightId);
                 Assert.False(Active("zhengba(Clone)"));
+
+                ZhengbaEnter knockout = new ZhengbaEnter { status = 2, start = 1 };
+                knockout.C.AddRange(final.C);
+                knockout.matchlist.Add(new ZhengbaEnter.MatchInfo { roleid1 = "2", roleid2 = "6", fightId = "k1" });
+                knockout.matchlist.Add(new ZhengbaEnter.MatchInfo { roleid1 = "3", fightId = "k2" });
+                game.Answer(() => game.driver.Execute(Open), 0, knockout);
+                Assert.True(game.Until(() => Active(C + "watchBtnGroup/child1") && !Active(Z + "Top8/crown")), "no knockout");
+                Assert.Equal(new[] { "k2" }, Sent(() => game.driver.Click(C + "watchBtnGroup/child1")).Where(p => p.cmd == "FightWatch").Select(p => ((messages.up.FightWatch)p.msg).fightId));
+                game.Answer(() => game.driver.Execute(Open), 0, final);
+                Assert.True(game.Until(() => Active(Z + "Top8/crown")), "final not reopened");
+                Assert.Equal(new[] { "z2" }, Sent(() => game.driver.Click(C + "watchBtnGroup/child1")).Where(p => p.cmd == "FightWatch").Select(p => ((messages.up.FightWatch)p.msg).fightId));
             }
         }
     }

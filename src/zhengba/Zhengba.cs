@@ -504,6 +504,8 @@ namespace zhengba
 
                     for (int i = 0; i < pm.data.matchlist.Count; i++)
                     {
+                        // The view is reused, so the listeners of an earlier fill are dropped.
+                        watchBtnGroup.GetChild(i).GetComponent<Button>().onClick.RemoveAllListeners();
                         if (pm.data.matchlist[i].fightId != null)
                         {
                             // Copies the loop index so that each lambda captures its own match
@@ -571,6 +573,7 @@ namespace zhengba
 
             for (int i = 0; i < pm.data.matchlist.Count; i++)
             {
+                watchBtnGroup.GetChild(i).GetComponent<Button>().onClick.RemoveAllListeners();
                 if (pm.data.matchlist[i].fightId != null)
                 {
                     int temp = i;
