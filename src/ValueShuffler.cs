@@ -439,8 +439,11 @@ class ValueShuffler
 		NumberE = NumberV;
 		MirrorCountF = NumberV;
 		FlagB = MirrorFlagB || MirrorFlagB;
-		// Throws DivideByZeroException when countG is 0.
-		countA = NumberD / countG;
+		// Nothing assigns countG, so countA keeps its value while countG is 0.
+		if (countG != 0)
+		{
+			countA = NumberD / countG;
+		}
 	}
 
 	public void Step13()
