@@ -290,9 +290,9 @@ namespace messages.down
         /// The element type of a repeated field must match what the peer encodes under tag 2.
         /// protobuf-net decodes whatever bytes arrive there as this type.
         /// </summary>
-        private readonly global::System.Collections.Generic.List<SellInfo> _updateShip = new global::System.Collections.Generic.List<SellInfo>();
+        private readonly global::System.Collections.Generic.List<UpdateShip> _updateShip = new global::System.Collections.Generic.List<UpdateShip>();
         [global::ProtoBuf.ProtoMember(2, Name=@"updateShip", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<SellInfo> updateShip
+        public global::System.Collections.Generic.List<UpdateShip> updateShip
         {
             get { return _updateShip; }
         }
